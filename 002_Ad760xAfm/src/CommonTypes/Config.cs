@@ -1,0 +1,8 @@
+namespace Ad760x.Afm.CommonTypes
+{
+    public enum Config
+    {
+        ConfigA,
+        ConfigB,
+    }
+}

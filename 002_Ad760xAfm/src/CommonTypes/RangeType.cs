@@ -1,0 +1,9 @@
+namespace Ad760x.Afm.CommonTypes
+{
+    public enum RangeType
+    {
+        SEB,
+        SEU,
+        DIFF,
+    }
+}
