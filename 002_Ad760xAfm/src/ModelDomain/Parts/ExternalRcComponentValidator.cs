@@ -109,12 +109,12 @@ namespace Ad760x.Afm.ModelDomain.Parts
             if (filterOrder == 1)
             {
                 double timeConstant = input.ResistorR1 * input.CapacitorC1;
-                if (timeConstant > CommonTypes.CommonConstants.maximumTimeConstant + 1e-7)
+                if (timeConstant > CommonTypes.CommonConstants.maximumTimeConstant1stOrder + 1e-7)
                 {
                     data = false;
-                    validation.ResistorR1.ErrorMessage = "Time constant (R1 * C1 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant.ToString() +
+                    validation.ResistorR1.ErrorMessage = "Time constant (R1 * C1 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant1stOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1 and/or C1.";
-                    validation.CapacitorC1.ErrorMessage = "Time constant (R1 * C1 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant.ToString() +
+                    validation.CapacitorC1.ErrorMessage = "Time constant (R1 * C1 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant1stOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1 and/or C1.";
                     validation.ResistorR1.Valid = false;
                     validation.CapacitorC1.Valid = false;

@@ -153,7 +153,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
                 if (input.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.Four) ValidateSdo4();
                 else if (input.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.Two) ValidateSdo2();
                 else ValidateSdo1();
-                // A register data error is written to the Parallel field, even on the serial path.
+                // Register data is checked on the serial path only.
                 ValidateRegisterData();
             }
             else ValidateParallel();
@@ -517,6 +517,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             //mark phase delay value as checked
             outputValidation.PhaseDelayValue.Checked = true;
+            // the register keeps a value only while software-mode calibration sets one
+            input.PhaseDelayRegister = 0;
 
             //test if phase delay calibration is on
             if (input.PhaseDelayCalibration)
@@ -532,7 +534,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
                 else
                 {
                     //set register values
-                    input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / 1.25E-06);
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / 1.25E-06);
                     // Rounding can only reach 255 at the upper bound, so this clamp keeps the
                     // register within 8 bits. For example, 10 us gives a register value of 8.
                     if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;
@@ -778,7 +780,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             if (input.Crc.RegisterData > 65535)
             {
                 errors++;
-                outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of the register data is 0x" + 65535L.ToString("X");
+                outputValidation.Crc.RegisterData.ErrorMessage = "Maximum value of the register data is 0x" + 65535L.ToString("X");
             }
         }
 

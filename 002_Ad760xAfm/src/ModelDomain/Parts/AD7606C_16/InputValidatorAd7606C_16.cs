@@ -334,7 +334,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
             {
                 // This branch covers hardware mode, as well as software mode with neither a phase
                 // delay register nor oversampling set.
-                double tOS = 0.000001 * (input.PhaseDelayRegister + (input.OversamplingRatio - 1) + 0.00000055);
+                double tOS = 0.000001 * (input.PhaseDelayRegister + (input.OversamplingRatio - 1)) + 0.00000055;
                 double maxThroughput = 1 / tOS;
                 if (input.SamplingFrequency > maxThroughput)
                 {
@@ -429,6 +429,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
         private void ValidatePhaseDelayValue()
         {
             outputValidation.PhaseDelayValue.Checked = true;
+            // the register keeps a value only while software-mode calibration sets one
+            input.PhaseDelayRegister = 0;
             if (input.PhaseDelayCalibration)
             {
                 // PhaseDelayValue is in seconds and must lie between 0 and 255 us.
@@ -441,7 +443,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
                 {
                     // The register holds whole microseconds, so 12.4e-6 s becomes 12. The clamp
                     // keeps a rounded result within the 8-bit register range.
-                    input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / 0.000001);
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / 0.000001);
                     if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;
                     outputValidation.PhaseDelayValue.Valid = true;
                 }
@@ -723,7 +725,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
             if (input.Crc.RegisterData > 0xFFFF)
             {
                 errors++;
-                outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of the register data is 0x" + 0xFFFF.ToString("X");
+                outputValidation.Crc.RegisterData.ErrorMessage = "Maximum value of the register data is 0x" + 0xFFFF.ToString("X");
             }
         }
         private void ValidateOpenDetect()

@@ -375,7 +375,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             {
                 // In this branch maxThroughput is the reciprocal of totalDelayTime alone, with no
                 // extra 0.5 µs term as in the two branches above.
-                double totalDelayTime = .000001 * ((double)input.PhaseDelayRegister + ((double)input.OversamplingRatio - 1) + .00000055);
+                double totalDelayTime = .000001 * ((double)input.PhaseDelayRegister + ((double)input.OversamplingRatio - 1)) + .00000055;
                 double maxThroughput = 1 / (totalDelayTime);
                 if (input.SamplingFrequency > maxThroughput)
                 {
@@ -486,6 +486,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
         private void ValidatePhaseDelayValue()
         {
             outputValidation.PhaseDelayValue.Checked = true;
+            // the register keeps a value only while software-mode calibration sets one
+            input.PhaseDelayRegister = 0;
 
             if (input.PhaseDelayCalibration)
             {
@@ -499,7 +501,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
                 {
                     // The register holds whole microseconds. 12.4 µs rounds to 12. The clamp keeps
                     // floating-point rounding near 255 µs from exceeding 255.
-                    input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / .000001);
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / .000001);
                     if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;
 
                     outputValidation.PhaseDelayValue.Valid = true;
@@ -810,7 +812,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             if (input.Crc.RegisterData > 0xFFFF)
             {
                 errors++;
-                outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of the register data is 0x" + 0xFFFF.ToString("X");
+                outputValidation.Crc.RegisterData.ErrorMessage = "Maximum value of the register data is 0x" + 0xFFFF.ToString("X");
             }
         }
 

@@ -7,7 +7,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
     using Ad760x.Afm.DataTransferObjects;
     using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
     using Ad760x.Afm.Enumerations;
-    using Ad760x.Afm.ModelDomain.Parts.Common;
     using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using static Ad760x.Afm.CommonTypes.Constants;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;

@@ -294,7 +294,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             {
                 // The amplifier pole a0 (rad/s) depends on the bandwidth mode and on the range:
                 // 2.5 V bipolar and 5 V single-ended use a lower value.
-                if ((input.InputRange == 2.5 && input.InputRangeType == RangeType.BPZ) || (input.InputRange == 5 && input.InputRangeType == RangeType.SEU))
+                if ((input.InputRange == 2.5 && input.InputRangeType == RangeType.SEB) || (input.InputRange == 5 && input.InputRangeType == RangeType.SEU))
                     a0 = 847800;
                 else
                     a0 = 967119.9999999999;

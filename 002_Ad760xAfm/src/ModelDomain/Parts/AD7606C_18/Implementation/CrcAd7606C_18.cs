@@ -1,6 +1,5 @@
 using System;
 using Ad760x.Afm.CommonTypes;
-using Ad760x.Afm.DataTransferObjects.FunctionInputs;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
 using Ad760x.Afm.DataTransferObjects.Special;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Additional;

@@ -355,9 +355,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             }
             else
             {
-                // The && operators bind tighter than ||, so this is true for the 2.5 range as DU
+                // The && operators bind tighter than ||, so this is true for the 2.5 range as SEB
                 // or the 5 range as SEU.
-                if (this.input.InputRange == 2.5 && this.input.InputRangeType == RangeType.DU || this.input.InputRange == 5 && this.input.InputRangeType == RangeType.SEU)
+                if (this.input.InputRange == 2.5 && this.input.InputRangeType == RangeType.SEB || this.input.InputRange == 5 && this.input.InputRangeType == RangeType.SEU)
                 {
                     this.a0 = 847800;
                     this.K = 847800;

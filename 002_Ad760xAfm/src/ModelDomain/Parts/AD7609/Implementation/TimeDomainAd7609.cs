@@ -4,6 +4,7 @@ using System.Linq;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
+using Frames = Ad760x.Afm.Enumerations.Ad760xEnums.NumberOfFramesEnum;
 
 namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 {

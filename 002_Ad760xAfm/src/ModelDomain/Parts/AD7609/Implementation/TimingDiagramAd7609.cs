@@ -4,6 +4,7 @@ using System.Linq;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
+using Frames = Ad760x.Afm.Enumerations.Ad760xEnums.Ad760xTimingDiagramEnum;
 
 namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 {
@@ -79,7 +80,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
         private void Setup()
         {
-            // Frames.Zero means a single conversion zoomed to the busy time. One and Two show
+            // Frames.Zoom means a single conversion zoomed to the busy time. One and Two show
             // whole sampling periods.
             numberOfFrames = input.TimingDiagramNumberOfFrames;
 
@@ -94,14 +95,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             edgeTime = 1 * Math.Pow(10, -9);
 
             // Determine sequence start and end times
-            if (numberOfFrames != (int)Frames.Zero) startTime = -samplingPeriod * numberOfFrames * (1.0 / 9); // Start time... Need some white space before the action starts!
+            if (numberOfFrames != (int)Frames.Zoom) startTime = -samplingPeriod * numberOfFrames * (1.0 / 9); // Start time... Need some white space before the action starts!
             else startTime = -busyTime / 8;
 
             convstStartTimes = new List<double>();
             convstStartTimes.Add(0); // At time 0, the first conversion starts. In two-frame cases, another start is added with relative delay of one sampling period.
-            if (numberOfFrames == (int)Frames.Two) convstStartTimes.Add(convstStartTimes.First() + samplingPeriod);
-            // With Frames.Zero the view ends one busy time after 0, plus the same lead-in length.
-            if (numberOfFrames != (int)Frames.Zero) endTime = Math.Abs(convstStartTimes.First() + samplingPeriod * numberOfFrames);
+            if (numberOfFrames == (int)Frames.TwoFrames) convstStartTimes.Add(convstStartTimes.First() + samplingPeriod);
+            // With Frames.Zoom the view ends one busy time after 0, plus the same lead-in length.
+            if (numberOfFrames != (int)Frames.Zoom) endTime = Math.Abs(convstStartTimes.First() + samplingPeriod * numberOfFrames);
             else endTime = Math.Abs(convstStartTimes.First() + busyTime + Math.Abs(startTime));
 
             // Vertex lists for timing signals

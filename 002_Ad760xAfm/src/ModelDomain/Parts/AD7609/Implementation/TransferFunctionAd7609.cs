@@ -4,6 +4,7 @@ using System.Linq;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
+using FilterOrder = Ad760x.Afm.Enumerations.Ad760xEnums.AnalogLowPassFilterOrderEnum;
 
 namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 {
@@ -263,7 +264,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
         {
             switch (input.FilterOrder)
             {
-                case (int)FilterOrder.Zero:
+                case (int)FilterOrder.Bypassed:
                     firstOrderRcConstant = 0;
                     secondOrderRcConstantLinear = 0;
                     secondOrderRcConstantQuadratic = 0;
@@ -321,7 +322,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             double value = default(double);
             switch (input.FilterOrder)
             {
-                case (int)FilterOrder.Zero:
+                case (int)FilterOrder.Bypassed:
                     value = 1;
                     break;
                 case (int)FilterOrder.One:
@@ -395,7 +396,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             double value = default(double);
             switch (input.FilterOrder)
             {
-                case (int)FilterOrder.Zero:
+                case (int)FilterOrder.Bypassed:
                     value = 0;
                     break;
                 case (int)FilterOrder.One:

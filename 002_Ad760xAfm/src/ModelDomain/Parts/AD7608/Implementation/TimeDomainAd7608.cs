@@ -1,11 +1,11 @@
-using Ad760x.Calvefen.DataTransferObjects;
-using Ad760x.Calvefen.DataTransferObjects.FunctionOutputs;
-using Ad760x.Calvefen.ModelDomain.Parts.FunctionInterfaces.Common;
+using Ad760x.Afm.DataTransferObjects;
+using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
+using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ad760x.Calvefen.ModelDomain.Parts.AD7608.Implementation
+namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 {
     /// <summary>
     /// Builds an input sine, its filtered and gain-corrected output, and the sampled and averaged

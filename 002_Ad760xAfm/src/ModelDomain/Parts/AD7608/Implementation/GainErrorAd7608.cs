@@ -1,9 +1,9 @@
-using Ad760x.Calvefen.DataTransferObjects;
-using Ad760x.Calvefen.DataTransferObjects.FunctionOutputs;
-using Ad760x.Calvefen.ModelDomain.Parts.FunctionInterfaces.Common;
+using Ad760x.Afm.DataTransferObjects;
+using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
+using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using System;
 
-namespace Ad760x.Calvefen.ModelDomain.Parts.AD7608.Implementation
+namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 {
     internal class GainErrorAd7608 : IGainError
     {

@@ -1,12 +1,12 @@
-using Ad760x.Calvefen.DataTransferObjects;
-using Ad760x.Calvefen.DataTransferObjects.FunctionOutputs;
-using Ad760x.Calvefen.ModelDomain.Parts.FunctionInterfaces.Common;
+using Ad760x.Afm.DataTransferObjects;
+using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
+using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
 
-namespace Ad760x.Calvefen.ModelDomain.Parts.AD7608.Implementation
+namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 {
     /// <summary>
     /// Simulates a step through the RC filter and PGA on 4096 time points, then samples it into
