@@ -196,7 +196,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             Axis x = area.AxisX, y = area.AxisY;
             int labelHeight = Defaults.Font.Height;
-            int left = slice.Left + (y.Title != "" ? y.TitleFont.Height + Gap : 0) + LabelWidth(y) + TickLength + Gap;
+            int left = slice.Left + Math.Max((y.Title != "" ? y.TitleFont.Height + Gap : 0) + LabelWidth(y) + TickLength, LabelWidth(x) / 2) + Gap;
             int bottom = slice.Bottom - (x.Title != "" ? x.TitleFont.Height + Gap : 0) - (x.LabelStyle.Enabled ? labelHeight : 0) - TickLength - Gap;
             int right = slice.Right - Math.Max(2 * Gap, LabelWidth(x) / 2);
             int top = slice.Top + labelHeight / 2 + Gap;

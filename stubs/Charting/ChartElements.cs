@@ -302,7 +302,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal string Label(double tick)
         {
             double value = Unscale(tick);
-            return string.IsNullOrEmpty(LabelStyle.Format) ? value.ToString("0.#####") : value.ToString(LabelStyle.Format).Trim();
+            if (string.IsNullOrEmpty(LabelStyle.Format)) return value.ToString("0.#####");
+            // A format with group spaces ("### ##0") leaves them between the sign and the digits.
+            string label = value.ToString(LabelStyle.Format).Trim();
+            return label.StartsWith("-") ? "-" + label.Substring(1).TrimStart() : label;
         }
     }
 
