@@ -2,9 +2,7 @@ namespace Ad760x.Afm.UI
 {
     using global::Ad760x.Afm.CommonInterfaces;
     using global::Ad760x.Afm.CommonTypes;
-    using global::Ad760x.Afm.MathTools;
     using global::Ad760x.Afm.UI;
-    using global::Ad760x.Afm.UI.ImportExportFormats;
     using global::Ad760x.RegisterMapUi;
     using System;
     using System.Collections.Generic;
@@ -38,9 +36,9 @@ namespace Ad760x.Afm.UI
             this.openDetectAChart.Annotations.Clear();
             this.openDetectBChart.Annotations.Clear();
             // Charts are filled only for AD7606B in Software mode, or for AD7606C-16 or AD7606C-18
-            // in Software mode with a UnipolarSE range. Every other combination leaves the chart
+            // in Software mode with a single-ended bipolar (SEB) range. Every other combination leaves the chart
             // empty.
-            if ((((this.input.ConfigA.Part == "AD7606B") && (this.input.ConfigA.Mode == "Software")) || ((this.input.ConfigA.Part == "AD7606C-16") && (this.input.ConfigA.Mode == "Software") && (this.input.ConfigA.InputRangeType == RangeType.UnipolarSE))) || ((this.input.ConfigA.Part == "AD7606C-18") && (this.input.ConfigA.Mode == "Software") && (this.input.ConfigA.InputRangeType == RangeType.UnipolarSE)))
+            if ((((this.input.ConfigA.Part == "AD7606B") && (this.input.ConfigA.Mode == "Software")) || ((this.input.ConfigA.Part == "AD7606C-16") && (this.input.ConfigA.Mode == "Software") && (this.input.ConfigA.InputRangeType == RangeType.SEB))) || ((this.input.ConfigA.Part == "AD7606C-18") && (this.input.ConfigA.Mode == "Software") && (this.input.ConfigA.InputRangeType == RangeType.SEB)))
             {
                 if (this.output.ConfigA.Data.OpenDetect.Valid)
                 {
@@ -167,7 +165,7 @@ namespace Ad760x.Afm.UI
             // Same steps as the ConfigA block, against openDetectBChart and ConfigB, so an edit to
             // one block must be repeated in the other. num is reassigned here, so nothing carries
             // over from ConfigA.
-            if ((((this.input.ConfigB.Part == "AD7606B") && (this.input.ConfigB.Mode == "Software")) || ((this.input.ConfigB.Part == "AD7606C-16") && (this.input.ConfigB.Mode == "Software") && (this.input.ConfigB.InputRangeType == RangeType.UnipolarSE))) || ((this.input.ConfigB.Part == "AD7606C-18") && (this.input.ConfigB.Mode == "Software") && (this.input.ConfigB.InputRangeType == RangeType.UnipolarSE)))
+            if ((((this.input.ConfigB.Part == "AD7606B") && (this.input.ConfigB.Mode == "Software")) || ((this.input.ConfigB.Part == "AD7606C-16") && (this.input.ConfigB.Mode == "Software") && (this.input.ConfigB.InputRangeType == RangeType.SEB))) || ((this.input.ConfigB.Part == "AD7606C-18") && (this.input.ConfigB.Mode == "Software") && (this.input.ConfigB.InputRangeType == RangeType.SEB)))
             {
                 if (this.output.ConfigB.Data.OpenDetect.Valid)
                 {

@@ -2,7 +2,6 @@ namespace Ad760x.Afm.UI
 {
     using Ad760x.Afm;
     using Ad760x.Afm.CommonInterfaces;
-    using Ad760x.Afm.DrawingTools;
     using Ad760x.Afm.UI.Properties;
     using Ad760x.RegisterMapUi;
     using System;
@@ -847,17 +846,17 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void obvaNorPictureBox_SizeChanged(object sender, EventArgs e)
+        private void adiLogoPictureBox_SizeChanged(object sender, EventArgs e)
         {
             // The image is shown only when the box is taller than 150 px. Below that it is removed
             // rather than shrunk.
-            if (obvaNorPictureBox.Size.Height > 150)
+            if (adiLogoPictureBox.Size.Height > 150)
             {
-                obvaNorPictureBox.Image = Resources.ObvaNor_AWP_Tagline_RGB_Solid;
-                obvaNorPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                adiLogoPictureBox.Image = Resources.ADI_Logo_AWP_Tagline_RGB_Solid;
+                adiLogoPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             }
             else
-                obvaNorPictureBox.Image = null;
+                adiLogoPictureBox.Image = null;
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

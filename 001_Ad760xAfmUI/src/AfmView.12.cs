@@ -1,7 +1,6 @@
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.Events;
 using Ad760x.Afm.UI.Properties;
 using System;
 using System.Diagnostics;

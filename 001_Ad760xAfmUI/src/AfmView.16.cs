@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ad760x.Afm.CommonInterfaces;
-using Ad760x.Afm.UI.ChartFormatting;
 using Ad760x.RegisterMapUi;
 
 namespace Ad760x.Afm.UI
@@ -483,13 +482,13 @@ namespace Ad760x.Afm.UI
             this.phaseDelayRegBTextBox.Size = new Size(94, 21);
             this.phaseDelayRegBTextBox.TabIndex = 18;
             this.phaseDelayRegBTextBox.TextAlign = HorizontalAlignment.Right;
-            this.obvaNorPictureBox.Dock = DockStyle.Fill;
-            this.obvaNorPictureBox.Location = new Point(4, 687);
-            this.obvaNorPictureBox.Name = "obvaNorPictureBox";
-            this.obvaNorPictureBox.Size = new Size(442, 1);
-            this.obvaNorPictureBox.TabIndex = 3;
-            this.obvaNorPictureBox.TabStop = false;
-            this.obvaNorPictureBox.SizeChanged += new EventHandler(this.obvaNorPictureBox_SizeChanged);
+            this.adiLogoPictureBox.Dock = DockStyle.Fill;
+            this.adiLogoPictureBox.Location = new Point(4, 687);
+            this.adiLogoPictureBox.Name = "adiLogoPictureBox";
+            this.adiLogoPictureBox.Size = new Size(442, 1);
+            this.adiLogoPictureBox.TabIndex = 3;
+            this.adiLogoPictureBox.TabStop = false;
+            this.adiLogoPictureBox.SizeChanged += new EventHandler(this.adiLogoPictureBox_SizeChanged);
             this.registerMapTabPage.Location = new Point(4, 22);
             this.registerMapTabPage.Name = "registerMapTabPage";
             this.registerMapTabPage.Padding = new Padding(3);
@@ -642,7 +641,7 @@ namespace Ad760x.Afm.UI
             this.antiAliasingTabPage.PerformLayout();
             this.originalSoftwareModeResultsTabPage.ResumeLayout(false);
             this.originalSoftwareModeResultsTabPage.PerformLayout();
-            ((ISupportInitialize)this.obvaNorPictureBox).EndInit();
+            ((ISupportInitialize)this.adiLogoPictureBox).EndInit();
             ((ISupportInitialize)this.errorProvider).EndInit();
             ((ISupportInitialize)this.warningProvider).EndInit();
             this.ResumeLayout(false);

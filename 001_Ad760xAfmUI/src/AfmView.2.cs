@@ -2,7 +2,6 @@ using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.RegisterMapUi;
-using Ad760x.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -382,8 +381,8 @@ namespace Ad760x.Afm.UI
 
                     if ( crc8DoutRadioButton.Checked )
                     {
-                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc8;
-                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc8;
+                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Eight;
+                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Eight;
 
                         if ( TextBoxTryParseHex( crc8DoutATextBox, GetCrcSerialMaxCharacters(), out parseInt ) )
                         {
@@ -428,8 +427,8 @@ namespace Ad760x.Afm.UI
                     }
                     else if ( crc4DoutRadioButton.Checked )
                     {
-                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc4;
-                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc4;
+                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Four;
+                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Four;
 
                         if ( TextBoxTryParseHex( crc4DoutA0TextBox, GetCrcSerialMaxCharacters(), out parseInt ) )
                         {
@@ -474,8 +473,8 @@ namespace Ad760x.Afm.UI
                     }
                     else if ( crc2DoutRadioButton.Checked )
                     {
-                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc2;
-                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc2;
+                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Two;
+                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Two;
 
                         if ( TextBoxTryParseHex( crc2DoutA0TextBox, GetCrcSerialMaxCharacters(), out parseInt ) )
                         {
@@ -520,8 +519,8 @@ namespace Ad760x.Afm.UI
                     }
                     else
                     {
-                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc1;
-                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Crc1;
+                        input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.One;
+                        input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.One;
 
                         if ( TextBoxTryParseHex( crc1DoutA0TextBox, GetCrcSerialMaxCharacters(), out parseInt ) )
                         {
@@ -565,7 +564,7 @@ namespace Ad760x.Afm.UI
                         }
                     }
 
-                    if ( TextBoxTryParseHex( resistorR1ATextBox, 4, out parseInt ) )
+                    if ( TextBoxTryParseHex( crcRegisterDataTextBox, 4, out parseInt ) )
                     {
                         input.ConfigA.Crc.RegisterData = parseInt;
                         input.ConfigB.Crc.RegisterData = parseInt;

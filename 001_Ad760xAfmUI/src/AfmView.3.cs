@@ -144,7 +144,7 @@ namespace Ad760x.Afm.UI
 
                 // Paired radio buttons are both set explicitly, so the shown state does not depend
                 // on automatic unchecking between the buttons.
-                if (crc.Interface == CrcInterface.ParallelInterface)
+                if (crc.Interface == CrcInterface.Parallel)
                 {
                     crcParallelRadioButton.Checked = true;
                     crcSerialRadioButton.Checked = false;
@@ -156,21 +156,21 @@ namespace Ad760x.Afm.UI
                 }
 
                 // Any DOUT line count other than eight, four or two selects the one-line option.
-                if (crc.NumberOfDoutLines == CrcNumberOfDoutLines.EightDout)
+                if (crc.NumberOfDoutLines == CrcNumberOfDoutLines.Eight)
                 {
                     crc8DoutRadioButton.Checked = true;
                     crc4DoutRadioButton.Checked = false;
                     crc2DoutRadioButton.Checked = false;
                     crc1DoutRadioButton.Checked = false;
                 }
-                else if (crc.NumberOfDoutLines == CrcNumberOfDoutLines.FourDout)
+                else if (crc.NumberOfDoutLines == CrcNumberOfDoutLines.Four)
                 {
                     crc8DoutRadioButton.Checked = false;
                     crc4DoutRadioButton.Checked = true;
                     crc2DoutRadioButton.Checked = false;
                     crc1DoutRadioButton.Checked = false;
                 }
-                else if (crc.NumberOfDoutLines == CrcNumberOfDoutLines.TwoDout)
+                else if (crc.NumberOfDoutLines == CrcNumberOfDoutLines.Two)
                 {
                     crc8DoutRadioButton.Checked = false;
                     crc4DoutRadioButton.Checked = false;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
-using Ad760x.Afm.Bll;
 using Ad760x.RegisterMapUi;
 
 namespace Ad760x.Afm.UI
@@ -23,11 +22,11 @@ namespace Ad760x.Afm.UI
             openDetectZoomCheckBox.Enabled = false;
 
             // Open detect applies only to AD7606B in software mode, or to AD7606C-16/18 in
-            // software mode with the 10 V range. Every other case shows the disabled label in
+            // software mode with a single-ended bipolar (SEB) range. Every other case shows the disabled label in
             // place of the chart.
             if ((input.ConfigA.Part == "AD7606B" && input.ConfigA.Mode == "Software") || //AD7606B
-                (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.Mode == "Software" && input.ConfigA.InputRangeType == RangeType.TenVolt) || // AD7606C-16 a/b range = 10V
-                (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.Mode == "Software" && input.ConfigA.InputRangeType == RangeType.TenVolt))
+                (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.Mode == "Software" && input.ConfigA.InputRangeType == RangeType.SEB) || // AD7606C-16 SE bipolar range
+                (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.Mode == "Software" && input.ConfigA.InputRangeType == RangeType.SEB))
             {
                 // The Contains check stops the chart from being added twice when setup runs again.
                 if (!openDetectATableLayoutPanel.Contains(openDetectAChart)) openDetectATableLayoutPanel.Controls.Add(openDetectAChart, 0, 0);
@@ -56,8 +55,8 @@ namespace Ad760x.Afm.UI
             }
 
             if ((input.ConfigB.Part == "AD7606B" && input.ConfigB.Mode == "Software") || //AD7606B
-                (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.Mode == "Software" && input.ConfigB.InputRangeType == RangeType.TenVolt) ||  //AD7606-16  
-                (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.Mode == "Software" && input.ConfigB.InputRangeType == RangeType.TenVolt))
+                (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.Mode == "Software" && input.ConfigB.InputRangeType == RangeType.SEB) ||  //AD7606-16  
+                (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.Mode == "Software" && input.ConfigB.InputRangeType == RangeType.SEB))
             {
                 if (!openDetectBTableLayoutPanel.Contains(openDetectBChart)) openDetectBTableLayoutPanel.Controls.Add(openDetectBChart, 0, 0);
                 openDetectDisabledBLabel.Visible = false;

@@ -9,9 +9,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.UI.CommonUiElements;
-using Ad760x.Afm.UI.DataTransferObjects;
-using Ad760x.Afm.UI.Extensions;
 using Ad760x.Afm.UI.InputSignalVisualisation;
 
 #endregion
@@ -43,7 +40,7 @@ namespace Ad760x.Afm.UI
                 {
                     inputSignalAChart.Series["Vx± Diff."].Points.AddXY(i, inputSignal.SineWaveDiffA[i]);
                 }
-                if (input.ConfigA.InputRangeType == RangeType.Bipolar2XVREFIntegerDec)
+                if (input.ConfigA.InputRangeType == RangeType.DIFF)
                 {
                     // Only every 16th inverse sample is plotted, and the integer division drops a
                     // trailing partial block. With 1000 samples the points fall at x = 0, 16, ...,
@@ -69,9 +66,9 @@ namespace Ad760x.Afm.UI
                     inputSignalAChart.ChartAreas["ChartArea"].AxisY.Maximum = Math.Max(input.ConfigA.InputDifferentialAcAmplitude / 2 + input.ConfigA.InputSignalDcCommonMode, Math.Ceiling(input.ConfigA.InputRange)) + 1;
                     inputSignalAChart.ChartAreas["ChartArea"].AxisY.Minimum = Math.Min(-1 * input.ConfigA.InputDifferentialAcAmplitude / 2 + input.ConfigA.InputSignalDcCommonMode, Math.Floor(-1 * input.ConfigA.InputRange)) - 1;
                 }
-                else if (input.ConfigA.InputRangeType == RangeType.Unipolar)
+                else if (input.ConfigA.InputRangeType == RangeType.SEB)
                 {
-                    // In the unipolar modes Vx- is drawn as a flat line at the DC common mode, two
+                    // In the single-ended modes Vx- is drawn as a flat line at the DC common mode, two
                     // points spanning the same x extent as Vx+.
                     inputSignalAChart.Series["Vx-"].Points.AddXY(0, input.ConfigA.InputSignalDcCommonMode);
                     inputSignalAChart.Series["Vx-"].Points.AddXY(inputSignal.SineWaveA.Count, input.ConfigA.InputSignalDcCommonMode);
@@ -84,7 +81,7 @@ namespace Ad760x.Afm.UI
                     inputSignalAChart.ChartAreas["ChartArea"].AxisY.Maximum = Math.Max(input.ConfigA.InputDifferentialAcAmplitude / 2 + input.ConfigA.InputSignalDcCommonMode, Math.Ceiling(input.ConfigA.InputRange)) + 1;
                     inputSignalAChart.ChartAreas["ChartArea"].AxisY.Minimum = Math.Min(-1 * input.ConfigA.InputDifferentialAcAmplitude / 2 + input.ConfigA.InputSignalDcCommonMode, Math.Floor(-1 * input.ConfigA.InputRange)) - 1;
                 }
-                else if (input.ConfigA.InputRangeType == RangeType.Unipolar2XVREF)
+                else if (input.ConfigA.InputRangeType == RangeType.SEU)
                 {
                     inputSignalAChart.Series["Vx-"].Points.AddXY(0, input.ConfigA.InputSignalDcCommonMode);
                     inputSignalAChart.Series["Vx-"].Points.AddXY(inputSignal.SineWaveA.Count, input.ConfigA.InputSignalDcCommonMode);
@@ -130,10 +127,10 @@ namespace Ad760x.Afm.UI
                     AnchorY = inputSignal.SineWaveA.Last() - (1 / (double)(inputSignalAChart.Size.Height / 8) * graphHeight),
                 };
                 inputSignalAChart.Annotations.Add(inputAihnp);
-                // && binds tighter than ||, so this reads as (a unipolar type with a non-zero
-                // common mode) or the bipolar type. With a unipolar type and zero common mode, the
+                // && binds tighter than ||, so this reads as (a single-ended type with a non-zero
+                // common mode) or the differential type. With a single-ended type and zero common mode, the
                 // difference label is not added at all.
-                if ((input.ConfigA.InputRangeType == RangeType.Unipolar || input.ConfigA.InputRangeType == RangeType.Unipolar2XVREF) && input.ConfigA.InputSignalDcCommonMode != 0 || input.ConfigA.InputRangeType == RangeType.Bipolar2XVREFIntegerDec)
+                if ((input.ConfigA.InputRangeType == RangeType.SEB || input.ConfigA.InputRangeType == RangeType.SEU) && input.ConfigA.InputSignalDcCommonMode != 0 || input.ConfigA.InputRangeType == RangeType.DIFF)
                 {
                     TextAnnotation inputAImp = new TextAnnotation
                     {
@@ -147,7 +144,7 @@ namespace Ad760x.Afm.UI
                     inputSignalAChart.Annotations.Add(inputAImp);
                 }
 
-                if (input.ConfigA.InputRangeType == RangeType.Bipolar2XVREFIntegerDec)
+                if (input.ConfigA.InputRangeType == RangeType.DIFF)
                 {
                     TextAnnotation inputAml = new TextAnnotation
                     {
@@ -161,9 +158,9 @@ namespace Ad760x.Afm.UI
                     inputSignalAChart.Annotations.Add(inputAml);
                 }
 
-                // For the unipolar types Vx- is the flat common-mode line, so its label is placed
+                // For the single-ended types Vx- is the flat common-mode line, so its label is placed
                 // from the common mode rather than from a sample.
-                if (input.ConfigA.InputRangeType == RangeType.Unipolar || input.ConfigA.InputRangeType == RangeType.Unipolar2XVREF)
+                if (input.ConfigA.InputRangeType == RangeType.SEB || input.ConfigA.InputRangeType == RangeType.SEU)
                 {
                     TextAnnotation inputAiml = new TextAnnotation
                     {
@@ -179,7 +176,7 @@ namespace Ad760x.Afm.UI
 
                 // Limit labels sit further right than the signal labels (1175 against 1100). They
                 // take Y from the limit series' last point, so they follow the 0 lower limit of
-                // the Unipolar2XVREF mode.
+                // the SEU mode.
                 TextAnnotation inputAidchl = new TextAnnotation
                 {
                     Text = inputSignalAChart.Series["Lower Diff. Limit"].Name,
@@ -212,7 +209,7 @@ namespace Ad760x.Afm.UI
                 {
                     inputSignalBChart.Series["Vx± Diff."].Points.AddXY(i, inputSignal.SineWaveDiffB[i]);
                 }
-                if (input.ConfigB.InputRangeType == RangeType.Bipolar2XVREFIntegerDec)
+                if (input.ConfigB.InputRangeType == RangeType.DIFF)
                 {
                     for (int i = 0; i < inputSignal.SineWaveBInv.Count / 16; i++)
                     {
@@ -228,7 +225,7 @@ namespace Ad760x.Afm.UI
                     inputSignalBChart.ChartAreas["ChartArea"].AxisY.Maximum = Math.Max(input.ConfigB.InputDifferentialAcAmplitude / 2 + input.ConfigB.InputSignalDcCommonMode, Math.Ceiling(input.ConfigB.InputRange)) + 1;
                     inputSignalBChart.ChartAreas["ChartArea"].AxisY.Minimum = Math.Min(-1 * input.ConfigB.InputDifferentialAcAmplitude / 2 + input.ConfigB.InputSignalDcCommonMode, Math.Floor(-1 * input.ConfigB.InputRange)) - 1;
                 }
-                else if (input.ConfigB.InputRangeType == RangeType.Unipolar)
+                else if (input.ConfigB.InputRangeType == RangeType.SEB)
                 {
                     inputSignalBChart.Series["Vx-"].Points.AddXY(0, input.ConfigB.InputSignalDcCommonMode);
                     inputSignalBChart.Series["Vx-"].Points.AddXY(inputSignal.SineWaveB.Count, input.ConfigB.InputSignalDcCommonMode);
@@ -241,7 +238,7 @@ namespace Ad760x.Afm.UI
                     inputSignalBChart.ChartAreas["ChartArea"].AxisY.Maximum = Math.Max(input.ConfigB.InputDifferentialAcAmplitude / 2 + input.ConfigB.InputSignalDcCommonMode, Math.Ceiling(input.ConfigB.InputRange)) + 1;
                     inputSignalBChart.ChartAreas["ChartArea"].AxisY.Minimum = Math.Min(-1 * input.ConfigB.InputDifferentialAcAmplitude / 2 + input.ConfigB.InputSignalDcCommonMode, Math.Floor(-1 * input.ConfigB.InputRange)) - 1;
                 }
-                else if (input.ConfigB.InputRangeType == RangeType.Unipolar2XVREF)
+                else if (input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     inputSignalBChart.Series["Vx-"].Points.AddXY(0, input.ConfigB.InputSignalDcCommonMode);
                     inputSignalBChart.Series["Vx-"].Points.AddXY(inputSignal.SineWaveB.Count, input.ConfigB.InputSignalDcCommonMode);
@@ -272,7 +269,7 @@ namespace Ad760x.Afm.UI
                     AnchorY = inputSignal.SineWaveB.Last() - (1 / (double)(inputSignalBChart.Size.Height / 8) * graphHeight),
                 };
                 inputSignalBChart.Annotations.Add(inputBihnp);
-                if ((input.ConfigB.InputRangeType == RangeType.Unipolar || input.ConfigB.InputRangeType == RangeType.Unipolar2XVREF) && input.ConfigB.InputSignalDcCommonMode != 0 || input.ConfigB.InputRangeType == RangeType.Bipolar2XVREFIntegerDec)
+                if ((input.ConfigB.InputRangeType == RangeType.SEB || input.ConfigB.InputRangeType == RangeType.SEU) && input.ConfigB.InputSignalDcCommonMode != 0 || input.ConfigB.InputRangeType == RangeType.DIFF)
                 {
                     TextAnnotation inputBImp = new TextAnnotation
                     {
@@ -286,7 +283,7 @@ namespace Ad760x.Afm.UI
                     inputSignalBChart.Annotations.Add(inputBImp);
                 }
 
-                if (input.ConfigB.InputRangeType == RangeType.Bipolar2XVREFIntegerDec)
+                if (input.ConfigB.InputRangeType == RangeType.DIFF)
                 {
                     TextAnnotation inputBml = new TextAnnotation
                     {
@@ -300,7 +297,7 @@ namespace Ad760x.Afm.UI
                     inputSignalBChart.Annotations.Add(inputBml);
                 }
 
-                if (input.ConfigB.InputRangeType == RangeType.Unipolar || input.ConfigB.InputRangeType == RangeType.Unipolar2XVREF)
+                if (input.ConfigB.InputRangeType == RangeType.SEB || input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     TextAnnotation inputBiml = new TextAnnotation
                     {

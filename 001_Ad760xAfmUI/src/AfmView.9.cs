@@ -5,7 +5,6 @@ using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.DataTransferObjects;
 using System.Windows.Forms.DataVisualization.Charting;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
-using Ad760x.RegisterMapUi.UI;
 using System.Drawing;
 
 namespace Ad760x.Afm.UI

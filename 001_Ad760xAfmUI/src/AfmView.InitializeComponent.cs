@@ -4,8 +4,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using Ad760x.RegisterMap.UI;
-using Ad7606.Afm.Results;
 
 namespace Ad760x.Afm.UI
 {	

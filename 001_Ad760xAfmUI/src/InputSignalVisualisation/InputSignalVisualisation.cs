@@ -29,17 +29,17 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
             // sin(pi * i / 235) repeats every 470 samples, so 1000 samples show about 2.13 cycles.
             for (int i = 0; i < 1000; i++)
             {
-                if (input.ConfigA.InputRangeType == RangeType.SingleEnded5V)
+                if (input.ConfigA.InputRangeType == RangeType.SEB)
                 {
-                    // SingleEnded5V swings by plus or minus amplitude / 2 around zero. For
+                    // SEB swings by plus or minus amplitude / 2 around zero. For
                     // example, amplitude 10 gives -5 to 5.
                     temporaryDiffA = input.ConfigA.InputDifferentialAcAmplitude/2*Math.Sin(Math.PI*i/235);
                     output.SineWaveDiffA.Add(temporaryDiffA);
 
                 }
-                else if (input.ConfigA.InputRangeType == RangeType.SingleEnded10V)
+                else if (input.ConfigA.InputRangeType == RangeType.SEU)
                 {
-                    // SingleEnded10V is lifted by amplitude / 2, so the wave spans 0 to amplitude.
+                    // SEU is lifted by amplitude / 2, so the wave spans 0 to amplitude.
                     // For example, amplitude 10 gives 0 to 10.
                     temporaryDiffA = input.ConfigA.InputDifferentialAcAmplitude/2*(1)*Math.Sin(Math.PI*i/235) + input.ConfigA.InputDifferentialAcAmplitude/2;
                     output.SineWaveDiffA.Add(temporaryDiffA);
@@ -58,12 +58,12 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                 output.SineWaveA.Add(temporaryDiffA + input.ConfigA.InputSignalDcCommonMode);
                 output.SineWaveAInv.Add(-1 * temporaryDiffA + input.ConfigA.InputSignalDcCommonMode);
 
-                if (input.ConfigB.InputRangeType == RangeType.SingleEnded5V)
+                if (input.ConfigB.InputRangeType == RangeType.SEB)
                 {
                     temporaryDiffB = input.ConfigB.InputDifferentialAcAmplitude / 2 * Math.Sin(Math.PI * i / 235);
                     output.SineWaveDiffB.Add(temporaryDiffB);
                 }
-                else if (input.ConfigB.InputRangeType == RangeType.SingleEnded10V)
+                else if (input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     temporaryDiffB = input.ConfigB.InputDifferentialAcAmplitude / 2 * (1) * Math.Sin(Math.PI * i / 235) + input.ConfigB.InputDifferentialAcAmplitude / 2;
                     output.SineWaveDiffB.Add(temporaryDiffB);
