@@ -926,7 +926,7 @@ namespace Ad760x.Afm.UI
             this.histogramBTableLayoutPanel.ColumnCount = 2;
             this.histogramBTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.histogramBTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 200F));
-            this.histogramBTableLayoutPanel.Controls.Add(this.histogramSetupBGroupBox, 0, 0);
+            this.histogramBTableLayoutPanel.Controls.Add(this.histogramSetupBGroupBox, 1, 0);
         }
     }
 }
