@@ -54,10 +54,12 @@ namespace Ad760x.Afm.UI
                                                   AutoScaleMode = AutoScaleMode.Inherit,
                                                   AutoSize = false
                                               };
+            // Set up before the panel joins the window, so the Part box binds to the panel's own
+            // BindingContext; under Mono, one inherited from the window never reaches that box.
+            regMapModule.Setup(rmModuleParentPanel, @"Resources\ad7606c_memmap.space");
             afmView.RegisterMapPanel.Controls.Add(rmModuleParentPanel);
             // Dock Fill makes the panel follow the size of RegisterMapPanel.
             rmModuleParentPanel.Dock = DockStyle.Fill;
-            regMapModule.Setup(rmModuleParentPanel, @"Resources\ad7606c_memmap.space");
             // Assigned only after construction, so the view's constructor sees a null
             // RegisterMapModule.
             afmView.RegisterMapModule = regMapModule;
