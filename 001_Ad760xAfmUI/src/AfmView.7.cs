@@ -28,6 +28,8 @@ namespace Ad760x.Afm.UI
                 (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.Mode == "Software" && input.ConfigA.InputRangeType == RangeType.SEB) || // AD7606C-16 SE bipolar range
                 (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.Mode == "Software" && input.ConfigA.InputRangeType == RangeType.SEB))
             {
+                // The notice leaves cell (0,0) so the chart takes the cell again.
+                openDetectATableLayoutPanel.Controls.Remove(openDetectDisabledALabel);
                 // The Contains check stops the chart from being added twice when setup runs again.
                 if (!openDetectATableLayoutPanel.Contains(openDetectAChart)) openDetectATableLayoutPanel.Controls.Add(openDetectAChart, 0, 0);
                 openDetectDisabledALabel.Visible = false;
@@ -58,6 +60,7 @@ namespace Ad760x.Afm.UI
                 (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.Mode == "Software" && input.ConfigB.InputRangeType == RangeType.SEB) ||  //AD7606-16  
                 (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.Mode == "Software" && input.ConfigB.InputRangeType == RangeType.SEB))
             {
+                openDetectBTableLayoutPanel.Controls.Remove(openDetectDisabledBLabel);
                 if (!openDetectBTableLayoutPanel.Contains(openDetectBChart)) openDetectBTableLayoutPanel.Controls.Add(openDetectBChart, 0, 0);
                 openDetectDisabledBLabel.Visible = false;
                 openDetectControlsBTableLayoutPanel.Enabled = true;
