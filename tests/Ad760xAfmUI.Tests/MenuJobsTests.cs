@@ -10,6 +10,7 @@ using System.Resources;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Ad760x.Afm.DataTransferObjects;
+using Ad760x.Tests;
 using Xunit;
 
 namespace Ad760x.Afm.UI.Tests
@@ -30,7 +31,7 @@ namespace Ad760x.Afm.UI.Tests
         static Action<Form> Read(List<string> texts) => dialog =>
         {
             texts.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
-            Window.Click("OK")(dialog);
+            Dialogs.Click("OK")(dialog);
         };
 
         static string Register(Window w, int address) => w.View.RegisterMapModule.RegisterMapAggregate.Registers.Single(r => r.Address == address).ValueLabel.Text;
@@ -40,8 +41,8 @@ namespace Ad760x.Afm.UI.Tests
         {
             var tab = w.Get<TabPage>("registerMapTabPage");
             w.Get<TabControl>("mainTabControl").SelectedTab = tab;
-            var import = Window.All(tab).OfType<Button>().Single(b => b.Text == "Import Config from Model");
-            return Window.Answering(import.PerformClick, Window.Click(answer), Read(texts));
+            var import = Dialogs.All(tab).OfType<Button>().Single(b => b.Text == "Import Config from Model");
+            return Dialogs.Answering(import.PerformClick, Dialogs.Click(answer), Read(texts));
         }
 
         // The program's images carry the name they were loaded under, so a test can tell which one a picture box shows.
@@ -68,12 +69,12 @@ namespace Ad760x.Afm.UI.Tests
                 part.Text = "AD7606";
                 fin.Text = "123";
                 var ranges = range.Items.Cast<object>().Select(range.GetItemText).ToList();
-                Assert.Empty(Window.Answering(() => Click(w, "saveEvaluationModelStateToolStripMenuItem"), Window.Pick(file)).Skip(1));
+                Assert.Empty(Dialogs.Answering(() => Click(w, "saveEvaluationModelStateToolStripMenuItem"), Dialogs.Pick(file)).Skip(1));
                 w.Get<Button>("defaultSettingsButton").PerformClick();
                 Assert.Equal("AD7606C-18", part.Text);
                 Assert.NotEqual(ranges, range.Items.Cast<object>().Select(range.GetItemText));
 
-                var captions = Window.Answering(() => Click(w, "loadEvaluationModelStateFromFileToolStripMenuItem"), Window.Pick(file), Window.Click("OK"));
+                var captions = Dialogs.Answering(() => Click(w, "loadEvaluationModelStateFromFileToolStripMenuItem"), Dialogs.Pick(file), Dialogs.Click("OK"));
 
                 Assert.Equal("Load Configuration", captions[1]);
                 Assert.Equal(new[] { "AD7606", "123" }, new[] { part.Text, fin.Text });
@@ -95,7 +96,7 @@ namespace Ad760x.Afm.UI.Tests
             {
                 var texts = new List<string>();
                 foreach (string file in new[] { oldFile, textFile })
-                    Assert.Equal("Load Configuration Error", Window.Answering(() => Click(w, "loadEvaluationModelStateFromFileToolStripMenuItem"), Window.Pick(file), Read(texts))[1]);
+                    Assert.Equal("Load Configuration Error", Dialogs.Answering(() => Click(w, "loadEvaluationModelStateFromFileToolStripMenuItem"), Dialogs.Pick(file), Read(texts))[1]);
 
                 Assert.Contains("(Version 2.0)", texts[0]);
                 Assert.StartsWith("Could not read selected file!", texts[1]);
@@ -112,12 +113,12 @@ namespace Ad760x.Afm.UI.Tests
             {
                 var osRatio = (ComboBox)w.View.RegisterMapModule.RegisterMapAggregate.Registers.Single(r => r.Address == 0x08).BitFields.Single(f => f.BitField.Name == "OS_RATIO").Control;
                 osRatio.SelectedIndex = 4;
-                Assert.Equal("Save Register Map Data Success", Window.Answering(() => Click(w, "saveRegisterMapDataToolStripMenuItem"), Window.Pick(file), Window.Click("OK"))[1]);
+                Assert.Equal("Save Register Map Data Success", Dialogs.Answering(() => Click(w, "saveRegisterMapDataToolStripMenuItem"), Dialogs.Pick(file), Dialogs.Click("OK"))[1]);
                 Assert.Contains("0x08 0x04", File.ReadAllLines(file));
                 osRatio.SelectedIndex = 0;
                 Assert.Equal("0x00", Register(w, 0x08));
 
-                var captions = Window.Answering(() => Click(w, "loadRegisterMapDataToolStripMenuItem"), Window.Pick(file), Window.Click("OK"));
+                var captions = Dialogs.Answering(() => Click(w, "loadRegisterMapDataToolStripMenuItem"), Dialogs.Pick(file), Dialogs.Click("OK"));
 
                 Assert.Equal("Load Register Map Data Success", captions[1]);
                 Assert.Equal("0x04", Register(w, 0x08));
@@ -129,7 +130,7 @@ namespace Ad760x.Afm.UI.Tests
         {
             Window.Run(w =>
             {
-                var part = Window.All(w.Get<TabPage>("registerMapTabPage")).OfType<ComboBox>().Single(c => c.Parent.Controls.OfType<Label>().Any(l => l.Text == "Part"));
+                var part = Dialogs.All(w.Get<TabPage>("registerMapTabPage")).OfType<ComboBox>().Single(c => c.Parent.Controls.OfType<Label>().Any(l => l.Text == "Part"));
                 Assert.Equal(3, part.Items.Count);
                 Assert.Equal("AD7606C_18", part.Text);
                 Assert.Equal(new[] { "0x01", "0x00" }, new[] { Register(w, 0x21), Register(w, 0x2C) });
@@ -232,7 +233,7 @@ namespace Ad760x.Afm.UI.Tests
                 Click(w, "aboutToolStripMenuItem");
                 var about = Application.OpenForms.Cast<Form>().Single(f => f.Text == "About");
                 Assert.True(about.Visible);
-                var texts = Window.All(about).OfType<Label>().Select(l => l.Text).ToList();
+                var texts = Dialogs.All(about).OfType<Label>().Select(l => l.Text).ToList();
                 about.Close();
 
                 Assert.Contains("AD7606 Family Software Model", texts);

@@ -13,6 +13,7 @@ using Ad760x.Afm.ModelDomain.Parts;
 using Ad760x.Afm.Presenters;
 using Ad760x.RegisterMapUi;
 using Xunit;
+using static Ad760x.Tests.Dialogs;
 
 namespace Ad760x.RegisterMapUi.Tests
 {
@@ -59,7 +60,6 @@ namespace Ad760x.RegisterMapUi.Tests
             Directory.Delete(folder, true);
         }
 
-        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
         TableLayoutPanel Grid => All(panel).OfType<TableLayoutPanel>().Single(t => t.AutoScroll);
         List<Label> RegisterNames => Grid.Controls.OfType<Label>().Where(l => Grid.GetColumn(l) == 0).OrderBy(l => Grid.GetRow(l)).ToList();
         int Row(string register) => Grid.GetRow(RegisterNames.Single(l => l.Text.StartsWith(register + Environment.NewLine)));
@@ -74,39 +74,6 @@ namespace Ad760x.RegisterMapUi.Tests
             var name = cell.Controls.OfType<Label>().Single(l => l.Text == field);
             return (T)cell.GetControlFromPosition(cell.GetColumn(name), 1).Controls[0];
         }
-
-        // Runs an action that opens modal dialogs and answers them in turn; returns their captions.
-        static List<string> Answering(Action action, params Action<Form>[] answers)
-        {
-            var captions = new List<string>();
-            var answered = new HashSet<Form>();
-            var clock = Stopwatch.StartNew();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !answered.Contains(f)).ToList())
-                    {
-                        answered.Add(dialog);
-                        captions.Add(dialog.Text);
-                        if (captions.Count <= answers.Length && clock.Elapsed.TotalSeconds < 20) answers[captions.Count - 1](dialog);
-                        else dialog.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return captions;
-        }
-
-        static Action<Form> Click(string button) => dialog => All(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
-
-        // Fills a file picker's name box and presses its Save/Open button.
-        static Action<Form> Pick(string path) => dialog =>
-        {
-            All(dialog).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-        };
 
         [Fact]
         public void GridShowsEveryRegisterOfTheMapWithItsValue()
