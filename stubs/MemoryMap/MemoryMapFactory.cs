@@ -15,7 +15,6 @@ namespace AnalogDevices.Csa.Evaluation.MemoryMap
 {
     public class MemoryMapFactory
     {
-        private const int RegisterBits = 8;
         private static readonly Dictionary<string, BitAccessMode> accessModes = new Dictionary<string, BitAccessMode>
         {
             { "R", BitAccessMode.ReadOnly }, { "RW", BitAccessMode.ReadWrite }, { "RW1C", BitAccessMode.ReadWriteSticky },
@@ -39,41 +38,25 @@ namespace AnalogDevices.Csa.Evaluation.MemoryMap
             {
                 string line = lines[n].Trim();
                 if (line.Length == 0 || line.StartsWith("#")) continue;
-                try
+                string[] c = line.Split(new[] { ';' }, 8);
+                if (c[0] == "REG")
                 {
-                    string[] c = line.Split(new[] { ';' }, 8);
-                    if (c[0] == "REG")
-                    {
-                        register = new Register { Address = Number(c[1]), Name = c[2] };
-                        registers.Add(register);
-                        field = null;
-                    }
-                    else if (c[0] == "FIELD")
-                    {
-                        field = new BitField
-                        {
-                            Slice = new BitSlice { TargetBinding = new BitBinding { LowBitPosition = Number(c[1]) } },
-                            Width = Number(c[2]), Name = c[3], AccessMode = accessModes[c[4]],
-                            Widget = (Widgets)Enum.Parse(typeof(Widgets), c[5]), DefaultValue = Number(c[6]), Description = c[7]
-                        };
-                        int low = field.Slice.TargetBinding.LowBitPosition;
-                        if (low < 0 || field.Width < 1 || low + field.Width > RegisterBits)
-                            throw new FormatException("the field does not fit in " + RegisterBits + " bits");
-                        if (register.Fields.Any(f => low < f.Slice.TargetBinding.LowBitPosition + f.Width && f.Slice.TargetBinding.LowBitPosition < low + field.Width))
-                            throw new FormatException("the field overlaps another field");
-                        if (field.DefaultValue < 0 || field.DefaultValue >= 1 << field.Width)
-                            throw new FormatException("the default does not fit the field");
-                        register.Fields.Add(field);
-                    }
-                    else if (c[0] == "OPT")
-                        field.Options.Add(new KeyValuePair<int, string>(Number(c[1]), c[2]));
-                    else
-                        throw new FormatException("unknown item " + c[0]);
+                    register = new Register { Address = Number(c[1]), Name = c[2] };
+                    registers.Add(register);
+                    field = null;
                 }
-                catch (Exception e)
+                else if (c[0] == "FIELD")
                 {
-                    throw new FormatException("Memory map " + fileName + ", line " + (n + 1) + ": " + e.Message, e);
+                    field = new BitField
+                    {
+                        Slice = new BitSlice { TargetBinding = new BitBinding { LowBitPosition = Number(c[1]) } },
+                        Width = Number(c[2]), Name = c[3], AccessMode = accessModes[c[4]],
+                        Widget = (Widgets)Enum.Parse(typeof(Widgets), c[5]), DefaultValue = Number(c[6]), Description = c[7]
+                    };
+                    register.Fields.Add(field);
                 }
+                else if (c[0] == "OPT")
+                    field.Options.Add(new KeyValuePair<int, string>(Number(c[1]), c[2]));
             }
             foreach (Register r in registers)
                 r.Fields.Sort((a, b) => a.Slice.TargetBinding.LowBitPosition.CompareTo(b.Slice.TargetBinding.LowBitPosition));
