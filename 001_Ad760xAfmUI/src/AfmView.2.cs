@@ -319,7 +319,7 @@ namespace Ad760x.Afm.UI
                 input.ConfigA.OffsetErrorCalibration = offsetErrorValueCheckBox.Checked;
 
                 if (input.ConfigA.OffsetErrorCalibration)
-                    if (TextBoxTryParseDouble(offsetErrorValueATextBox, out parseDouble)) input.ConfigA.OffsetErrorValue = parseDouble;
+                    if (TextBoxTryParseDouble(offsetErrorValueATextBox, out parseDouble)) input.ConfigA.OffsetErrorValue = 1e-3 * parseDouble;
 
                 if ( TextBoxTryParseInt( osPaddingATextBox, out parseInt ) ) input.ConfigA.OsPadding = parseInt;
 
@@ -345,7 +345,7 @@ namespace Ad760x.Afm.UI
                 input.ConfigB.OffsetErrorCalibration = offsetErrorValueCheckBox.Checked;
 
                 if (input.ConfigB.OffsetErrorCalibration)
-                    if (TextBoxTryParseDouble(offsetErrorValueBTextBox, out parseDouble)) input.ConfigB.OffsetErrorValue = parseDouble;
+                    if (TextBoxTryParseDouble(offsetErrorValueBTextBox, out parseDouble)) input.ConfigB.OffsetErrorValue = 1e-3 * parseDouble;
 
                 if ( TextBoxTryParseInt( osPaddingBTextBox, out parseInt ) ) input.ConfigB.OsPadding = parseInt;
 

@@ -198,6 +198,24 @@ namespace Ad760x.Afm.UI.Tests
         }
 
         [Fact]
+        public void OffsetCalibrationTypedInMillivoltsStaysMillivoltsWhenTheRangeChanges()
+        {
+            Window.Run(w =>
+            {
+                w.Get<CheckBox>("offsetErrorValueCheckBox").Checked = true;
+                Type(w, "offsetErrorValueATextBox", "2");
+                Run(w).PerformClick();
+                var register = w.Get<TextBox>("offsetErrorRegATextBox").Text;
+                Pick(w, "inputRangeAComboBox", 1);   // SE ±5: offsets within about ±4.9 mV
+                Assert.Equal("SE ±5", w.Get<ComboBox>("inputRangeAComboBox").Text);
+                Run(w).PerformClick();
+                Assert.Equal("", w.Get<ErrorProvider>("errorProvider").GetError(w.Get<TextBox>("offsetErrorValueATextBox")));
+                Assert.Equal(Color.LightGreen, Run(w).BackColor);
+                Assert.NotEqual(register, w.Get<TextBox>("offsetErrorRegATextBox").Text);
+            });
+        }
+
+        [Fact]
         public void SoftwareModeTabsAndFieldsFollowTheModes()
         {
             Window.Run(w =>
