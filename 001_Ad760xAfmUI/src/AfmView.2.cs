@@ -129,6 +129,7 @@ namespace Ad760x.Afm.UI
             // validation. Otherwise state keeps whatever value it already had.
             if ( output.ConfigA.Validation.AllInputsValid && output.ConfigB.Validation.AllInputsValid )
             {
+                SetupOpenDetectTab();
                 PrintOutputs();
                 state = State.OK;
                 SetButtonIcon();              

@@ -176,6 +176,20 @@ namespace Ad760x.Afm.UI.Tests
         });
 
         [Fact]
+        public void OpenDetectFollowsTheRangeThatEachRunValidated() => Window.Run(w =>
+        {
+            Show(w, "openDetectTabPage");
+            var panel = w.Get<TableLayoutPanel>("openDetectATableLayoutPanel");
+            var notice = w.Get<Label>("openDetectDisabledALabel");
+            Pick(w, "inputRangeAComboBox", "Diff ±10");
+            Run(w);
+            Assert.Equal((true, false), (notice.Visible, panel.Contains(C(w, "openDetectAChart"))));
+            Pick(w, "inputRangeAComboBox", "SE ±10");
+            Run(w);
+            Assert.Equal((false, true), (notice.Visible, panel.Contains(C(w, "openDetectAChart"))));
+        });
+
+        [Fact]
         public void CrcTabComputesTheCrcOfEachLineLayoutAndOfTheRegisterData() => Window.Run(w =>
         {
             Show(w, "crcTabPage");
