@@ -277,6 +277,8 @@ namespace Ad760x.RegisterMapUi
             // Runs after every register has its controls, so the defaults are written into all
             // editors in one pass.
             RegisterMapAggregate.SetToDefault();
+            // Mono leaves Fill-docked cells out of the scrollable area, so the grid's height is given.
+            registerMap_tableLayoutPanel.AutoScrollMinSize = new Size(0, registerMap_tableLayoutPanel.GetPreferredSize(Size.Empty).Height);
         }
 
 

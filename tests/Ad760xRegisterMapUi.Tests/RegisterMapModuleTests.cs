@@ -92,6 +92,15 @@ namespace Ad760x.RegisterMapUi.Tests
         }
 
         [Fact]
+        public void GridScrollsToTheLastRegister()
+        {
+            Label last = RegisterNames.Last();
+            Grid.AutoScrollPosition = new Point(0, last.Bottom);
+            Application.DoEvents();
+            Assert.True(Grid.ClientRectangle.Contains(last.Bounds), last.Bounds + " outside " + Grid.ClientRectangle);
+        }
+
+        [Fact]
         public void EditingFieldsChangesTheRegisterValueAndFlagsBadHex()
         {
             Editor<CheckBox>("CONFIG", "STATUS_EN").Checked = true;
