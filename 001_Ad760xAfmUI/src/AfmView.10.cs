@@ -274,7 +274,7 @@ namespace Ad760x.Afm.UI
             }
             if (crc != null)
             {
-                if (this.input.ConfigA.Crc.InterfaceCheck)
+                if ((this.crcActiveConfig == CommonTypes.Config.ConfigB) ? this.input.ConfigB.Crc.InterfaceCheck : this.input.ConfigA.Crc.InterfaceCheck)
                 {
                     // The same eight values, InterfaceCheck0 to InterfaceCheck7, fill every output
                     // layout: 8, 4, 2 and 1 SDO lines and parallel. Only the grouping into boxes
