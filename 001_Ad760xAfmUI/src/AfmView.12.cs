@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Resources;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -827,6 +828,7 @@ namespace Ad760x.Afm.UI
                         Cursor = Cursors.WaitCursor;
 
                         var binaryFormatter = new BinaryFormatter();
+                        binaryFormatter.Binder = new UserInputsBinder();
                         var retrievedObj = (UserInputs)binaryFormatter.Deserialize(stream);
                         if (retrievedObj.version == "Version 2.1")
                         {
@@ -879,6 +881,34 @@ namespace Ad760x.Afm.UI
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Limits the types that may be read from a saved-state file.
+        /// </summary>
+        private sealed class UserInputsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException("Unexpected type in saved state: " + typeName);
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                    return IsAllowed(type.GetElementType());
+                if (type.IsGenericType && !type.GetGenericArguments().All(IsAllowed))
+                    return false;
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) ||
+                    type == typeof(DateTime) || type == typeof(TimeSpan))
+                    return true;
+                string ns = type.Namespace ?? string.Empty;
+                return ns.StartsWith("Ad760x.Afm") ||
+                    (type.IsGenericType && (ns == "System.Collections.Generic" || type.GetGenericTypeDefinition() == typeof(Nullable<>)));
             }
         }
 
