@@ -215,7 +215,7 @@ namespace Ad760x.Afm.UI
         /// SelectedText is the highlighted text in the editable part of the box, which is not the
         /// same as SelectedItem.
         /// </summary>
-        public string OversamplingRatioTextA => OversamplingRatioComboBoxA.SelectedText;
+        public string OversamplingRatioTextA => OversamplingRatioComboBoxA.Text;
         public bool OversamplingPaddingCheckedA => OversamplingPaddingCheckBoxA.Checked;
         /// <summary>
         /// Unlike the neighbouring getters, invalid text here shows no message box.
@@ -416,7 +416,7 @@ namespace Ad760x.Afm.UI
             get { return OversamplingRatioComboBoxB.SelectedIndex; }
             set { OversamplingRatioComboBoxB.SelectedIndex = value; }
         }
-        public string OversamplingRatioTextB => OversamplingRatioComboBoxB.SelectedText;
+        public string OversamplingRatioTextB => OversamplingRatioComboBoxB.Text;
         public bool OversamplingPaddingCheckedB => OversamplingPaddingCheckBoxB.Checked;
         public double RequestedInternalOsrPeriodB
         {
