@@ -428,7 +428,7 @@ namespace Ad760x.Afm.UI
             KeyValuePair<string, double> selectedKeyValuePair = new KeyValuePair<string, double>();
             // The selected pair must be read before the new BindingSource is assigned, because
             // rebinding replaces the list and its selection.
-            if (_comboBox.DataSource != null)
+            if (_comboBox.DataSource != null && _comboBox.SelectedItem != null)
             {
                 keyPresent = true;
                 selectedKeyValuePair = (KeyValuePair<string, double>) _comboBox.SelectedItem;
@@ -447,7 +447,7 @@ namespace Ad760x.Afm.UI
             {
                 if (_dictionary.ContainsKey(selectedKeyValuePair.Key))
                     _comboBox.SelectedItem = selectedKeyValuePair;
-                else
+                else if (_dictionary.Count > 0)
                     _comboBox.SelectedIndex = 0;
             }
         }
