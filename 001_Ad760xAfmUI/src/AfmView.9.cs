@@ -158,52 +158,59 @@ namespace Ad760x.Afm.UI
                     Tuple<double, double> DigitalPoint = this.output.ConfigB.Data.StepResponse.DigitalOutputPoints[i];
                     stepResponseChartB.Series["Digital Output"].Points.AddXY(1e6 * DigitalPoint.Item1, DigitalPoint.Item2);
                 }
+            }
 
-                // When unchecked, each chart's axis follows its own step input's first and last
-                // times.
-                if (!sameAxisStepResponseCheckBox.Checked)
+            // When unchecked, or when either configuration is not valid, each valid chart's
+            // axis follows its own step input's first and last times.
+            if (!sameAxisStepResponseCheckBox.Checked || !output.ConfigA.Data.TransferFunction.Valid
+                || !output.ConfigB.Data.TransferFunction.Valid)
+            {
+                if (output.ConfigA.Data.TransferFunction.Valid)
                 {
                     this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(1e6 *
                     this.output.ConfigA.Data.StepResponse.InputStep.First().Item1);
                     this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(1e6 *
                         this.output.ConfigA.Data.StepResponse.InputStep.Last().Item1);
+                }
+                if (output.ConfigB.Data.TransferFunction.Valid)
+                {
                     this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(1e6 *
                         this.output.ConfigB.Data.StepResponse.InputStep.First().Item1);
                     this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(1e6 *
                         this.output.ConfigB.Data.StepResponse.InputStep.Last().Item1);
                 }
+            }
+            else
+            {
+                double Time11 = Math.Round(1e6 * this.output.ConfigB.Data.StepResponse.InputStep.First().Item1);
+                double Time12 = Math.Round(1e6 * this.output.ConfigB.Data.StepResponse.InputStep.Last().Item1);
+                double Time21 = Math.Round(1e6 * this.output.ConfigA.Data.StepResponse.InputStep.First().Item1);
+                double Time22 = Math.Round(1e6 * this.output.ConfigA.Data.StepResponse.InputStep.Last().Item1);
+                // With a shared axis both charts span the union of the two step inputs. A from
+                // 0 to 20 µs and B from 5 to 30 µs give 0 to 30 µs on both charts. Time11 and
+                // Time12 are B's first and last times, and Time21 and Time22 are A's.
+                if (Time11 < Time21)
+                {
+                    this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Time11;
+                    this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Time11;
+                }
                 else
                 {
-                    double Time11 = Math.Round(1e6 * this.output.ConfigB.Data.StepResponse.InputStep.First().Item1);
-                    double Time12 = Math.Round(1e6 * this.output.ConfigB.Data.StepResponse.InputStep.Last().Item1);
-                    double Time21 = Math.Round(1e6 * this.output.ConfigA.Data.StepResponse.InputStep.First().Item1);
-                    double Time22 = Math.Round(1e6 * this.output.ConfigA.Data.StepResponse.InputStep.Last().Item1);
-                    // With a shared axis both charts span the union of the two step inputs. A from
-                    // 0 to 20 µs and B from 5 to 30 µs give 0 to 30 µs on both charts. Time11 and
-                    // Time12 are B's first and last times, and Time21 and Time22 are A's.
-                    if (Time11 < Time21)
-                    {
-                        this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Time11;
-                        this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Time11;
-                    }
-                    else
-                    {
-                        this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Time21;
-                        this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Time21;
-                    }
-                    if (Time12 > Time22)
-                    {
-                        this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Time12;
-                        this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Time12;
-                    }
-                    else
-                    {
-                        this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Time22;
-                        this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Time22;
-                    }
+                    this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Time21;
+                    this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Time21;
+                }
+                if (Time12 > Time22)
+                {
+                    this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Time12;
+                    this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Time12;
+                }
+                else
+                {
+                    this.stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Time22;
+                    this.stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Time22;
                 }
             }
-        }
+    }
 
         /// <summary>
         /// Function for printing a histogram.

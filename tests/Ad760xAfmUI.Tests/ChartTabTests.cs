@@ -104,6 +104,11 @@ namespace Ad760x.Afm.UI.Tests
             Assert.True(Last(b, "Input Signal") < X(b).Item2 / 2 + 5);
             Tick(w, "sameAxisStepResponseCheckBox", false);
             Assert.InRange(Last(b, "Input Signal"), X(b).Item2 - 5, X(b).Item2);
+            // A run the model refuses for A leaves A without a step; ticking the box redraws B on its own axis.
+            Type(w, "samplingFreqATextBox", "5000");
+            Run(w);
+            Tick(w, "sameAxisStepResponseCheckBox", true);
+            Assert.InRange(Last(b, "Input Signal"), X(b).Item2 - 5, X(b).Item2);
         });
 
         [Fact]
