@@ -156,8 +156,7 @@ namespace Ad760x.Afm.DataTransferObjects
         }
 
         /// <summary>
-        /// Preset for configuration A. It leaves InputRange unchanged, and it sets FilterOrder to 1
-        /// while FilterOrderKey says "0".
+        /// Preset for configuration A. It sets InputRange and FilterOrder to match their keys.
         /// </summary>
         public void DefaultConfigA()
         {
@@ -168,13 +167,14 @@ namespace Ad760x.Afm.DataTransferObjects
             OversamplingRatioKey = "1";
             OversamplingRatio = 1;
             InputRangeKey = "SE ±10";
+            InputRange = 10;
             InputRangeType = RangeType.SEB;
             InputDifferentialAcAmplitude = 20.0;
             SamplingFrequency = 5e3;
             InputFrequency = 10.0;
             PulldownResistor = 20000;
             FilterOrderKey = "0";
-            FilterOrder = 1;
+            FilterOrder = 0;
             ResistorR1 = 10e3;
             CapacitorC1 = 1e-9;
             ResistorR2 = 10e3;
@@ -214,13 +214,14 @@ namespace Ad760x.Afm.DataTransferObjects
             OversamplingRatioKey = "1";
             OversamplingRatio = 1;
             InputRangeKey = "SE ±10";
+            InputRange = 10;
             InputRangeType = RangeType.SEB;
             InputDifferentialAcAmplitude = 20.0;
             SamplingFrequency = 5e3;
             InputFrequency = 10.0;
             PulldownResistor = 20000;
             FilterOrderKey = "0";
-            FilterOrder = 1;
+            FilterOrder = 0;
             ResistorR1 = 10e3;
             CapacitorC1 = 1e-9;
             ResistorR2 = 10e3;
