@@ -237,8 +237,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             chargConstantTwo = 1 / (Math.Pow(chargRootTwo,2) * 3 * chargSubstitutionOne + 2 * chargRootTwo * chargSubstitutionTwo +  1);
             chargConstantThree = 1 / (Math.Pow(chargRootThree,2) * 3 * chargSubstitutionOne + 2 * chargRootThree * chargSubstitutionTwo + 1);
 
-            // Sampled outputs past 8000 are not stored, but the counter still advances, so any
-            // later read at sampledOutputCounter would fall outside this array.
+            // Sampled outputs past 8000 are not stored; the checks below use the current output.
             sampledOutput = new double[8000];
 
             //Output will have additional values for highlights and "reactions"
@@ -476,7 +475,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         if (settledOutput && !(settledOutputSaved) && waitOneConversion >= 1)
                         {
                             timeWhenSettled = time; 
-                            outputWhenSettled = sampledOutput[sampledOutputCounter];
+                            outputWhenSettled = output;
                             settledOutputSaved = true; 
                         }
 
@@ -494,7 +493,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                                 if (secondPartOutputCounter >= 2)
                                 {
                                     secondPartOutputIsOver = true;
-                                    outputAfterSecondPart = sampledOutput[sampledOutputCounter];
+                                    outputAfterSecondPart = output;
                                     timeAfterSecondPart = time;
                                     outputs.CommonModeStepMaximum = output / dcGain;
                                 }
@@ -504,7 +503,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         // output has fallen back within the tolerance of the settled value.
                         if (checkDirectionCounter >= 2)
                         {
-                            if (sampledOutput[sampledOutputCounter] <= (outputWhenSettled + outputSettledTolerance) && secondPartOutputIsOver == true)
+                            if (output <= (outputWhenSettled + outputSettledTolerance) && secondPartOutputIsOver == true)
                             {
                                 openDetectFlag = true;
                                 if (openDetectFlag == true && numberOfConversionsFound == false)
