@@ -213,8 +213,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             #endregion
 
-            // Holds at most 8000 accepted samples. Writes past that index are skipped, but reads
-            // at sampledOutputCounter are not guarded.
+            // Holds at most 8000 accepted samples. Writes past that index are skipped.
             sampledOutput = new double[8000];
 
             outputs.InputSignal = new System.Collections.Generic.List<Tuple<double, double>>();
@@ -554,7 +553,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                         {
                             timeWhenSettled = time;
 
-                            outputWhenSettled = sampledOutput[sampledOutputCounter];
+                            outputWhenSettled = output;
 
                             settledOutputSaved = true;
                         }
@@ -573,7 +572,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                                 {
                                     secondPartOutputIsOver = true;
 
-                                    outputAfterSecondPart = sampledOutput[sampledOutputCounter];
+                                    outputAfterSecondPart = output;
 
                                     timeAfterSecondPart = time;
 
@@ -588,7 +587,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                         // tolerance of the settled level.
                         if (checkDirectionCounter >= 2)
                         {
-                            if (sampledOutput[sampledOutputCounter] <= (outputWhenSettled +
+                            if (output <= (outputWhenSettled +
                                                                         outputSettledTolerance) &&
                                 secondPartOutputIsOver)
                             {
