@@ -441,9 +441,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
                 }
                 else
                 {
-                    // The register holds whole microseconds, so 12.4e-6 s becomes 12. The clamp
-                    // keeps a rounded result within the 8-bit register range.
-                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / 0.000001);
+                    // The register holds whole clock periods, 1 us or one external clock period,
+                    // so 12.4e-6 s becomes 12 with the internal clock. The clamp keeps a rounded
+                    // result within the 8-bit register range.
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? (1 / input.ExternalClockFrequency) : 0.000001));
                     if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;
                     outputValidation.PhaseDelayValue.Valid = true;
                 }

@@ -413,7 +413,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         {
             int value = 0;
             if (input.Mode == "Software" && input.PhaseDelayCalibration)
-                value = (int) Math.Round(input.PhaseDelayValue / 0.000001);
+                value = (int) Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? (1 / input.ExternalClockFrequency) : 0.000001));
 
             return value;
         }
