@@ -257,8 +257,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             this.chargConstantTwo = 1 / ((Math.Pow(this.chargRootTwo, 2) * 3 * this.chargSubstitutionOne) + (2 * this.chargRootTwo * this.chargSubstitutionTwo) + (1 * 1));
             this.chargConstantThree = 1 / ((Math.Pow(this.chargRootThree, 2) * 3 * this.chargSubstitutionOne) + (2 * this.chargRootThree * this.chargSubstitutionTwo) + (1 * 1));
 
-            // Holds at most 8000 samples; the store below is guarded, but the later reads at
-            // sampledOutputCounter are not.
+            // Holds at most 8000 samples; the store below is guarded, and the later checks use
+            // the current output, which equals the stored sample.
             this.sampledOutput = new double[8000];
 
             this.outputs.InputSignal = new List<Tuple<double, double>>();
@@ -477,7 +477,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         if (this.settledOutput && !this.settledOutputSaved && this.waitOneConversion >= 1)
                         {
                             this.timeWhenSettled = this.time;
-                            this.outputWhenSettled = this.sampledOutput[this.sampledOutputCounter];
+                            this.outputWhenSettled = this.output;
                             this.settledOutputSaved = true;
                         }
 
@@ -491,7 +491,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                                 if (this.secondPartOutputCounter >= 2)
                                 {
                                     this.secondPartOutputIsOver = true;
-                                    this.outputAfterSecondPart = this.sampledOutput[this.sampledOutputCounter];
+                                    this.outputAfterSecondPart = this.output;
                                     this.timeAfterSecondPart = this.time;
                                     this.outputs.CommonModeStepMaximum = this.output / this.dcGain;
                                 }
@@ -502,7 +502,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         // count as back within tolerance of the settled value.
                         if (this.checkDirectionCounter >= 2)
                         {
-                            if (this.sampledOutput[this.sampledOutputCounter] <= this.outputWhenSettled + this.outputSettledTolerance && this.secondPartOutputIsOver)
+                            if (this.output <= this.outputWhenSettled + this.outputSettledTolerance && this.secondPartOutputIsOver)
                             {
                                 this.openDetectFlag = true;
                                 if (this.openDetectFlag && !this.numberOfConversionsFound)
