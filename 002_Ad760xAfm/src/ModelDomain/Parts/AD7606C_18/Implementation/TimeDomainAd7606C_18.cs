@@ -209,7 +209,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
                         if (sampleTime >= this.output.AnalogOutput.First().Item1 && sampleTime < this.output.AnalogOutput.Last().Item1)
                         {
-                            if (j > this.phaseDelayValue - 1)
+                            if (ospStep * j > this.phaseDelayValue - 1)
                             {
                                 double sampleValue = this.GetApproxValueAtTime(this.output.AnalogOutput, sampleTime);
                                 // Samples are rounded to whole codes, and the averaging below
@@ -227,10 +227,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 sampleTime = frameStep * i * this.samplingPeriod + this.conversionTime;
 
                 double sampleDigitalValue;
-                if (this.numberOfFrames < 200)
+                if (this.numberOfFrames < 200 && osNumber > 0)
                 {
                     // The average is truncated toward zero to a whole code. If no oversample fell
-                    // inside the curve, osNumber is 0, which yields NaN or infinity here.
+                    // inside the curve, osNumber is 0 and the frame reads the curve directly.
                     sampleDigitalValue = (int)(digitalSummary / osNumber) * LSB + this.offsetValue;
                 }
                 else
