@@ -499,9 +499,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
                 }
                 else
                 {
-                    // The register holds whole microseconds. 12.4 µs rounds to 12. The clamp keeps
+                    // The register holds whole clock periods, 1 µs or one external clock period.
+                    // 12.4 µs rounds to 12 with the internal clock. The clamp keeps
                     // floating-point rounding near 255 µs from exceeding 255.
-                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / .000001);
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? 1.0 / input.ExternalClockFrequency : .000001));
                     if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;
 
                     outputValidation.PhaseDelayValue.Valid = true;

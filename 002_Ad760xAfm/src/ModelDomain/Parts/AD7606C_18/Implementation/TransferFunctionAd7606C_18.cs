@@ -401,7 +401,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         }
 
         /// <summary>
-        /// Converts PhaseDelayValue in seconds to 1 µs register steps. This happens only in
+        /// Converts PhaseDelayValue in seconds to register steps: clock periods with an external
+        /// clock, else 1 µs. This happens only in
         /// software mode with phase calibration on; otherwise the result is 0.
         /// </summary>
         private int GetPhaseDelayRegisterValue()
@@ -409,7 +410,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             int phaseDelayRegisterValue = 0;
 
             if (input.Mode == "Software" && input.PhaseDelayCalibration)
-                phaseDelayRegisterValue = (int)Math.Round(input.PhaseDelayValue / 1e-06);
+                phaseDelayRegisterValue = (int)Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? 1.0 / input.ExternalClockFrequency : 1e-06));
 
             return phaseDelayRegisterValue;
         }
