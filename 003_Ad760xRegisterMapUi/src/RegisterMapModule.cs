@@ -624,9 +624,9 @@ namespace Ad760x.RegisterMapUi
                             comboBox.Dock = DockStyle.Fill;
                             comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
                             // Index 3 is selected before the change handler is attached, so it
-                            // does not trigger Recalculate. The field must offer at least four
-                            // options or this setter throws.
-                            comboBox.SelectedIndex = 3;
+                            // does not trigger Recalculate. A field with fewer than four options
+                            // gets its last option instead.
+                            comboBox.SelectedIndex = Math.Min(3, sampleSetPairs.Count - 1);
                             comboBox.SelectedIndexChanged += anyBitFieldControl_change;
                             registerAggregate.AddBitField(bitField, bitSlice, comboBox, bitfieldLabel);
                             toolTip.SetToolTip(comboBox, RegisterMapTooltips.comboBox);
