@@ -594,7 +594,7 @@ namespace Ad760x.Afm.UI
             }
             else if (input.ConfigB.Part == "AD7606B")
             {
-                inputs = output.ConfigA.Validation;
+                inputs = output.ConfigB.Validation;
             }
             else
             {
@@ -983,9 +983,9 @@ namespace Ad760x.Afm.UI
         {
             int output;
 
-            // The serial limit follows chip A's status append flag: 6 characters when it is on, 4
-            // when it is off. These match the X6 and X4 formats used for display.
-            if (input.ConfigA.Crc.StatusAppend)
+            // The serial limit follows the displayed CRC block's status append flag: 6 characters
+            // when it is on, 4 when it is off. These match the X6 and X4 formats used for display.
+            if (crcSerialHexFormatting == "X6")
             {
                 output = 6;
             }
@@ -1008,7 +1008,7 @@ namespace Ad760x.Afm.UI
 
             // The parallel limit is 8 characters when status append is on and 4 when it is off,
             // matching the X8 and X4 display formats.
-            if (input.ConfigA.Crc.StatusAppend)
+            if (crcParallelHexFormatting == "X8")
             {
                 output = 8;
             }
