@@ -417,6 +417,7 @@ namespace Ad760x.Afm.UI
                         this.Cursor = Cursors.WaitCursor;
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bin =
                             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        bin.Binder = new UserInputsBinder();
                         UserInputs result = (UserInputs) bin.Deserialize(fileStream);
 
                         // Check to see if selected file was compatible with the current version 
@@ -482,6 +483,42 @@ namespace Ad760x.Afm.UI
         #endregion
 
         #region File Saving/Loading Utilities
+
+        private sealed class UserInputsBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in file: " + typeName);
+                }
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsAllowed(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    foreach (Type argument in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(argument))
+                        {
+                            return false;
+                        }
+                    }
+                    type = type.GetGenericTypeDefinition();
+                }
+                return type.Assembly == typeof(UserInputs).Assembly ||
+                       (type.Namespace != null && type.Namespace.StartsWith("Ad760x.", StringComparison.Ordinal)) ||
+                       type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) ||
+                       type == typeof(DateTime) || type.Namespace == "System.Collections.Generic";
+            }
+        }
 
         private void saveRegisterMapDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
