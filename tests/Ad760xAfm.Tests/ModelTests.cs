@@ -272,6 +272,17 @@ namespace Ad760x.Afm.Tests
             Assert.True(Run().Validation.AllInputsValid);
         }
 
+        // With an external clock the phase-delay register counts its periods: 20 µs at 500 kHz is 10.
+        [Theory, MemberData(nameof(BcParts))]
+        public void PhaseDelayWithAnExternalClockCountsItsPeriods(string part)
+        {
+            var c = Select(part, "Software");
+            c.PhaseDelayCalibration = true; c.PhaseDelayValue = 20e-6; c.ExternalClockMode = true; c.ExternalClockFrequency = 500e3;
+            var d = RunValid();
+            Assert.Equal(10, d.TransferFunction.PhaseDelayRegister);
+            Assert.Equal(P[part].T0 + 20e-6, d.ConversionTime.ConversionTime, 12);
+        }
+
         // Slip: an oversize register word flagged the parallel-data control.
         [Theory, MemberData(nameof(BcParts))]
         public void CrcRegisterDataErrorLandsOnRegisterData(string part)

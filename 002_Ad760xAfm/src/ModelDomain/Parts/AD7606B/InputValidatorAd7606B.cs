@@ -534,7 +534,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
                 else
                 {
                     //set register values
-                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / 1.25E-06);
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? 1 / input.ExternalClockFrequency : 1.25E-06));
                     // Rounding can only reach 255 at the upper bound, so this clamp keeps the
                     // register within 8 bits. For example, 10 us gives a register value of 8.
                     if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;

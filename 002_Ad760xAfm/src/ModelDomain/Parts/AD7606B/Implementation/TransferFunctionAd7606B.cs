@@ -401,10 +401,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         {
             var phaseDelayRegister = 0;
 
-            // The desired delay in seconds is rounded to a whole number of 1.25 µs steps. No limit
-            // to a register range is applied here.
+            // The desired delay in seconds is rounded to a whole number of 1.25 µs steps, or of
+            // external clock periods. No limit to a register range is applied here.
             if (this.input.Mode == "Software" && this.input.PhaseDelayCalibration)
-                phaseDelayRegister = (int)Math.Round(this.input.PhaseDelayValue / 1.25E-6);
+                phaseDelayRegister = (int)Math.Round(this.input.PhaseDelayValue / (this.input.ExternalClockMode ? 1 / this.input.ExternalClockFrequency : 1.25E-6));
 
             return phaseDelayRegister;
         }
