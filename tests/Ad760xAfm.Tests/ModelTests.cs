@@ -150,6 +150,20 @@ namespace Ad760x.Afm.Tests
             }
         }
 
+        // At OSR 256 over 10 frames the chart keeps every fifth oversample; the phase delay still skips 100 µs, not 500.
+        [Theory, MemberData(nameof(BcParts))]
+        public void TimeDomainAndStepResponseSampleFromThePhaseDelayOn(string part)
+        {
+            var c = Select(part, "Software");
+            c.OversamplingRatioKey = "256"; c.SamplingFrequency = 2e3; c.InputFrequency = 200; c.TimeDomainNumberOfFramesKey = "Fs/Fin";
+            c.StepResponseNumberOfFramesKey = "10"; c.PhaseDelayCalibration = true; c.PhaseDelayValue = 100e-6;
+            var d = RunValid();
+            Assert.InRange(d.TimeDomain.SamplingPoints.First().Item1, 99e-6, 100e-6 + 5 * P[part].TOs);
+            var sr = d.StepResponse;
+            double frameStart = sr.DigitalOutputPoints.First().Item1 - d.ConversionTime.ConversionTime;
+            Assert.InRange(sr.SamplingPoints.First().Item1 - frameStart, 99e-6, 100e-6 + 5 * P[part].TOs);
+        }
+
         [Theory, MemberData(nameof(Parts))]
         public void StepResponseSettlesWithTheRcTimeConstant(string part)
         {

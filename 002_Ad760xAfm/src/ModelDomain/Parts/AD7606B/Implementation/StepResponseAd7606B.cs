@@ -175,7 +175,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         {
                             // The first phaseDelayValue conversions of a frame are skipped, so
                             // they are not drawn and not averaged.
-                            if (j > phaseDelayValue - 1)
+                            if (_op2 * j > phaseDelayValue - 1)
                             {
                                 valueAtTime = GetApproxValueAtTime(output.AnalogOutput, currentTimeCopy);
                                 output.SamplingPoints.Add(new Tuple<double, double>(currentTimeCopy, valueAtTime));

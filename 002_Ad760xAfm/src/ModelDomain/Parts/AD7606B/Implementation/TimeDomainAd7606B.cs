@@ -161,7 +161,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         if (currentTimeCopy >= output.AnalogOutput.First().Item1 &&
                             currentTimeCopy < output.AnalogOutput.Last().Item1)
                         {
-                            if (j > phaseDelayValue - 1)
+                            if (_op2 * j > phaseDelayValue - 1)
                             {
                                 double valueAtTime = GetApproxValueAtTime(output.AnalogOutput, currentTimeCopy);
 

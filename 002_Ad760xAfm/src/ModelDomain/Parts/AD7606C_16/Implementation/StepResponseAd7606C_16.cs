@@ -164,7 +164,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                         // the average.
                         if (time >= output.AnalogOutput[0].Item1 && time < output.AnalogOutput.Last().Item1)
                         {
-                            if (OSnumber > phaseDelayValue - 1)
+                            if (frameSelection * OSnumber > phaseDelayValue - 1)
                             {
                                 analogValue = GetApproxValueAtTime(output.AnalogOutput, time);
                                 output.SamplingPoints.Add(new Tuple<double, double>(time, analogValue));

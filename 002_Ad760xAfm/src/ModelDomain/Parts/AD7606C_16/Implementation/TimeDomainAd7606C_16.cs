@@ -161,7 +161,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
                         if (time >= output.AnalogOutput[0].Item1 && time < output.AnalogOutput.Last().Item1)
                         {
-                            if (OSnumber > phaseDelayValue - 1)
+                            if (frameSelection * OSnumber > phaseDelayValue - 1)
                             {
                                 analogValue = GetApproxValueAtTime(output.AnalogOutput, time);
                                 // Each oversample is rounded to the nearest code. The average of

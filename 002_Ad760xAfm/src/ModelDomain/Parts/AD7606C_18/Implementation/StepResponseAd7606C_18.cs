@@ -198,7 +198,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         {
                             // The first phaseDelayValue slots shift the samples later but are not
                             // averaged.
-                            if (j > this.phaseDelayValue - 1)
+                            if (ospStep * j > this.phaseDelayValue - 1)
                             {
                                 double sampleValue = this.GetApproxValueAtTime(this.output.AnalogOutput, sampleTime);
                                 this.output.SamplingPoints.Add(new Tuple<double, double>(sampleTime, sampleValue));
