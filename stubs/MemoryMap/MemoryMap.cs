@@ -1,6 +1,6 @@
 // Stand-in for the outside memory-map library (not available): the register, bit-field and
-// slice types that 003 reads, built by MemoryMapFactory from a map file. Own code, written
-// from 003's calls only.
+// slice types that Ad760xRegisterMapUi reads, built by MemoryMapFactory from a map file. Own code, written
+// from its calls only.
 using System.Collections.Generic;
 using System.Linq;
 using AnalogDevices.Csa.Evaluation.Devices.Parameters;
