@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Ad760x.Afm.UI.Tests
 {
-    /// <summary>Issue 6, jobs 1-4: Run Model, Default Settings, part change, input fields.</summary>
+    /// <summary>Run Model, Default Settings, part change, input fields.</summary>
     public class InputJobsTests
     {
         // Results tabs (text box name stems) and chart tabs (chart, series) per configuration.
