@@ -68,16 +68,16 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606
 
 		private void ValidateInputRange()
 		{
-			double number = 0;
+			double inputRange = 0;
 			bool result = false;
-			result = DictionariesAd7606.inputRange.TryGetValue(input.InputRangeKey, out number);
+			result = DictionariesAd7606.inputRange.TryGetValue(input.InputRangeKey, out inputRange);
 			if (!result)
 			{
 				throw new ArgumentOutOfRangeException("InputRangeKey");
 			}
 			// Writes the parsed range back into the inputs. Later checks and calculations read
 			// InputRange, so this must run before them.
-			input.InputRange = number;
+			input.InputRange = inputRange;
 			input.InputRangeType = RangeType.SEB;
 		}
 
@@ -146,13 +146,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606
 			// Limits for any range other than exactly 10.0 use the 5 V values.
 			if (input.InputRange == 10.0)
 			{
-				max = 1.9;
-				min = -0.7;
+				max = ConstantsAd7606.commonModeMax10V;
+				min = ConstantsAd7606.commonModeMin10V;
 			}
 			else
 			{
-				max = 2.7;
-				min = -0.1;
+				max = ConstantsAd7606.commonModeMax5V;
+				min = ConstantsAd7606.commonModeMin5V;
 			}
 			if (input.InputSignalDcCommonMode < min || input.InputSignalDcCommonMode > max)
 			{

@@ -177,13 +177,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608
             // Any range other than 10 uses the ±5 limits.
             if (input.InputRange == 10) // SE ±10
             {
-                maxVoltage = 1.9;
-                minVoltage = -0.7;
+                maxVoltage = ConstantsAd7608.commonModeMax10V;
+                minVoltage = ConstantsAd7608.commonModeMin10V;
             }
             else // SE ±5
             {
-                maxVoltage = 2.7;
-                minVoltage = -0.1;
+                maxVoltage = ConstantsAd7608.commonModeMax5V;
+                minVoltage = ConstantsAd7608.commonModeMin5V;
             }
 
             if (((input.InputSignalDcCommonMode < minVoltage)) || (input.InputSignalDcCommonMode > maxVoltage))

@@ -169,48 +169,48 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609
         {
             this.outputValidation.InputSignalCommonMode.Checked = true;
 
-            double maxAbsInputOnLowerRange;
-            double minAbsInputOnLowerRange;
-            double maxAbsInputOnBiggerRange;
-            double minAbsInputOnBiggerRange;
+            double maxCommonMode;
+            double minCommonMode;
+            double maxAbsoluteInput;
+            double minAbsoluteInput;
 
             // The CM limit is ±5 V for both ranges. The absolute pin limit is ±14 V on the 20
             // range and ±9 V otherwise.
             if (this.input.InputRange == 20)
             {
-                maxAbsInputOnLowerRange = 5;
-                minAbsInputOnLowerRange = -5;
+                maxCommonMode = ConstantsAd7609.commonModeMax20V;
+                minCommonMode = ConstantsAd7609.commonModeMin20V;
 
-                maxAbsInputOnBiggerRange = 14;
-                minAbsInputOnBiggerRange = -14;
+                maxAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMax20V;
+                minAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMin20V;
             }
             else
             {
-                maxAbsInputOnLowerRange = 5;
-                minAbsInputOnLowerRange = -5;
+                maxCommonMode = ConstantsAd7609.commonModeMax10V;
+                minCommonMode = ConstantsAd7609.commonModeMin10V;
 
-                maxAbsInputOnBiggerRange = 9;
-                minAbsInputOnBiggerRange = -9;
+                maxAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMax10V;
+                minAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMin10V;
             }
-            if (this.input.InputSignalDcCommonMode < minAbsInputOnLowerRange ||
-                this.input.InputSignalDcCommonMode > maxAbsInputOnLowerRange)
+            if (this.input.InputSignalDcCommonMode < minCommonMode ||
+                this.input.InputSignalDcCommonMode > maxCommonMode)
             {
                 this.errors++;
-                this.outputValidation.InputSignalCommonMode.ErrorMessage = "Input DC Common Mode voltage level for AD7609 can range from " + minAbsInputOnLowerRange + " V to " + maxAbsInputOnLowerRange + " V.";
+                this.outputValidation.InputSignalCommonMode.ErrorMessage = "Input DC Common Mode voltage level for AD7609 can range from " + minCommonMode + " V to " + maxCommonMode + " V.";
             }
-            else if (this.input.InputSignalDcCommonMode + 0.25 * this.input.InputDifferentialAcAmplitude > maxAbsInputOnBiggerRange)
+            else if (this.input.InputSignalDcCommonMode + 0.25 * this.input.InputDifferentialAcAmplitude > maxAbsoluteInput)
             {
                 this.errors++;
                 this.outputValidation.InputSignalCommonMode.ErrorMessage = "An input signal sine wave with an amplitude of " + this.input.InputDifferentialAcAmplitude / 2 + " V and with a DC offset of " + this.input.InputSignalDcCommonMode +
-                                                                           " V" + Environment.NewLine + "would exceed the maximum absolute voltage input limit for this Input Voltage Range setting (absolute max " + maxAbsInputOnBiggerRange + " V)." +
+                                                                           " V" + Environment.NewLine + "would exceed the maximum absolute voltage input limit for this Input Voltage Range setting (absolute max " + maxAbsoluteInput + " V)." +
                                                                            Environment.NewLine +
                                                                            "Please set smaller Input Diff. Amplitude and/or smaller Input DC common mode.";
             }
-            else if (this.input.InputSignalDcCommonMode - 0.25 * this.input.InputDifferentialAcAmplitude < minAbsInputOnBiggerRange)
+            else if (this.input.InputSignalDcCommonMode - 0.25 * this.input.InputDifferentialAcAmplitude < minAbsoluteInput)
             {
                 this.errors++;
                 this.outputValidation.InputSignalCommonMode.ErrorMessage = "An input signal sine wave with an amplitude of " + this.input.InputDifferentialAcAmplitude / 2 + " V and with a DC offset of " + this.input.InputSignalDcCommonMode +
-                                                                           " V" + Environment.NewLine + "would exceed the minimum absolute voltage input limit for this Input Voltage Range setting (absolute min " + minAbsInputOnBiggerRange + " V)." +
+                                                                           " V" + Environment.NewLine + "would exceed the minimum absolute voltage input limit for this Input Voltage Range setting (absolute min " + minAbsoluteInput + " V)." +
                                                                            Environment.NewLine +
                                                                            "Please set smaller Input Diff. Amplitude and/or smaller Input DC common mode.";
             }
@@ -223,18 +223,18 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609
             this.outputValidation.InputSignalAcAmplitude.Checked = true;
 
 
-            double maxAbsInputOnBiggerRange;
-            double minAbsInputOnBiggerRange;
+            double maxAbsoluteInput;
+            double minAbsoluteInput;
 
             if (this.input.InputRange == 20)
             {
-                maxAbsInputOnBiggerRange = 14;
-                minAbsInputOnBiggerRange = -14;
+                maxAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMax20V;
+                minAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMin20V;
             }
             else
             {
-                maxAbsInputOnBiggerRange = 9;
-                minAbsInputOnBiggerRange = -9;
+                maxAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMax10V;
+                minAbsoluteInput = ConstantsAd7609.absoluteVoltageLimitMin10V;
             }
 
             // Zero and negative amplitudes are rejected. The upper bound is twice the range, for
@@ -245,21 +245,21 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609
                 this.outputValidation.InputSignalAcAmplitude.ErrorMessage = "Input Pk to Pk level has to be a positive number smaller than twice the" +
                                                                             " current Input Voltage Range setting (currently " + this.input.InputRange + " V).";
             }
-            else if (this.input.InputSignalDcCommonMode + 0.25 * this.input.InputDifferentialAcAmplitude > maxAbsInputOnBiggerRange)
+            else if (this.input.InputSignalDcCommonMode + 0.25 * this.input.InputDifferentialAcAmplitude > maxAbsoluteInput)
             {
                 this.errors++;
                 this.outputValidation.InputSignalAcAmplitude.ErrorMessage = "An input signal sine wave with an amplitude of " + this.input.InputDifferentialAcAmplitude / 2 +
                                                                             " V and with a DC offset of " + this.input.InputSignalDcCommonMode + " V" + Environment.NewLine +
-                                                                            "would exceed the maximum absolute voltage input limit for this Input Voltage Range setting (absolute max: " + maxAbsInputOnBiggerRange + " V)." +
+                                                                            "would exceed the maximum absolute voltage input limit for this Input Voltage Range setting (absolute max: " + maxAbsoluteInput + " V)." +
                                                                             Environment.NewLine +
                                                                             "Please set smaller Input Diff. Amplitude and/or smaller Input DC common mode.";
             }
-            else if (this.input.InputSignalDcCommonMode - 0.25 * this.input.InputDifferentialAcAmplitude < minAbsInputOnBiggerRange)
+            else if (this.input.InputSignalDcCommonMode - 0.25 * this.input.InputDifferentialAcAmplitude < minAbsoluteInput)
             {
                 this.errors++;
                 this.outputValidation.InputSignalAcAmplitude.ErrorMessage = "An input signal sine wave with an amplitude of " + this.input.InputDifferentialAcAmplitude / 2 +
                                                                             " V and with a DC offset of " + this.input.InputSignalDcCommonMode + " V" + Environment.NewLine +
-                                                                            "would exceed the minimum absolute voltage input limit for this Input Voltage Range setting (absolute min: " + minAbsInputOnBiggerRange + " V)." +
+                                                                            "would exceed the minimum absolute voltage input limit for this Input Voltage Range setting (absolute min: " + minAbsoluteInput + " V)." +
                                                                             Environment.NewLine +
                                                                             "Please set smaller Input Diff. Amplitude and/or smaller Input DC Common Mode.";
             }

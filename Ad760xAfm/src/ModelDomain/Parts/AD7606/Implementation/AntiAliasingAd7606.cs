@@ -45,7 +45,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             if (this.input.OversamplingRatio != (int)Ad760x.Afm.Enumerations.Ad760xEnums.OversamplingEnum.Off)
             {
-                internalSamplingFrequency = 200000.0D;
+                internalSamplingFrequency = ConstantsAd7606.internalSamplingFrequency;
             }
             else
             {
@@ -79,7 +79,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             }
             else
             {
-                oversamplingEfficiency = this.input.OversamplingRatio * 5e-06 * this.input.SamplingFrequency;
+                oversamplingEfficiency = this.input.OversamplingRatio * ConstantsAd7606.oversamplingTime * this.input.SamplingFrequency;
             }
 
             return oversamplingEfficiency;

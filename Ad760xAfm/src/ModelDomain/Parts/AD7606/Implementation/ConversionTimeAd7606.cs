@@ -16,7 +16,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
 			// The first conversion takes 4 µs and each extra oversample adds 5 µs, e.g. a ratio of
 			// 8 gives 39 µs.
-			output.ConversionTime = (input.OversamplingRatio - 1) * (5e-6) + 4e-6;
+			output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606.oversamplingTime + ConstantsAd7606.conversionTime;
 
 			output.Valid = true;
 

@@ -87,8 +87,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
 			foreach (var currentCode in codes)
 			{
-				int temp = (int)currentCode;
-				offset = (temp - (int)codes.Min());
+				int code = (int)currentCode;
+				offset = (code - (int)codes.Min());
 				binValues[offset]++;
 			}
 
@@ -100,12 +100,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 		private void Setup()
 		{
 			if (input.InputRange == 10)
-				currentThroughInternalPulldown = 1.69e-6;
+				currentThroughInternalPulldown = ConstantsAd7606.pulldownCurrent10V;
 			else
-				currentThroughInternalPulldown = 1.315e-6;
+				currentThroughInternalPulldown = ConstantsAd7606.pulldownCurrent5V;
 
 			gain = 2.5 / input.InputRange;
-			offsetVoltage = 2.86102e-5;
+			offsetVoltage = ConstantsAd7606.offsetVoltage;
 			lsb = 5.0 / Math.Pow(2, 16);
 
 			maxCode = (int)Math.Pow(2, 15);
@@ -123,13 +123,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 			double Ran1 = 1 - seed.NextDouble();
 			double Ran2 = 1 - seed.NextDouble();
 
-			double temp1 = Math.Sqrt(-2 * Math.Log(Ran1));
-			double temp2 = Math.Sin(2 * Math.PI * Ran2);
+			double radius = Math.Sqrt(-2 * Math.Log(Ran1));
+			double sine = Math.Sin(2 * Math.PI * Ran2);
 			// Box-Muller transform: gives a standard normal sample, which is then scaled by sigma
 			// and shifted by the mean.
-			double Ran3 = temp1 * temp2;
+			double standardNormal = radius * sine;
 
-			return ((Ran3 * _sigma) + _mean);
+			return ((standardNormal * _sigma) + _mean);
 		}
 	}
 }

@@ -24,9 +24,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             double idleTime = 1 / this.input.SamplingFrequency - _conversionTime;
             // Weighted average over one period. Example: at 100 kHz (10 us period) with 4 us
             // conversion, (0.02095*4e-6 + 0.0162*6e-6) / 10e-6 = 0.0181.
-            double iddCurrent = ((0.02095 * _conversionTime) + (0.0162 * idleTime)) / (1 / this.input.SamplingFrequency);
-
-            this.output.Idd = iddCurrent;
+            this.output.Idd = ((ConstantsAd7606.conversionIdd * _conversionTime) + (ConstantsAd7606.standbyIdd * idleTime)) / (1 / this.input.SamplingFrequency);
 
             this.output.Valid = true;
 

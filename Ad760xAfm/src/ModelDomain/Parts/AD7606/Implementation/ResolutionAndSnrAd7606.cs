@@ -24,9 +24,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             // The 200 kHz base rate from the 5 us conversion, halved and divided by the
             // oversampling ratio. A ratio of 0 gives infinity, so OversamplingRatio must be at
             // least 1 here.
-            double internalSamplingFrequency = (1.0D / 5e-06) / (2.0D * this.input.OversamplingRatio);
+            double internalSamplingFrequency = (1.0D / ConstantsAd7606.oversamplingTime) / (2.0D * this.input.OversamplingRatio);
 
-            double adcNoiseDensity = 1.35e-07 *
+            double adcNoiseDensity = ConstantsAd7606.adcNoise *
                                      Math.Sqrt(internalSamplingFrequency * 1.34);
 
             double pgaAndInputNoise = this.CalculatePgaAndResistorsNoiseContribution(pgaAndAdcDspMaxBandwidth);
@@ -50,7 +50,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
                                          / overallNoiseDensity);
 
             this.output.Snr = snr;
-            this.output.NumberOfBits = 16;
+            this.output.NumberOfBits = ConstantsAd7606.numberOfBits;
             // Standard ENOB from SNR. Example: 86 dB gives (86 - 1.76) / 6.02 = 14.0 bits.
             this.output.Enob = (snr - 1.76) / 6.02;
             this.output.OverallNoise = overallNoiseDensity;
@@ -75,12 +75,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             // coefficient; any other range uses the higher one.
             if (this.input.InputRange == 10.0D)
             {
-                pgaNoiseContribution = 1.1827e-07
+                pgaNoiseContribution = ConstantsAd7606.pgaAndResistorNoise10V
                                        * Math.Sqrt(_pgaAndDspBandwidth * 1.57);
             }
             else
             {
-                pgaNoiseContribution = 1.91e-07
+                pgaNoiseContribution = ConstantsAd7606.pgaAndResistorNoise5V
                                        * Math.Sqrt(_pgaAndDspBandwidth * 1.57);
             }
 

@@ -260,7 +260,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             this.samplingPeriod = 1 / this.input.SamplingFrequency;
 
-            this.oversamplingTime = 5e-06;
+            this.oversamplingTime = ConstantsAd7606.oversamplingTime;
 
             this.output.InputStep = new List<Tuple<double, double>>();
             this.output.AnalogOutput = new List<Tuple<double, double>>();
@@ -315,16 +315,16 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
         {
             if (this.input.InputRange == 10.0D)
             {
-                this.b0 = 20595838853.7905;
-                this.b1 = 197905.091790444;
-                this.a0 = 9488530354.0;
-                this.H0 = 0.460701330108827;
+                this.b0 = ConstantsAd7606.pgaCoeffB010V;
+                this.b1 = ConstantsAd7606.pgaCoeffB110V;
+                this.a0 = ConstantsAd7606.pgaCoeffA010V;
+                this.H0 = ConstantsAd7606.pgaCoeffH010V;
             }
             else
             {
-                this.b0 = 8602749659.02142;
-                this.b1 = 134063.577929310;
-                this.a0 = 7909750380.93358;
+                this.b0 = ConstantsAd7606.pgaCoeffB05V;
+                this.b1 = ConstantsAd7606.pgaCoeffB15V;
+                this.a0 = ConstantsAd7606.pgaCoeffA05V;
                 this.H0 = 0.919444444444444444444444444444;
             }
 
@@ -412,11 +412,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             if (response2 <= response1 + Math.Abs(response1) * 0.001 && response2 >= response1 - Math.Abs(response1) * 0.001)
             {
-                double m_2 = this.output.InputStep.Last().Item2 / response2;
+                double normalizationFactor = this.output.InputStep.Last().Item2 / response2;
 
                 for (int n = 0; n < 4096; n++)
                 {
-                    this.output.AnalogOutput[n] = new Tuple<double, double>(this.output.AnalogOutput[n].Item1, m_2 * this.output.AnalogOutput[n].Item2);
+                    this.output.AnalogOutput[n] = new Tuple<double, double>(this.output.AnalogOutput[n].Item1, normalizationFactor * this.output.AnalogOutput[n].Item2);
                 }
             }
         }
@@ -472,13 +472,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
                                    List<Tuple<double, double>> _signal,
                                    double _time)
         {
-            double value;
-
             Tuple<double, double> closest = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
             int index = _signal.IndexOf(closest);
-            value = closest.Item2;
 
-            return value;
+            return closest.Item2;
         }
     }
 }

@@ -78,7 +78,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             this.samplingPeriod = 1.0 / this.input.SamplingFrequency;
 
-            this.oversamplingTime = 5e-06;
+            this.oversamplingTime = ConstantsAd7606.oversamplingTime;
 
             this.output.InputSinewave = new List<Tuple<double, double>>();
             this.output.AnalogOutput = new List<Tuple<double, double>>();
@@ -124,7 +124,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             double sum;
             double sample;
             double currentIteration;
-            int tempSample;
+            int sampleCode;
             // 16-bit LSB over a 2*InputRange span. Example: a range of 10 gives 20/65536, about
             // 305 uV.
             double quantumRange = (2 * this.input.InputRange) / (Math.Pow(2.0D, 16.0D));
@@ -174,11 +174,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
                             // Samples are summed as integer codes. The average is then truncated
                             // toward zero with an int cast, not rounded, before scaling back.
-                            tempSample = (int)Math.Round(sample / quantumRange);
+                            sampleCode = (int)Math.Round(sample / quantumRange);
 
-                            this.output.SamplingPoints.Add(new Tuple<double, double>(currentIteration, quantumRange * tempSample));
+                            this.output.SamplingPoints.Add(new Tuple<double, double>(currentIteration, quantumRange * sampleCode));
 
-                            sum += tempSample;
+                            sum += sampleCode;
                             ++numberOfSamples;
                         }
                     }
@@ -209,13 +209,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
                                    List<Tuple<double, double>> _signal,
                                    double _time)
         {
-            double value;
-
             Tuple<double, double> closest = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
             int index = _signal.IndexOf(closest);
-            value = closest.Item2;
 
-            return value;
+            return closest.Item2;
         }
     }
 }

@@ -68,9 +68,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
         {
             this.numberOfFrames = this.input.TimingDiagramNumberOfFrames;
 
-            this.oversamplingTime = 5e-06;
-            this.convstPulseWidth = 5e-07;
-            this.conversionTime = 4e-06;
+            this.oversamplingTime = ConstantsAd7606.oversamplingTime;
+            this.convstPulseWidth = ConstantsAd7606.convstDefaultWidth;
+            this.conversionTime = ConstantsAd7606.conversionTime;
             this.samplingPeriod = 1 / this.input.SamplingFrequency;
             this.edgeTime = 1e-09;
 

@@ -44,9 +44,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             {
                 // Picks the sweep point nearest the input frequency; with equal distances the
                 // first such point wins.
-                int t = output.Gain.IndexOf(output.Gain.OrderBy(number => Math.Abs(number.Item1 - input.InputFrequency)).First());
+                int nearestIndex = output.Gain.IndexOf(output.Gain.OrderBy(number => Math.Abs(number.Item1 - input.InputFrequency)).First());
                 output.WarningMessage = "Input frequency exceeds the -3 dB Bandwidth of this config." +
-                    Environment.NewLine + "The input signal will be attenuated by " + output.Gain[t].Item2.ToString("0.#") + " dB.";
+                    Environment.NewLine + "The input signal will be attenuated by " + output.Gain[nearestIndex].Item2.ToString("0.#") + " dB.";
             }
 
             output.Valid = true;
@@ -121,7 +121,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             double startDec = Math.Log10(10);
             double endDec = Math.Log10(1000000);
             double stepSize = 1000;
-            double stepOctave = (endDec - startDec) / stepSize;
+            double decadeStep = (endDec - startDec) / stepSize;
             double power = startDec;
 
             // The last point is 10^4.995, about 988 kHz, because the loop stops before reaching
@@ -129,7 +129,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             for (int i = 0; i < stepSize; i++)
             {
                 frequency.Add(Math.Pow(10, power));
-                power += stepOctave;
+                power += decadeStep;
             }
         }
 
@@ -191,7 +191,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             double pgaPhase = 0;
             // Each oversampled sample adds 5 us; half of the total is added to the delay below.
             // For example, an oversampling ratio of 4 gives 15 us, so 7.5 us is added.
-            double internalSamplingTimeDelay = 5e-6 * (input.OversamplingRatio - 1); // Additional time delay from internal sampling (seconds)
+            double internalSamplingTimeDelay = ConstantsAd7606.oversamplingTime * (input.OversamplingRatio - 1); // Additional time delay from internal sampling (seconds)
             double f = 0;
             double timeDelay = 0;
             double totalPhase = 0;
@@ -259,17 +259,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             // uses the second set.
             if (input.InputRange == 5.0)
             {
-                pgaCoeffB0 = 8.60274965902142e9;
-                pgaCoeffB1 = 1.34063577929310e5;
-                a0 = 7.90975038093358e9;
-                k = 0.919444444444444;
+                pgaCoeffB0 = ConstantsAd7606.pgaCoeffB05V;
+                pgaCoeffB1 = ConstantsAd7606.pgaCoeffB15V;
+                a0 = ConstantsAd7606.pgaCoeffA05V;
+                k = ConstantsAd7606.pgaCoeffH05V;
             }
             else
             {
-                pgaCoeffB0 = 2.05958388537905e10;
-                pgaCoeffB1 = 1.97905091790444e5;
-                a0 = 9.488530354e9;
-                k = 0.460701330108827;
+                pgaCoeffB0 = ConstantsAd7606.pgaCoeffB010V;
+                pgaCoeffB1 = ConstantsAd7606.pgaCoeffB110V;
+                a0 = ConstantsAd7606.pgaCoeffA010V;
+                k = ConstantsAd7606.pgaCoeffH010V;
             }
 
             // Squared here because the PGA gain takes a square root of the ratio.
@@ -321,8 +321,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             double gain = 0;
             // Sinc-style averaging response over the oversampling ratio with a fixed 200 kHz
             // reference; at 0 Hz both sines are zero and the result is NaN.
-            double dspNumerator = Math.Sin(_frequency * Math.PI * input.OversamplingRatio / 200e3);
-            double dspDenominator = input.OversamplingRatio * Math.Sin(_frequency * Math.PI / 200e3);
+            double dspNumerator = Math.Sin(_frequency * Math.PI * input.OversamplingRatio / ConstantsAd7606.internalSamplingFrequency);
+            double dspDenominator = input.OversamplingRatio * Math.Sin(_frequency * Math.PI / ConstantsAd7606.internalSamplingFrequency);
             gain = dspNumerator / dspDenominator;
 
             return gain;

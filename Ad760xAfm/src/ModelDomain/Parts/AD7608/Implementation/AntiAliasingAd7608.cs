@@ -21,8 +21,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
             output.InternalSamplingFrequency = GetInternalSamplingFrequency();
             double _aliasingFrequency = GetAliasingFrequency(output.InternalSamplingFrequency);
-            double _aliasingVoltage = _transferFunction.CalculateGainResponseAtFrequency(input, _aliasingFrequency);
-            output.InputSignalAliasing = new Tuple<double, double>(_aliasingFrequency, _aliasingVoltage);
+            double _aliasingGain = _transferFunction.CalculateGainResponseAtFrequency(input, _aliasingFrequency);
+            output.InputSignalAliasing = new Tuple<double, double>(_aliasingFrequency, _aliasingGain);
             output.OversamplingEfficiency = GetOversamplingEfficiency();
             output.Valid = true;
             input = null;
@@ -37,7 +37,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             // With any oversampling the internal rate is fixed at 200 kHz whatever the requested
             // sampling frequency; only ratio 1 uses the requested rate.
             if (input.OversamplingRatio != 1)
-                _internalSamplingFrequency = 200000;
+                _internalSamplingFrequency = ConstantsAd7608.internalSamplingFrequency;
             else
                 _internalSamplingFrequency = input.SamplingFrequency;
 
@@ -60,7 +60,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             if (input.OversamplingRatio == 1)
                 _efficiency = 0;
             else
-                _efficiency = input.OversamplingRatio * 5e-6 * input.SamplingFrequency;
+                _efficiency = input.OversamplingRatio * ConstantsAd7608.oversamplingTime * input.SamplingFrequency;
 
             return _efficiency;
         }

@@ -16,7 +16,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
             // First conversion costs 4 us and each further oversampled one 5 us, e.g. ratio 8
             // gives 7 * 5 + 4 = 39 us.
-            output.ConversionTime = (input.OversamplingRatio - 1) * 5e-6 + 4e-6;
+            output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7608.oversamplingTime + ConstantsAd7608.conversionTime;
             output.Valid = true;
             input = null;
 

@@ -15,14 +15,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             input = _configInputs;
             output = new GainErrorOutputs();
 
-            double term3;
+            double externalGainError;
 
             // Only filter orders 0, 1 and 2 are modelled; anything else throws.
             switch (input.FilterOrder)
             {
                 case 0:
                     {
-                        term3 = 0;
+                        externalGainError = 0;
                         output.RegisterValue = 0;
                         break;
                     }
@@ -30,14 +30,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                     {
                         // Divider formed by the series resistance against the fixed 1e6 term, e.g.
                         // R1 = 1e4 gives 1e4 / 1.01e6 ≈ 0.0099.
-                        term3 = input.ResistorR1 / (1e6 + input.ResistorR1);
+                        externalGainError = input.ResistorR1 / (1e6 + input.ResistorR1);
                         output.RegisterValue = 0;
                         break;
                     }
                 case 2:
                     {
                         // Both series resistors add into the divider for the second-order case.
-                        term3 = (input.ResistorR1 + input.ResistorR2) / (1e6 + input.ResistorR1 + input.ResistorR2);
+                        externalGainError = (input.ResistorR1 + input.ResistorR2) / (1e6 + input.ResistorR1 + input.ResistorR2);
                         output.RegisterValue = 0;
                         break;
                     }
@@ -49,7 +49,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
             // Scales the divider fraction to codes over half of the 18-bit span, e.g. 0.0099 *
             // 131072 ≈ 1298.
-            output.GainError = term3 * Math.Pow(2, 17);
+            output.GainError = externalGainError * Math.Pow(2, 17);
             output.Valid = true;
             input = null;
 

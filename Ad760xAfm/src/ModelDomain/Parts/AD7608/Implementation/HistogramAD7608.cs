@@ -95,13 +95,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         private void Setup()
         {
             if (input.InputRange == 10)
-                currentThroughInternalPulldown = 1.69e-6;
+                currentThroughInternalPulldown = ConstantsAd7608.pulldownCurrent10V;
             else
-                currentThroughInternalPulldown = 1.315e-6;
+                currentThroughInternalPulldown = ConstantsAd7608.pulldownCurrent5V;
 
             // Maps the chosen input range onto 2.5 V, e.g. range 10 gives 0.25.
             gain = 2.5 / input.InputRange;
-            offsetVoltage = 2.86102e-5;
+            offsetVoltage = ConstantsAd7608.offsetVoltage;
             // 5 V spread over 2^18 codes, about 19.07 uV per code.
             lsb = 5.0 / (Math.Pow(2, 18));
             maxCode = (int)Math.Pow(2, 17);
@@ -119,8 +119,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             double u1 = 1.0 - seed.NextDouble(); //uniform(0,1] random doubles
             double u2 = 1.0 - seed.NextDouble();
             // Box-Muller transform producing a standard normal sample.
-            double temp = Math.Sqrt(-2.0 * Math.Log(u1)) * Math.Sin(2.0 * Math.PI * u2);
-            return temp * _sigma + _mean;
+            double standardNormal = Math.Sqrt(-2.0 * Math.Log(u1)) * Math.Sin(2.0 * Math.PI * u2);
+            return standardNormal * _sigma + _mean;
         }
     }
 }

@@ -16,11 +16,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
             // Time left in each sample period after conversion; negative if conversion exceeds the
             // period.
-            double _powerUpTime = (1 / input.SamplingFrequency) - _conversionTime;
+            double _idleTime = (1 / input.SamplingFrequency) - _conversionTime;
             // Time-weighted average of the conversion and remaining-period currents, e.g. 4 us of
             // 5 us at 20.95 mA and 1 us at 16.2 mA gives 20.0 mA.
-            double _idd = (20.95e-3 * _conversionTime + 16.2e-3 * _powerUpTime) / (1 / input.SamplingFrequency);
-            output.Idd = _idd;
+            output.Idd = (ConstantsAd7608.conversionIdd * _conversionTime + ConstantsAd7608.standbyIdd * _idleTime) / (1 / input.SamplingFrequency);
             output.Valid = true;
             input = null;
 

@@ -105,23 +105,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             double _time, _value, _sum;
             // Starts half a sample period before the step so the first frame straddles it.
             double _startingTime = output.InputStep[stepIndex].Item1 - 1 / (2 * input.SamplingFrequency);
-            int _numberOfFramesInChart;
+            int _frameDecimation;
 
             // Above 200 frames only about 200 are charted, e.g. 1000 frames plots every 5th.
             if (numberOfFrames > 200)
-                _numberOfFramesInChart = numberOfFrames / 200;
+                _frameDecimation = numberOfFrames / 200;
             else
-                _numberOfFramesInChart = 1;
+                _frameDecimation = 1;
 
-            int _oversamplingPointsInChart;
+            int _oversamplingDecimation;
             // Thins oversampling points to about 500 total across the chart.
             if (numberOfFrames * input.OversamplingRatio > 500)
-                _oversamplingPointsInChart = numberOfFrames * input.OversamplingRatio / 500;
+                _oversamplingDecimation = numberOfFrames * input.OversamplingRatio / 500;
             else
-                _oversamplingPointsInChart = 1;
+                _oversamplingDecimation = 1;
 
             int _totalPoints = 0;
-            for (int i = 0; i < numberOfFrames / _numberOfFramesInChart; i++)
+            for (int i = 0; i < numberOfFrames / _frameDecimation; i++)
             {
                 _sum = 0;
                 // Individual oversampled points are only drawn and averaged below 200 frames;
@@ -129,9 +129,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                 if (numberOfFrames < 200)
                 {
                     _totalPoints = 0;
-                    for (int j = 0; j < input.OversamplingRatio / _oversamplingPointsInChart; j++)
+                    for (int j = 0; j < input.OversamplingRatio / _oversamplingDecimation; j++)
                     {
-                        _time = _startingTime + i * samplingPeriod + _oversamplingPointsInChart * j * oversamplingTime;
+                        _time = _startingTime + i * samplingPeriod + _oversamplingDecimation * j * oversamplingTime;
                         if (_time >= output.AnalogOutput.First().Item1 && _time < output.AnalogOutput.Last().Item1)
                         {
                             _value = GetApproxValueAtTime(output.AnalogOutput, _time);
@@ -142,7 +142,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                     }
                 }
 
-                _time = _startingTime + _numberOfFramesInChart * i * samplingPeriod + conversionTime;
+                _time = _startingTime + _frameDecimation * i * samplingPeriod + conversionTime;
                 double _individualOutputPoints;
                 if (numberOfFrames < 200)
                     _individualOutputPoints = _sum / _totalPoints;
@@ -178,7 +178,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             // 4095 intervals between the 4096 points.
             timeStep = timeAxisSize / 4095;
             samplingPeriod = 1 / input.SamplingFrequency;
-            oversamplingTime = 5e-6;
+            oversamplingTime = ConstantsAd7608.oversamplingTime;
 
             output.InputStep = new List<Tuple<double, double>>();
             output.AnalogOutput = new List<Tuple<double, double>>();
@@ -225,17 +225,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         {
             if (input.InputRange == 10)
             {
-                b0 = 2.059583885379050e+10;
-                b1 = 197905.091790444;
-                a0 = 9.488530354000000e+9;
-                H0 = 0.460701330108827;
+                b0 = ConstantsAd7608.pgaCoeffB010V;
+                b1 = ConstantsAd7608.pgaCoeffB110V;
+                a0 = ConstantsAd7608.pgaCoeffA010V;
+                H0 = ConstantsAd7608.pgaCoeffH010V;
             }
             else
             {
-                b0 = 8.602749659021420e+9;
-                b1 = 134063.57792931;
-                a0 = 7.909750380933580e+9;
-                H0 = 0.919444444444444;
+                b0 = ConstantsAd7608.pgaCoeffB05V;
+                b1 = ConstantsAd7608.pgaCoeffB15V;
+                a0 = ConstantsAd7608.pgaCoeffA05V;
+                H0 = ConstantsAd7608.pgaCoeffH05V;
             }
 
             // Square root of the discriminant of s^2 + b1*s + b0 taken as complex, since it may be
@@ -293,9 +293,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         {
             Complex _result = 0;
             //calculo da resposta Vout1
-            _result = ((Complex)(a0 * Math.Exp(timeStep * b1 / 2)) * (Complex)Complex.Sinh((Complex)timeStep * sqrtPga) * (Complex)rcFilterResponse[_timeInPoints]
+            _result = ((Complex)(a0 * Math.Exp(timeStep * b1 / 2)) * Complex.Sinh((Complex)timeStep * sqrtPga) * (Complex)rcFilterResponse[_timeInPoints]
 
-            + (Complex)(2 * H0) * sqrtPga * (Complex)(Math.Exp(timeStep * b1 / 2)) * (Complex)Complex.Cosh((Complex)timeStep * sqrtPga) * previousPgaResult
+            + (Complex)(2 * H0) * sqrtPga * (Complex)(Math.Exp(timeStep * b1 / 2)) * Complex.Cosh((Complex)timeStep * sqrtPga) * previousPgaResult
 
             - (Complex)H0 * sqrtPga * prePreviousPgaResult
 
@@ -379,9 +379,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             // Linear scan for the nearest point in time; on a tie the later element is kept.
             var closestValue = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
             int index = _signal.IndexOf(closestValue);
-            double value = closestValue.Item2;
 
-            return value;
+            return closestValue.Item2;
         }
     }
 }

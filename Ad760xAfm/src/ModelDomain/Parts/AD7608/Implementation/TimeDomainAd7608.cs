@@ -45,12 +45,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             if (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2)
                 numberOfFrames = input.TimeDomainNumberOfFrames;
             else
-                numberOfFrames = (int)Math.Floor((double)input.SamplingFrequency / input.InputFrequency);
+                numberOfFrames = (int)Math.Floor(input.SamplingFrequency / input.InputFrequency);
 
-            maxTimeOnScale = (double)numberOfFrames / input.SamplingFrequency;
+            maxTimeOnScale = numberOfFrames / input.SamplingFrequency;
             timeStep = maxTimeOnScale / 4095;
             samplingPeriod = 1 / input.SamplingFrequency;
-            oversamplingTime = 5e-6;
+            oversamplingTime = ConstantsAd7608.oversamplingTime;
 
             output.InputSinewave = new List<Tuple<double, double>>();
             output.AnalogOutput = new List<Tuple<double, double>>();
@@ -62,7 +62,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         {
             // Converts the gain error in codes back into a fractional gain, e.g. 1298 / 131072
             // gives about 0.99.
-            double _ad7608Error = 1 - gainError / Math.Pow(2, 17);
+            double _gainErrorFactor = 1 - gainError / Math.Pow(2, 17);
             double _transferFunctionGainResponse = transferFunction.CalculateAnalogGainResponseAtFrequency(input, input.InputFrequency);
             double _transferFunctionPhaseResponse = transferFunction.CalculateAnalogPhaseResponseAtFrequency(input, input.InputFrequency);
 
@@ -76,7 +76,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                 _inputValue = (input.InputDifferentialAcAmplitude / 2) * Math.Sin(2 * Math.PI * input.InputFrequency * _time) + input.InputSignalDcCommonMode;
                 // Gain response is in dB, turned to a linear factor with 10^(dB/20); phase is
                 // added to the sine argument.
-                _outputValue = _ad7608Error * (input.InputDifferentialAcAmplitude / 2) * Math.Pow(10, (_transferFunctionGainResponse / 20)) * Math.Sin(2 * Math.PI * input.InputFrequency * _time + _transferFunctionPhaseResponse) + input.InputSignalDcCommonMode;
+                _outputValue = _gainErrorFactor * (input.InputDifferentialAcAmplitude / 2) * Math.Pow(10, (_transferFunctionGainResponse / 20)) * Math.Sin(2 * Math.PI * input.InputFrequency * _time + _transferFunctionPhaseResponse) + input.InputSignalDcCommonMode;
 
                 output.InputSinewave.Add(new Tuple<double, double>(_time, _inputValue));
                 output.AnalogOutput.Add(new Tuple<double, double>(_time, _outputValue));
@@ -91,29 +91,29 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             double _lsb = 2 * input.InputRange / (Math.Pow(2, 18));
             int _valuesInLsb;
             double _inputValue;
-            int _numberOfFramesInChart;
+            int _frameDecimation;
 
             if (numberOfFrames > 200)
-                _numberOfFramesInChart = numberOfFrames / 200;
+                _frameDecimation = numberOfFrames / 200;
             else
-                _numberOfFramesInChart = 1;
+                _frameDecimation = 1;
 
-            int _oversamplingPointsInChart;
+            int _oversamplingDecimation;
             if (numberOfFrames * input.OversamplingRatio > 500)
-                _oversamplingPointsInChart = numberOfFrames * input.OversamplingRatio / 500;
+                _oversamplingDecimation = numberOfFrames * input.OversamplingRatio / 500;
             else
-                _oversamplingPointsInChart = 1;
+                _oversamplingDecimation = 1;
 
             int _totalPoints = 0;
-            for (int i = 0; i < numberOfFrames / _numberOfFramesInChart; i++)
+            for (int i = 0; i < numberOfFrames / _frameDecimation; i++)
             {
                 _sum = 0;
                 if (numberOfFrames < 200)
                 {
                     _totalPoints = 0;
-                    for (int j = 0; j < input.OversamplingRatio / _oversamplingPointsInChart; j++)
+                    for (int j = 0; j < input.OversamplingRatio / _oversamplingDecimation; j++)
                     {
-                        _time = i * samplingPeriod + _oversamplingPointsInChart * j * oversamplingTime;
+                        _time = i * samplingPeriod + _oversamplingDecimation * j * oversamplingTime;
                         if (_time >= output.AnalogOutput.First().Item1 && _time < output.AnalogOutput.Last().Item1)
                         {
                             _inputValue = GetApproxValueAtTime(output.AnalogOutput, _time);
@@ -128,7 +128,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                     }
                 }
 
-                _time = _numberOfFramesInChart * i * samplingPeriod + conversionTime;
+                _time = _frameDecimation * i * samplingPeriod + conversionTime;
                 double _individualOutputPoints;
                 if (numberOfFrames < 200)
                     _individualOutputPoints = _lsb * (int)(_sum / _totalPoints);
@@ -143,9 +143,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         {
             var closestValue = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
             int index = _signal.IndexOf(closestValue);
-            double value = closestValue.Item2;
 
-            return value;
+            return closestValue.Item2;
         }
     }
 }

@@ -66,9 +66,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 		{
 			numberOfFrames = input.TimingDiagramNumberOfFrames;
 
-			oversamplingTime = 5e-6;
-			convstPulseWidth = 500e-9;
-			conversionTime = 4e-6;
+			oversamplingTime = ConstantsAd7608.oversamplingTime;
+			convstPulseWidth = ConstantsAd7608.convstDefaultWidth;
+			conversionTime = ConstantsAd7608.conversionTime;
 
 			samplingPeriod = 1 / input.SamplingFrequency;
 			edgeTime = 1e-9;
@@ -110,14 +110,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 			// points before the first edge.
 			convst.Add(new Tuple<double, double>(startTime / 2, 7));
 
-			foreach (var number in convstStartTimes)
+			foreach (var convstStartTime in convstStartTimes)
 			{
-				convst.Add(new Tuple<double, double>(number, 7));
+				convst.Add(new Tuple<double, double>(convstStartTime, 7));
 				// Every edge takes edgeTime (1 ns) so the line plots as a near-vertical step
 				// rather than a jump at one time.
-				convst.Add(new Tuple<double, double>((number + edgeTime), 8));
-				convst.Add(new Tuple<double, double>((number + convstPulseWidth), 8));
-				convst.Add(new Tuple<double, double>(number + convstPulseWidth + edgeTime, 7));
+				convst.Add(new Tuple<double, double>((convstStartTime + edgeTime), 8));
+				convst.Add(new Tuple<double, double>((convstStartTime + convstPulseWidth), 8));
+				convst.Add(new Tuple<double, double>(convstStartTime + convstPulseWidth + edgeTime, 7));
 			}
 
 			// End line
@@ -131,17 +131,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 			intConvst.Add(new Tuple<double, double>(startTime, 5));
 			intConvst.Add(new Tuple<double, double>(startTime/2, 5));
 
-			foreach (var number in convstStartTimes)
+			foreach (var convstStartTime in convstStartTimes)
 			{
 				// One internal conversion pulse per oversample, each 4 µs long and starting 5 µs
 				// after the last. With a ratio of 4 the pulses begin at 0, 5, 10 and 15 µs after
 				// the convst edge.
 				for (int i = 0; i < input.OversamplingRatio; i++)
 				{
-					intConvst.Add(new Tuple<double, double>(number + (i * oversamplingTime), 5));
-					intConvst.Add(new Tuple<double, double>(number + (i * oversamplingTime) + edgeTime, 6));
-					intConvst.Add(new Tuple<double, double>(number + (i * oversamplingTime) + conversionTime, 6));
-					intConvst.Add(new Tuple<double, double>(number + (i * oversamplingTime) + conversionTime + edgeTime, 5));
+					intConvst.Add(new Tuple<double, double>(convstStartTime + (i * oversamplingTime), 5));
+					intConvst.Add(new Tuple<double, double>(convstStartTime + (i * oversamplingTime) + edgeTime, 6));
+					intConvst.Add(new Tuple<double, double>(convstStartTime + (i * oversamplingTime) + conversionTime, 6));
+					intConvst.Add(new Tuple<double, double>(convstStartTime + (i * oversamplingTime) + conversionTime + edgeTime, 5));
 				}
 			}
 			// End line
@@ -153,12 +153,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 			// Start line
 			busy.Add(new Tuple<double, double>(startTime, 3));
 			busy.Add(new Tuple<double, double>(startTime / 2, 3));
-			foreach (var number in convstStartTimes)
+			foreach (var convstStartTime in convstStartTimes)
 			{
-				busy.Add(new Tuple<double, double>(number, 3));
-				busy.Add(new Tuple<double, double>(number + edgeTime, 4));
-				busy.Add(new Tuple<double, double>(number + busyTime, 4));
-				busy.Add(new Tuple<double, double>(number + busyTime + edgeTime, 3));
+				busy.Add(new Tuple<double, double>(convstStartTime, 3));
+				busy.Add(new Tuple<double, double>(convstStartTime + edgeTime, 4));
+				busy.Add(new Tuple<double, double>(convstStartTime + busyTime, 4));
+				busy.Add(new Tuple<double, double>(convstStartTime + busyTime + edgeTime, 3));
 
 			}
 			// End line
@@ -174,25 +174,25 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 			data1.Add(new Tuple<double, double>(startTime / 2, 1));
 			data2.Add(new Tuple<double, double>(startTime / 2, 2));
 
-			foreach (var number in convstStartTimes)
+			foreach (var convstStartTime in convstStartTimes)
 			{
 				// The data lines swap levels at the end of each busy pulse. The current level of
 				// data1 decides the direction, so the two lines always hold opposite levels.
 				if (data1.Last().Item2 == 1)
 				{
-					data1.Add(new Tuple<double, double>((number + busyTime), 1));
-					data1.Add(new Tuple<double, double>((number + busyTime + edgeTime), 2));
+					data1.Add(new Tuple<double, double>((convstStartTime + busyTime), 1));
+					data1.Add(new Tuple<double, double>((convstStartTime + busyTime + edgeTime), 2));
 
-					data2.Add(new Tuple<double, double>((number + busyTime), 2));
-					data2.Add(new Tuple<double, double>((number + busyTime + edgeTime), 1));
+					data2.Add(new Tuple<double, double>((convstStartTime + busyTime), 2));
+					data2.Add(new Tuple<double, double>((convstStartTime + busyTime + edgeTime), 1));
 				}
 				else
 				{
-					data1.Add(new Tuple<double, double>((number + busyTime), 2));
-					data1.Add(new Tuple<double, double>((number + busyTime + edgeTime), 1));
+					data1.Add(new Tuple<double, double>((convstStartTime + busyTime), 2));
+					data1.Add(new Tuple<double, double>((convstStartTime + busyTime + edgeTime), 1));
 
-					data2.Add(new Tuple<double, double>((number + busyTime), 1));
-					data2.Add(new Tuple<double, double>((number + busyTime + edgeTime), 2));
+					data2.Add(new Tuple<double, double>((convstStartTime + busyTime), 1));
+					data2.Add(new Tuple<double, double>((convstStartTime + busyTime + edgeTime), 2));
 				}
 			}
 			// The closing point keeps the last level so the trace runs flat to the end time.

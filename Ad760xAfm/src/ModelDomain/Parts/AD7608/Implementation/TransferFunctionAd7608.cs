@@ -183,7 +183,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
 			// Adds half the extra oversampling window (5 µs per sample past the first) as a group
 			// delay. At a ratio of 8 that is 17.5 µs.
-			double oversamplingTime = 5e-6 * (input.OversamplingRatio - 1);
+			double oversamplingTime = ConstantsAd7608.oversamplingTime * (input.OversamplingRatio - 1);
 
 			double calculatedTime = 0;
 
@@ -264,19 +264,19 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 			// Any range other than exactly 5.0 gets the 10 V PGA constants.
 			if (input.InputRange == 5.0)
 			{
-				pgaCoeffB0 = 8.60274965902142e+09;
-				pgaCoeffB1 = 1.34063577929310e+05;
+				pgaCoeffB0 = ConstantsAd7608.pgaCoeffB05V;
+				pgaCoeffB1 = ConstantsAd7608.pgaCoeffB15V;
 
-				lowPassFilterTotalResistance = 7.90975038093358e+09;
-				centreFrequency = 0.919444444444444;
+				lowPassFilterTotalResistance = ConstantsAd7608.pgaCoeffA05V;
+				centreFrequency = ConstantsAd7608.pgaCoeffH05V;
 			}
 			else // 10.0, BP
 			{
-				pgaCoeffB0 = 2.05958388537905e+10;
-				pgaCoeffB1 = 1.97905091790444e+05;
+				pgaCoeffB0 = ConstantsAd7608.pgaCoeffB010V;
+				pgaCoeffB1 = ConstantsAd7608.pgaCoeffB110V;
 
-				lowPassFilterTotalResistance = 9.488530354e+09;
-				centreFrequency = 0.460701330108827;
+				lowPassFilterTotalResistance = ConstantsAd7608.pgaCoeffA010V;
+				centreFrequency = ConstantsAd7608.pgaCoeffH010V;
 			}
 
 			#endregion
@@ -330,15 +330,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
 		private double GetPgaGain(double _frequency)
 		{
-			// The variable name says phase, but this returns the PGA magnitude.
-			double outputPhase = 0;
+			double pgaGain = 0;
 
 			double denYpowTerm = Math.Pow(2 * Math.PI * _frequency, 2);
 			double denXpowTerm = Math.Pow((pgaCoeffB0 - denYpowTerm), 2);
 			double numpowTerm = Math.Pow(2 * Math.PI * _frequency * pgaCoeffB1, 2);
-			outputPhase = Math.Sqrt(pgaNumerator / (denXpowTerm + numpowTerm));
+			pgaGain = Math.Sqrt(pgaNumerator / (denXpowTerm + numpowTerm));
 
-			return outputPhase;
+			return pgaGain;
 		}
 
 		private double GetDspGain(double _frequency)
@@ -348,8 +347,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 			// Averaging N samples taken at 200 kHz gives sin(πfN/fs)/(N·sin(πf/fs)). It tends to 1
 			// as f nears 0 and is 1 for N = 1. It is taken as an absolute value in dB, so its sign
 			// has no effect.
-			double numTerm = Math.Sin((_frequency * Math.PI * input.OversamplingRatio) / (200000.0));
-			double denTerm = input.OversamplingRatio * Math.Sin((_frequency * Math.PI) / (200000.0));
+			double numTerm = Math.Sin((_frequency * Math.PI * input.OversamplingRatio) / (ConstantsAd7608.internalSamplingFrequency));
+			double denTerm = input.OversamplingRatio * Math.Sin((_frequency * Math.PI) / (ConstantsAd7608.internalSamplingFrequency));
 			dspGain = numTerm / denTerm;
 
 			return dspGain;

@@ -39,7 +39,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             double internalSf;
 
             if (this.input.OversamplingRatio != 1)
-                internalSf = 200000;
+                internalSf = ConstantsAd7609.internalSamplingFrequency;
             else
                 internalSf = this.input.SamplingFrequency;
 
@@ -66,7 +66,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             if (this.input.OversamplingRatio == 1)
                 efficiency = 0;
             else
-                efficiency = this.input.OversamplingRatio * 5e-6 * this.input.SamplingFrequency;
+                efficiency = this.input.OversamplingRatio * ConstantsAd7609.oversamplingTime * this.input.SamplingFrequency;
 
             return efficiency;
         }

@@ -17,7 +17,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
             // The first conversion takes 4 µs and each extra oversample adds 5 µs. For example,
             // OSR 8 gives 39 µs.
-            this.output.ConversionTime = (this.input.OversamplingRatio - 1) * 5e-6 + 4e-6;
+            this.output.ConversionTime = (this.input.OversamplingRatio - 1) * ConstantsAd7609.oversamplingTime + ConstantsAd7609.conversionTime;
 
             this.output.Valid = true;
             this.input = null;

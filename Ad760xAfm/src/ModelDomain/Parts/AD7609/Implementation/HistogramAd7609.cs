@@ -74,7 +74,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             // Makes one bin per code from the minimum code to the maximum code, so empty codes in
             // between still appear with a count of 0.
             int numberOfBins = (int)Math.Round(this.codes.Max() - this.codes.Min()) + 1;
-            int id;
+            int binIndex;
 
             for (int i = 0; i < numberOfBins; i++)
             {
@@ -83,8 +83,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             }
             foreach (double code in this.codes)
             {
-                id = (int)code - (int)this.codes.Min();
-                this.binValues[id]++;
+                binIndex = (int)code - (int)this.codes.Min();
+                this.binValues[binIndex]++;
             }
 
             for (int i = 0; i < this.bins.Count; i++)
@@ -94,15 +94,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
         private void Setup()
         {
             if (this.input.InputRange == 20)
-                this.currentThroughInternalPulldown = 1.69e-6;
+                this.currentThroughInternalPulldown = ConstantsAd7609.pulldownCurrent20V;
             else
-                this.currentThroughInternalPulldown = 1.315e-6;
+                this.currentThroughInternalPulldown = ConstantsAd7609.pulldownCurrent10V;
 
             // The input is scaled onto the 2.5 V internal span. For example, the 10 range gives a
             // gain of 0.25.
             this.gain = 2.5 / this.input.InputRange; // 2.5 for reference voltage
 
-            this.offsetVoltage = 28.6102e-6;
+            this.offsetVoltage = ConstantsAd7609.offsetVoltage;
             // This is a 5 V span over 2^18 codes, about 19.07 µV per code.
             this.lsb = 5 / Math.Pow(2, 18);
             this.maxCode = (int)Math.Pow(2, 17);

@@ -18,9 +18,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             // period. If the conversion time exceeds 1/Fs, the idle term goes negative.
             double powerDownTime = 1d / this.input.SamplingFrequency - _conversionTime;
 
-            double idd = (20.95e-3 * _conversionTime + 16.2e-3 * powerDownTime) / (1d / this.input.SamplingFrequency);
-
-            this.output.Idd = idd;
+            this.output.Idd = (ConstantsAd7609.conversionIdd * _conversionTime + ConstantsAd7609.standbyIdd * powerDownTime) / (1d / this.input.SamplingFrequency);
             this.output.Valid = true;
             this.input = null;
             return this.output;

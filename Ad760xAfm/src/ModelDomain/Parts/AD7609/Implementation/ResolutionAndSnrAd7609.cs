@@ -19,8 +19,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             double adcPgaAndDspBandwidth = _pgaAndDspBandwidth;
             // This is half the rate after decimating the 200 kHz stream by OSR. For example, OSR 4
             // gives 25 kHz.
-            double adcDigitalFilterInputFrequency = (1 / 5e-6) / (2 * this.input.OversamplingRatio);
-            double adcOutputNoise = 135e-9 * Math.Sqrt(adcDigitalFilterInputFrequency * 1.34); // digital filter noise
+            double adcDigitalFilterInputFrequency = (1 / ConstantsAd7609.oversamplingTime) / (2 * this.input.OversamplingRatio);
+            double adcOutputNoise = ConstantsAd7609.adcNoise * Math.Sqrt(adcDigitalFilterInputFrequency * 1.34); // digital filter noise
             double pgaAndResistorsNoise = this.CalculatePgaAndResistorsNoiseContribution(adcPgaAndDspBandwidth);
             // This is the quantization noise of one 18-bit LSB on the 2.5 V scale, which is LSB /
             // √12.
@@ -51,7 +51,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
             // manual correction to better fit the requirements
             this.output.Snr = signalToNoiseRatioDb + noiseAdjustment;
-            this.output.NumberOfBits = 18;
+            this.output.NumberOfBits = ConstantsAd7609.numberOfBits;
             // ENOB uses the SNR before the manual adjustment, so it does not follow the reported
             // Snr.
             this.output.Enob = (signalToNoiseRatioDb - 1.76) / 6.02;
@@ -69,10 +69,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             // 0.8e-7.
             if (this.input.InputRange == 10)
                 pgaAndResistorsNoise =
-                    1.1827e-7 * Math.Sqrt(_pgaAndDspBandwidth * 1.57);
+                    ConstantsAd7609.pgaAndResistorNoise10V * Math.Sqrt(_pgaAndDspBandwidth * 1.57);
             else
                 pgaAndResistorsNoise =
-                    0.8e-7 * Math.Sqrt(_pgaAndDspBandwidth * 1.57);
+                    ConstantsAd7609.pgaAndResistorNoise20V * Math.Sqrt(_pgaAndDspBandwidth * 1.57);
 
             return pgaAndResistorsNoise;
         }

@@ -123,55 +123,55 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
         {
             double time0;
             double timeShift;
-            double timeResult;
-            double avgValue;
+            double digitalValue;
+            double valueSum;
             double value;
 
             // The first sampling instant is set half a sampling period before the step.
             time0 = this.output.InputStep[stepIndex].Item1 - 1/(2*this.input.SamplingFrequency);
 
-            int timeStepForChart;
+            int frameDecimation;
             if (this.numberOfFrames > 200)
-                timeStepForChart = this.numberOfFrames / 200;
+                frameDecimation = this.numberOfFrames / 200;
             else
-                timeStepForChart = 1;
+                frameDecimation = 1;
 
-            int timeStepOversampling;
+            int oversamplingDecimation;
             if (this.numberOfFrames * this.input.OversamplingRatio > 500)  // 500 oversampling results displayed on chart
-                timeStepOversampling = this.numberOfFrames * this.input.OversamplingRatio / 500;
+                oversamplingDecimation = this.numberOfFrames * this.input.OversamplingRatio / 500;
             else
-                timeStepOversampling = 1;
+                oversamplingDecimation = 1;
 
             int countValid = 0;
 
-            for (int i = 0; i < this.numberOfFrames / timeStepForChart; i++)
+            for (int i = 0; i < this.numberOfFrames / frameDecimation; i++)
             {
-                avgValue = 0;
+                valueSum = 0;
                 // Individual oversamples are drawn and averaged only for short runs. Longer runs
                 // take the nearest analog value at the time the conversion ends.
                 if (this.numberOfFrames < 200)
                 {
                     countValid = 0;
-                    for (int j = 0; j < this.input.OversamplingRatio / timeStepOversampling; j++)
+                    for (int j = 0; j < this.input.OversamplingRatio / oversamplingDecimation; j++)
                     {
-                        timeShift = time0 + i * this.samplingPeriod + timeStepOversampling * j * this.oversamplingTime;
+                        timeShift = time0 + i * this.samplingPeriod + oversamplingDecimation * j * this.oversamplingTime;
                         if ((timeShift >= this.output.AnalogOutput.First().Item1) && (timeShift < this.output.AnalogOutput.Last().Item1))
                         {
                             value = this.GetApproxValueAtTime(this.output.AnalogOutput, timeShift);
                             this.output.SamplingPoints.Add(new Tuple<double, double>(timeShift, value));
-                            avgValue += value;
+                            valueSum += value;
                             countValid++;
                         }
                     }
                 }
 
-                timeShift = time0 + timeStepForChart * i * this.samplingPeriod + this.conversionTime; // time of the DIGITAL sample
+                timeShift = time0 + frameDecimation * i * this.samplingPeriod + this.conversionTime; // time of the DIGITAL sample
                 if (this.numberOfFrames < 200)
-                    timeResult = avgValue / countValid;
+                    digitalValue = valueSum / countValid;
                 else
-                    timeResult = this.GetApproxValueAtTime(this.output.AnalogOutput, timeShift);
+                    digitalValue = this.GetApproxValueAtTime(this.output.AnalogOutput, timeShift);
 
-                this.output.DigitalOutputPoints.Add(new Tuple<double, double>(timeShift, timeResult));
+                this.output.DigitalOutputPoints.Add(new Tuple<double, double>(timeShift, digitalValue));
             }
         }
 
@@ -201,7 +201,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             // The time step divides the span by 4095 so that 4096 points cover it exactly.
             this.timeStep = this.timeAxisSize / 4095;
             this.samplingPeriod = 1d / this.input.SamplingFrequency;
-            this.oversamplingTime = 5e-6; // 5 uS
+            this.oversamplingTime = ConstantsAd7609.oversamplingTime; // 5 uS
 
             this.output.InputStep = new List<Tuple<double, double>>();
             this.output.AnalogOutput = new List<Tuple<double, double>>();
@@ -251,17 +251,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
         {
             if (this.input.InputRange == 10)
             {
-                this.b0 = 20595838853.7905;
-                this.b1 = 197905.091790444;
-                this.a0 = 9488530354;
-                this.H0 = 0.460701330108827;
+                this.b0 = ConstantsAd7609.pgaCoeffB010V;
+                this.b1 = ConstantsAd7609.pgaCoeffB110V;
+                this.a0 = ConstantsAd7609.pgaCoeffA010V;
+                this.H0 = ConstantsAd7609.pgaCoeffH010V;
             }
             else
             {
-                this.b0 = 40064100000;
-                this.b1 = 282051.3;
-                this.a0 = 40064100000;
-                this.H0 = 1; // this value has to be recalculated when PGA design changes!
+                this.b0 = ConstantsAd7609.pgaCoeffB020V;
+                this.b1 = ConstantsAd7609.pgaCoeffB120V;
+                this.a0 = ConstantsAd7609.pgaCoeffA020V;
+                this.H0 = ConstantsAd7609.pgaCoeffH020V; // this value has to be recalculated when PGA design changes!
             }
 
             // This is the root term of the PGA poles. It is complex when b1²/4 < b0, which holds
@@ -334,11 +334,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
         {
             // Scaling happens only if the tail has flattened, with the last point within 0.1 % of
             // point 4055. The curve is then scaled so that it ends at the step level.
-            double tempValue = this.output.AnalogOutput[4055].Item2; // up to 4055 to aviod overflow error
+            double earlierValue = this.output.AnalogOutput[4055].Item2; // up to 4055 to aviod overflow error
 
             double lastValue = this.output.AnalogOutput.Last().Item2;
 
-            if ((lastValue <= tempValue + Math.Abs(tempValue) * 0.001) && (lastValue >= tempValue - Math.Abs(tempValue) * 0.001))
+            if ((lastValue <= earlierValue + Math.Abs(earlierValue) * 0.001) && (lastValue >= earlierValue - Math.Abs(earlierValue) * 0.001))
             {
                 double normalizer = this.output.InputStep.Last().Item2 / lastValue;
 
@@ -394,12 +394,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double result;
             // This is a linear nearest-point search over all 4096 samples on each call, with ties
             // going to the later point.
             Tuple<double, double> closest = _signal.Aggregate((x, y) => (Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y));
-            result = closest.Item2;
-            return result;
+            return closest.Item2;
         }
     }
 }

@@ -121,28 +121,28 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             double analogOutputAtSamplingTime;
             double digitalSumOfSample;
             int digitalOutputAtCurrentSample;
-            double digitalPointTime;
+            double digitalPointValue;
             // One LSB of the 18-bit output over a span of twice the input range. For example a
             // range of 10 gives 20 / 262144, about 76.3 uV.
             double valuePerOneCount = 2 * input.InputRange / Math.Pow(2, 18);
 
             // Number of points in digital output
-            int firstLoopStep;
+            int frameDecimation;
             // Decimates the frames so that at most about 200 digital points are drawn. For example
             // 1000 frames gives a step of 5 and 200 points.
-            if (numberOfFrames > 200) firstLoopStep = numberOfFrames / 200;
-            else firstLoopStep = 1;
+            if (numberOfFrames > 200) frameDecimation = numberOfFrames / 200;
+            else frameDecimation = 1;
 
             // Number of points in oversampled ADC output (analog output sampling)
-            int secondLoopStep;
+            int oversamplingDecimation;
             // Also limits the oversampled points to about 500 per run. For example 100 frames at
             // ratio 64 gives a step of 12, so each frame plots 5 of its 64 conversions.
-            if (numberOfFrames * input.OversamplingRatio > 500) secondLoopStep = (numberOfFrames * input.OversamplingRatio) / 500;
-            else secondLoopStep = 1;
+            if (numberOfFrames * input.OversamplingRatio > 500) oversamplingDecimation = (numberOfFrames * input.OversamplingRatio) / 500;
+            else oversamplingDecimation = 1;
 
             int publishedPoints = 0; // The number of points to show on graph. Reason: high Ok values consume memory
                         
-            for (int timeStep = 0; timeStep < numberOfFrames / firstLoopStep; timeStep++)
+            for (int frameIndex = 0; frameIndex < numberOfFrames / frameDecimation; frameIndex++)
             {
                 digitalSumOfSample = 0;
 
@@ -152,12 +152,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 if (numberOfFrames < 200)
                 { // Oversampling is only visible when the number of frames is relatively low.
                     publishedPoints = 0;
-                    for (int step = 0; step < input.OversamplingRatio / secondLoopStep; step++)
+                    for (int step = 0; step < input.OversamplingRatio / oversamplingDecimation; step++)
                     {
 
-                        // Here firstLoopStep is 1, because numberOfFrames is below 200, so
-                        // timeStep is the frame index directly.
-                        analogOutputCurrentTime = timeStep * samplingPeriod + secondLoopStep * step * oversamplingTime;
+                        // Here frameDecimation is 1, because numberOfFrames is below 200, so
+                        // frameIndex counts every frame.
+                        analogOutputCurrentTime = frameIndex * samplingPeriod + oversamplingDecimation * step * oversamplingTime;
 
                         // Check if conversion time is inside analog output control window.
                         if (  analogOutputCurrentTime >= output.AnalogOutput.First().Item1
@@ -169,9 +169,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                             // Rounds to the nearest code, so that the plotted sample shows the
                             // 18-bit quantisation.
                             digitalOutputAtCurrentSample = (int)Math.Round(analogOutputAtSamplingTime / valuePerOneCount); // This simulates ADC, ie. how analog sample turns into 18-bit digital signal
-                            digitalPointTime = valuePerOneCount * digitalOutputAtCurrentSample; // From count value to Volts
+                            digitalPointValue = valuePerOneCount * digitalOutputAtCurrentSample; // From count value to Volts
 
-                            output.SamplingPoints.Add(new Tuple<double, double>(analogOutputCurrentTime, digitalPointTime));
+                            output.SamplingPoints.Add(new Tuple<double, double>(analogOutputCurrentTime, digitalPointValue));
 
                             digitalSumOfSample += digitalOutputAtCurrentSample;
                             publishedPoints++;
@@ -181,7 +181,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
                 // The digital output point appears one conversion time after the start of its
                 // frame.
-                analogOutputCurrentTime = firstLoopStep * timeStep * samplingPeriod + conversionTime;
+                analogOutputCurrentTime = frameDecimation * frameIndex * samplingPeriod + conversionTime;
 
                 double meanSampleValue;
                 if (numberOfFrames < 200)
@@ -210,15 +210,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
         /// <param name="_time">The number that the user wants to find the closest time moment for in a given list (_signal)</param>
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double value;
             // Nearest-neighbour lookup by time with a linear scan, so each call costs O(n) over
             // the 4096 points. On ties the later element wins.
-            Tuple<double, double> aggregate = _signal.Aggregate(
+            Tuple<double, double> closest = _signal.Aggregate(
                 (x, y) => (Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time)) ? x : y);
-            int index = _signal.IndexOf(aggregate);
-            value = aggregate.Item2;
+            int index = _signal.IndexOf(closest);
 
-            return value;
+            return closest.Item2;
         }
     }
 }

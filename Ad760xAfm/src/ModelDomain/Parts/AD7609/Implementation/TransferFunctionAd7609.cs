@@ -224,24 +224,24 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             // Averaging N conversions spaced 5 us apart centres the result (N-1)·5us/2 later. For
             // example ratio 8 adds 17.5 us.
             double eqTimeOversampled = 5 * Math.Pow(10,-6) * (input.OversamplingRatio - 1);
-            double tempData = 0;
+            double delay = 0;
 
             CalculateCoefficients();
 
             double currentFrequency = 0;
-            double tgData = 0;
+            double totalPhase = 0;
             for (int i = 0; i < frequency.Count; i++)
             {
                 currentFrequency = frequency[i];
                 p1 = GetAnalogFilterPhase(currentFrequency);
                 p2 = GetPgaPhase(currentFrequency);
-                tgData = p1 + p2;
+                totalPhase = p1 + p2;
 
                 phaseDelay.Add(new Tuple<double, double>(currentFrequency, p1 + p2));
 
                 // Group delay is approximated as -phase/ω plus the oversampling centre delay.
-                tempData = -1 * tgData / (2 * Math.PI * currentFrequency) + eqTimeOversampled / 2;
-                timeDelay.Add(new Tuple<double, double>(currentFrequency, tempData));
+                delay = -1 * totalPhase / (2 * Math.PI * currentFrequency) + eqTimeOversampled / 2;
+                timeDelay.Add(new Tuple<double, double>(currentFrequency, delay));
             }
             output.PhaseDelay = phaseDelay;
             output.TimeDelay = timeDelay;
@@ -250,8 +250,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             p2 = GetPgaPhase(input.InputFrequency);
             output.PhaseDelayAtInputFrequency = p1 + p2;
             
-            tempData = -1 * output.PhaseDelayAtInputFrequency / (2 * Math.PI * input.InputFrequency);
-            output.TimeDelayAtInputFrequency = tempData + eqTimeOversampled/2;
+            delay = -1 * output.PhaseDelayAtInputFrequency / (2 * Math.PI * input.InputFrequency);
+            output.TimeDelayAtInputFrequency = delay + eqTimeOversampled/2;
         }
 
         /// <summary>
@@ -375,10 +375,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
             // Sinc ratio of an N-sample average at a fixed 200 kHz conversion rate. Near DC it
             // tends to 1, and at multiples of 200 kHz/N it is 0.
-            double firstPartOfNumerator = Math.Sin(_frequency * Math.PI * input.OversamplingRatio / 200000);
+            double firstPartOfNumerator = Math.Sin(_frequency * Math.PI * input.OversamplingRatio / ConstantsAd7609.internalSamplingFrequency);
             // The denominator becomes 0 at multiples of 200 kHz. The grid stops below 1 MHz, and
             // the points it does hit depend on floating-point rounding.
-            double firstPartOfDenominator = input.OversamplingRatio * Math.Sin(_frequency * Math.PI / 200000);
+            double firstPartOfDenominator = input.OversamplingRatio * Math.Sin(_frequency * Math.PI / ConstantsAd7609.internalSamplingFrequency);
 
             value = firstPartOfNumerator / firstPartOfDenominator;
             return value;
