@@ -218,17 +218,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             // The range is looked up in a different table for each mode. Any mode other than
             // "Hardware" uses the software table.
-            double Vdd = 0;
+            double inputRange = 0;
             bool valid = false;
 
-            if (input.Mode == "Hardware") valid = DictionariesAd7606B.inputRangeHardware.TryGetValue(input.InputRangeKey, out Vdd);
-            else valid = DictionariesAd7606B.inputRangeSoftware.TryGetValue(input.InputRangeKey, out Vdd);
+            if (input.Mode == "Hardware") valid = DictionariesAd7606B.inputRangeHardware.TryGetValue(input.InputRangeKey, out inputRange);
+            else valid = DictionariesAd7606B.inputRangeSoftware.TryGetValue(input.InputRangeKey, out inputRange);
             // An unknown range key throws instead of counting an error.
             if (!valid) throw new ArgumentOutOfRangeException("InputRangeKey");
             // InputRange is written back into the shared input object. The common-mode, DC level,
             // AC amplitude, offset and open detect checks all read it later, so this method must
             // run before them.
-            input.InputRange = Vdd;
+            input.InputRange = inputRange;
             input.InputRangeType = RangeType.SEB;
         }
 
@@ -251,12 +251,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             // The limit works out to OSR <= 800000 / Fs. For example, Fs 200000 Hz allows OSR up
             // to 4. SamplingFrequency is still unvalidated at this point, so Fs of 0 gives
             // positive infinity here and the check cannot fail.
-            double maxDelay = 800000 / input.SamplingFrequency;
+            double maxOversamplingRatio = ConstantsAd7606B.internalSamplingFrequency / input.SamplingFrequency;
 
             // With an external clock, the effective rate is Fextclk / OSR. For example, 800000 /
             // OSR 4 = 200000 Hz, giving a limit of 4. ExternalClockFrequency has not been
             // validated yet at this point.
-            if (input.ExternalClockMode) maxDelay = 800000 / (input.ExternalClockFrequency / OsRatio);
+            if (input.ExternalClockMode) maxOversamplingRatio = ConstantsAd7606B.internalSamplingFrequency / (input.ExternalClockFrequency / OsRatio);
 
             //check if selected oversampling ratio is valid
             if (!valid) throw new ArgumentOutOfRangeException("OversamplingRatioKey");
@@ -276,12 +276,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
 
             //delay with Fs equals 0.8 MHz is 1.25 us,
             //therefore condition: Ddcon [us] < 800 000 / Fs [Hz]
-            if (input.OversamplingRatio > maxDelay)
+            if (input.OversamplingRatio > maxOversamplingRatio)
             {
                 //mark errors counter
                 errors++;
                 //set input error message
-                outputValidation.OversamplingRatio.ErrorMessage = "Oversampling Ratio is too high." + Environment.NewLine + "For the given sampling frequency, choose Oversampling Ratio lower or equal to " + maxDelay.ToString() + "," + Environment.NewLine + "or lower the value of sampling frequency.";
+                outputValidation.OversamplingRatio.ErrorMessage = "Oversampling Ratio is too high." + Environment.NewLine + "For the given sampling frequency, choose Oversampling Ratio lower or equal to " + maxOversamplingRatio.ToString() + "," + Environment.NewLine + "or lower the value of sampling frequency.";
             }
             //set input as valid
             else outputValidation.OversamplingRatio.Valid = true;
@@ -323,18 +323,18 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             //test if InputSignalCommonMode input is in allowed voltage range
             if (input.InputRange == 10)
             {
-                maxVoltage = 1.9;
-                minVoltage = -0.7;
+                maxVoltage = ConstantsAd7606B.commonModeMax10V;
+                minVoltage = ConstantsAd7606B.commonModeMin10V;
             }
             else if (input.InputRange == 5)
             {
-                maxVoltage = 2.7;
-                minVoltage = -0.1;
+                maxVoltage = ConstantsAd7606B.commonModeMax5V;
+                minVoltage = ConstantsAd7606B.commonModeMin5V;
             }
             else
             {
-                maxVoltage = 3.1;
-                minVoltage = -0.1;
+                maxVoltage = ConstantsAd7606B.commonModeMax2V5;
+                minVoltage = ConstantsAd7606B.commonModeMin2V5;
             }
             // The bounds are inclusive: a value exactly at minVoltage or maxVoltage is valid.
             if (input.InputSignalDcCommonMode < minVoltage || input.InputSignalDcCommonMode > maxVoltage)
@@ -404,7 +404,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             else if (input.Mode == "Software" && !input.PhaseDelayCalibration && input.OversamplingRatio != 1)
             {
                 //check throughput
-                double Thconv = 1.25E-06 * (input.OversamplingRatio - 1) + 7.25E-07 + input.OsPadding * 7.812E-08 * input.OversamplingRatio;
+                double Thconv = ConstantsAd7606B.oversamplingTime * (input.OversamplingRatio - 1) + ConstantsAd7606B.conversionTime + input.OsPadding * ConstantsAd7606B.oversamplingPaddingClockPeriod * input.OversamplingRatio;
                 // Padding adds 78.12 ns for each OSR step. For example, OSR 4 and padding 2 give
                 // 3.75 + 0.725 + 0.625 = 5.1 us, plus 0.5 us, so MaxTh ≈ 178571 Hz.
                 double MaxTh = 1 / (Thconv + 0.5E-06);
@@ -423,7 +423,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             else
             {
                 //check throughput
-                double Thconv = 1.25E-06 * (input.PhaseDelayRegister + (input.OversamplingRatio - 1)) + 7.25E-07;
+                double Thconv = ConstantsAd7606B.oversamplingTime * (input.PhaseDelayRegister + (input.OversamplingRatio - 1)) + ConstantsAd7606B.conversionTime;
                 // This is the hardware-mode path, and the case of software mode with OSR 1 and no
                 // phase calibration. There is no 0.5 us margin here. For example, OSR 1 gives 1 /
                 // 0.725 us ≈ 1379310 Hz, which is above the 800 kHz cap.
@@ -534,10 +534,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
                 else
                 {
                     //set register values
-                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? 1 / input.ExternalClockFrequency : 1.25E-06));
+                    if (input.Mode == "Software") input.PhaseDelayRegister = (int)Math.Round(input.PhaseDelayValue / (input.ExternalClockMode ? 1 / input.ExternalClockFrequency : ConstantsAd7606B.phaseDelayCalibrationResolution));
                     // Rounding can only reach 255 at the upper bound, so this clamp keeps the
                     // register within 8 bits. For example, 10 us gives a register value of 8.
-                    if (input.PhaseDelayRegister > 255) input.PhaseDelayRegister = 255;
+                    if (input.PhaseDelayRegister > ConstantsAd7606B.phaseDelayRegisterMaxValue) input.PhaseDelayRegister = ConstantsAd7606B.phaseDelayRegisterMaxValue;
 
                     //set input as valid
                     outputValidation.PhaseDelayValue.Valid = true;
@@ -642,48 +642,48 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             {
                 // Each channel pair is checked as one field, so an error in either word flags the
                 // whole field.
-                if (input.Crc.FourSdoA0 > 16777215 || input.Crc.FourSdoA1 > 16777215)
+                if (input.Crc.FourSdoA0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.FourSdoA1 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4A.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo4A.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
-                if (input.Crc.FourSdoB0 > 16777215 || input.Crc.FourSdoB1 > 16777215)
+                if (input.Crc.FourSdoB0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.FourSdoB1 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4B.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo4B.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
-                if (input.Crc.FourSdoC0 > 16777215 || input.Crc.FourSdoC1 > 16777215)
+                if (input.Crc.FourSdoC0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.FourSdoC1 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4C.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo4C.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
-                if (input.Crc.FourSdoD0 > 16777215 || input.Crc.FourSdoD1 > 16777215)
+                if (input.Crc.FourSdoD0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.FourSdoD1 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4D.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo4D.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
             }
             else
             {
-                if (input.Crc.FourSdoA0 > 65535 || input.Crc.FourSdoA1 > 65535)
+                if (input.Crc.FourSdoA0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.FourSdoA1 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4A.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo4A.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
-                if (input.Crc.FourSdoB0 > 65535 || input.Crc.FourSdoB1 > 65535)
+                if (input.Crc.FourSdoB0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.FourSdoB1 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4B.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo4B.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
-                if (input.Crc.FourSdoC0 > 65535 || input.Crc.FourSdoC1 > 65535)
+                if (input.Crc.FourSdoC0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.FourSdoC1 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4C.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo4C.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
-                if (input.Crc.FourSdoD0 > 65535 || input.Crc.FourSdoD1 > 65535)
+                if (input.Crc.FourSdoD0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.FourSdoD1 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo4D.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo4D.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
             }
         }
@@ -694,28 +694,28 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             if (input.Crc.StatusAppend)
             {
-                if (input.Crc.TwoSdoA0 > 16777215 || input.Crc.TwoSdoA1 > 16777215 || input.Crc.TwoSdoA2 > 16777215 || input.Crc.TwoSdoA3 > 16777215)
+                if (input.Crc.TwoSdoA0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.TwoSdoA1 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.TwoSdoA2 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.TwoSdoA3 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo2A.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo2A.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
-                if (input.Crc.TwoSdoB0 > 16777215 || input.Crc.TwoSdoB1 > 16777215 || input.Crc.TwoSdoB2 > 16777215 || input.Crc.TwoSdoB3 > 16777215)
+                if (input.Crc.TwoSdoB0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.TwoSdoB1 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.TwoSdoB2 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.TwoSdoB3 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo2B.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo2B.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
             }
             else
             {
-                if (input.Crc.TwoSdoA0 > 65535 || input.Crc.TwoSdoA1 > 65535 || input.Crc.TwoSdoA2 > 65535 || input.Crc.TwoSdoA3 > 65535)
+                if (input.Crc.TwoSdoA0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.TwoSdoA1 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.TwoSdoA2 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.TwoSdoA3 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo2A.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo2A.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
-                if (input.Crc.TwoSdoB0 > 65535 || input.Crc.TwoSdoB1 > 65535 || input.Crc.TwoSdoB2 > 65535 || input.Crc.TwoSdoB3 > 65535)
+                if (input.Crc.TwoSdoB0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.TwoSdoB1 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.TwoSdoB2 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.TwoSdoB3 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo2B.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo2B.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
             }
         }
@@ -727,20 +727,20 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             if (input.Crc.StatusAppend)
             {
-                if (input.Crc.OneSdoA0 > 16777215 || input.Crc.OneSdoA1 > 16777215 || input.Crc.OneSdoA2 > 16777215 || input.Crc.OneSdoA3 > 16777215
-                                                                      || input.Crc.OneSdoA4 > 16777215 || input.Crc.OneSdoA5 > 16777215 || input.Crc.OneSdoA6 > 16777215 || input.Crc.OneSdoA7 > 16777215)
+                if (input.Crc.OneSdoA0 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.OneSdoA1 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.OneSdoA2 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.OneSdoA3 > ConstantsAd7606B.crcMaximumSerialStatusOn
+                                                                      || input.Crc.OneSdoA4 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.OneSdoA5 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.OneSdoA6 > ConstantsAd7606B.crcMaximumSerialStatusOn || input.Crc.OneSdoA7 > ConstantsAd7606B.crcMaximumSerialStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo1A.ErrorMessage = "Maximum value of serial data with status append is 0x" + 16777215L.ToString("X");
+                    outputValidation.Crc.Sdo1A.ErrorMessage = "Maximum value of serial data with status append is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOn.ToString("X");
                 }
             }
             else
             {
-                if (input.Crc.OneSdoA0 > 65535 || input.Crc.OneSdoA1 > 65535 || input.Crc.OneSdoA2 > 65535 || input.Crc.OneSdoA3 > 65535
-                                                                      || input.Crc.OneSdoA4 > 65535 || input.Crc.OneSdoA5 > 65535 || input.Crc.OneSdoA6 > 65535 || input.Crc.OneSdoA7 > 65535)
+                if (input.Crc.OneSdoA0 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.OneSdoA1 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.OneSdoA2 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.OneSdoA3 > ConstantsAd7606B.crcMaximumSerialStatusOff
+                                                                      || input.Crc.OneSdoA4 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.OneSdoA5 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.OneSdoA6 > ConstantsAd7606B.crcMaximumSerialStatusOff || input.Crc.OneSdoA7 > ConstantsAd7606B.crcMaximumSerialStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Sdo1A.ErrorMessage = "Maximum value of serial data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Sdo1A.ErrorMessage = "Maximum value of serial data is 0x" + ConstantsAd7606B.crcMaximumSerialStatusOff.ToString("X");
                 }
             }
         }
@@ -753,20 +753,20 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             {
                 // With status append, a parallel word may use up to 32 bits; otherwise 16 bits are
                 // allowed.
-                if (input.Crc.Parallel0 > 4294967295 || input.Crc.Parallel1 > 4294967295 || input.Crc.Parallel2 > 4294967295 || input.Crc.Parallel3 > 4294967295
-                                             || input.Crc.Parallel4 > 4294967295 || input.Crc.Parallel5 > 4294967295 || input.Crc.Parallel6 > 4294967295 || input.Crc.Parallel7 > 4294967295)
+                if (input.Crc.Parallel0 > ConstantsAd7606B.crcMaximumParallelStatusOn || input.Crc.Parallel1 > ConstantsAd7606B.crcMaximumParallelStatusOn || input.Crc.Parallel2 > ConstantsAd7606B.crcMaximumParallelStatusOn || input.Crc.Parallel3 > ConstantsAd7606B.crcMaximumParallelStatusOn
+                                             || input.Crc.Parallel4 > ConstantsAd7606B.crcMaximumParallelStatusOn || input.Crc.Parallel5 > ConstantsAd7606B.crcMaximumParallelStatusOn || input.Crc.Parallel6 > ConstantsAd7606B.crcMaximumParallelStatusOn || input.Crc.Parallel7 > ConstantsAd7606B.crcMaximumParallelStatusOn)
                 {
                     errors++;
-                    outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of parallel data with status append is 0x" + 4294967295L.ToString("X");
+                    outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of parallel data with status append is 0x" + ConstantsAd7606B.crcMaximumParallelStatusOn.ToString("X");
                 }
             }
             else
             {
-                if (input.Crc.Parallel0 > 65535 || input.Crc.Parallel1 > 65535 || input.Crc.Parallel2 > 65535 || input.Crc.Parallel3 > 65535
-                                             || input.Crc.Parallel4 > 65535 || input.Crc.Parallel5 > 65535 || input.Crc.Parallel6 > 65535 || input.Crc.Parallel7 > 65535)
+                if (input.Crc.Parallel0 > ConstantsAd7606B.crcMaximumParallelStatusOff || input.Crc.Parallel1 > ConstantsAd7606B.crcMaximumParallelStatusOff || input.Crc.Parallel2 > ConstantsAd7606B.crcMaximumParallelStatusOff || input.Crc.Parallel3 > ConstantsAd7606B.crcMaximumParallelStatusOff
+                                             || input.Crc.Parallel4 > ConstantsAd7606B.crcMaximumParallelStatusOff || input.Crc.Parallel5 > ConstantsAd7606B.crcMaximumParallelStatusOff || input.Crc.Parallel6 > ConstantsAd7606B.crcMaximumParallelStatusOff || input.Crc.Parallel7 > ConstantsAd7606B.crcMaximumParallelStatusOff)
                 {
                     errors++;
-                    outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of parallel data is 0x" + 65535L.ToString("X");
+                    outputValidation.Crc.Parallel.ErrorMessage = "Maximum value of parallel data is 0x" + ConstantsAd7606B.crcMaximumParallelStatusOff.ToString("X");
                 }
             }
         }
@@ -777,10 +777,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         private void ValidateRegisterData()
         {
             // The register data is limited to 16 bits. Only an upper bound is checked.
-            if (input.Crc.RegisterData > 65535)
+            if (input.Crc.RegisterData > ConstantsAd7606B.crcMaximumRegisterData)
             {
                 errors++;
-                outputValidation.Crc.RegisterData.ErrorMessage = "Maximum value of the register data is 0x" + 65535L.ToString("X");
+                outputValidation.Crc.RegisterData.ErrorMessage = "Maximum value of the register data is 0x" + ConstantsAd7606B.crcMaximumRegisterData.ToString("X");
             }
         }
 
@@ -806,17 +806,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             else outputValidation.VoltageWhenOpen.Valid = true;
 
             //test if selected open detect register value is correct
-            if (input.OpenDetectRegister < 5 || input.OpenDetectRegister > 255)
+            if (input.OpenDetectRegister < ConstantsAd7606B.openDetectRegisterMinimum || input.OpenDetectRegister > ConstantsAd7606B.openDetectRegisterMaximum)
             {
                 //mark errors counter
                 errors++;
                 //set input error message
-                outputValidation.OpenDetectRegister.ErrorMessage = "Input value between " + (5).ToString() + " and " + 255.ToString() + ".";
+                outputValidation.OpenDetectRegister.ErrorMessage = "Input value between " + ConstantsAd7606B.openDetectRegisterMinimum.ToString() + " and " + ConstantsAd7606B.openDetectRegisterMaximum.ToString() + ".";
             }
             else outputValidation.OpenDetectRegister.Valid = true;
 
             //simple warning if resistor differs from 50kOhm
-            if (input.PulldownResistor != 50000)
+            if (input.PulldownResistor != ConstantsAd7606B.recommendedPulldownResistance)
             {
                 // This is only a warning. It does not add to errors and does not change
                 // AllInputsValid.

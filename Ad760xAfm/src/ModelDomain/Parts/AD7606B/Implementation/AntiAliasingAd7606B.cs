@@ -44,11 +44,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 if (input.ExternalClockMode)
                     internalSamplingFrequency = input.ExternalClockFrequency;
                 else if (input.OversamplingRatio != 1 && !input.PhaseDelayCalibration && input.OsPadding != 0)
-                    internalSamplingFrequency = 1 / (7.812e-08 * input.OsPadding + 1.25e-06);
+                    internalSamplingFrequency = 1 / (ConstantsAd7606B.oversamplingPaddingClockPeriod * input.OsPadding + ConstantsAd7606B.oversamplingTime);
                 else
                 {
                     if (input.OversamplingRatio != 1)
-                        internalSamplingFrequency = 800000;
+                        internalSamplingFrequency = ConstantsAd7606B.internalSamplingFrequency;
                     else
                         internalSamplingFrequency = input.SamplingFrequency;
                 }
@@ -56,7 +56,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             else
             {
                 if (input.OversamplingRatio != 1)
-                    internalSamplingFrequency = 800000;
+                    internalSamplingFrequency = ConstantsAd7606B.internalSamplingFrequency;
                 else
                     internalSamplingFrequency = input.SamplingFrequency;
             }
@@ -84,9 +84,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     if (input.OversamplingRatio == 1)
                         oversamplingEfficiency = 0;
                     else if (input.PhaseDelayCalibration)
-                        oversamplingEfficiency = input.OversamplingRatio * 1.25e-06 * input.SamplingFrequency;
+                        oversamplingEfficiency = input.OversamplingRatio * ConstantsAd7606B.oversamplingTime * input.SamplingFrequency;
                     else
-                        oversamplingEfficiency = input.OversamplingRatio * (1.25e-06 + 7.812e-08 * input.OsPadding) * input.SamplingFrequency;
+                        oversamplingEfficiency = input.OversamplingRatio * (ConstantsAd7606B.oversamplingTime + ConstantsAd7606B.oversamplingPaddingClockPeriod * input.OsPadding) * input.SamplingFrequency;
                 }
             }
             else
@@ -94,7 +94,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 if (input.OversamplingRatio == 1)
                     oversamplingEfficiency = 0;
                 else
-                    oversamplingEfficiency = input.OversamplingRatio * 1.25e-06 * input.SamplingFrequency;
+                    oversamplingEfficiency = input.OversamplingRatio * ConstantsAd7606B.oversamplingTime * input.SamplingFrequency;
             }
 
             return oversamplingEfficiency;

@@ -374,7 +374,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         {
             int i, j;
             int[] shiftRegister = new int[16];
-            UInt16 data; int tmp; int result = 0;
+            UInt16 data; int feedbackBit; int result = 0;
 
             for (i = 0; i < 16; i++)
             {
@@ -399,36 +399,36 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     // in.
                     if (data > 0x7FFF)
                     {
-                        tmp = 1;
+                        feedbackBit = 1;
                     }
                     else
                     {
-                        tmp = 0;
+                        feedbackBit = 0;
                     }
                     // The feedback bit is the input bit XOR the register's top stage. Every tapped
                     // stage gets this bit XORed into it.
-                    tmp = tmp ^ shiftRegister[15];
+                    feedbackBit = feedbackBit ^ shiftRegister[15];
                     // Masking with 0xFFFF keeps the shifted value inside UInt16, so
                     // Convert.ToUInt16 does not overflow.
                     data = Convert.ToUInt16((data << 1) & 0xFFFF);
                     // Stages are updated from the highest down, so each stage reads its
                     // neighbour's old value before that neighbour is overwritten.
                     shiftRegister[15] = shiftRegister[14];
-                    shiftRegister[14] = shiftRegister[13] ^ tmp;
-                    shiftRegister[13] = shiftRegister[12] ^ tmp;
-                    shiftRegister[12] = shiftRegister[11] ^ tmp;
+                    shiftRegister[14] = shiftRegister[13] ^ feedbackBit;
+                    shiftRegister[13] = shiftRegister[12] ^ feedbackBit;
+                    shiftRegister[12] = shiftRegister[11] ^ feedbackBit;
                     shiftRegister[11] = shiftRegister[10];
-                    shiftRegister[10] = shiftRegister[9] ^ tmp;
+                    shiftRegister[10] = shiftRegister[9] ^ feedbackBit;
                     shiftRegister[9] = shiftRegister[8];
-                    shiftRegister[8] = shiftRegister[7] ^ tmp;
+                    shiftRegister[8] = shiftRegister[7] ^ feedbackBit;
                     shiftRegister[7] = shiftRegister[6];
-                    shiftRegister[6] = shiftRegister[5] ^ tmp;
+                    shiftRegister[6] = shiftRegister[5] ^ feedbackBit;
                     shiftRegister[5] = shiftRegister[4];
-                    shiftRegister[4] = shiftRegister[3] ^ tmp;
-                    shiftRegister[3] = shiftRegister[2] ^ tmp;
+                    shiftRegister[4] = shiftRegister[3] ^ feedbackBit;
+                    shiftRegister[3] = shiftRegister[2] ^ feedbackBit;
                     shiftRegister[2] = shiftRegister[1];
-                    shiftRegister[1] = shiftRegister[0] ^ tmp;
-                    shiftRegister[0] = tmp;
+                    shiftRegister[1] = shiftRegister[0] ^ feedbackBit;
+                    shiftRegister[0] = feedbackBit;
                 }
             }
 
@@ -449,10 +449,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         public int CalculateRegisterCrc(string _input, bool _initialShiftRegister)
         {
             int i, j;
-            int[] data = new[] { 1, 2, 4, 8, 16, 32, 64, 128 };
+            int[] bitMask = new[] { 1, 2, 4, 8, 16, 32, 64, 128 };
             int LSB, bit;
+            int[] nextShiftRegister = new int[8];
             int[] shiftRegister = new int[8];
-            int[] newShiftRegister = new int[8];
             sbyte d;
             int result = 0;
 
@@ -460,11 +460,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             {
                 if (_initialShiftRegister)
                 {
-                    newShiftRegister[i] = 1;
+                    shiftRegister[i] = 1;
                 }
                 else
                 {
-                    newShiftRegister[i] = 0;
+                    shiftRegister[i] = 0;
                 }
             }
 
@@ -473,12 +473,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             for (i = 0; i <= _input.Length / 2; i += 2)
             {
                 // sbyte.Parse with HexNumber accepts "80" through "FF" as negative values. The
-                // two's-complement bit pattern stays the same, so masking with data[j] still picks
+                // two's-complement bit pattern stays the same, so masking with bitMask[j] still picks
                 // out the right bit.
                 d = sbyte.Parse(_input.Substring(i, 2), NumberStyles.HexNumber);
                 for (j = 7; j >= 0; j--)
                 {
-                    bit = d & data[j];
+                    bit = d & bitMask[j];
                     // This shifts the masked bit down to 0 or 1 so it can be XORed with the
                     // register stages.
                     LSB = bit >> j;
@@ -486,25 +486,25 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     // The new register is built in a separate array from the old stages and then
                     // copied back. This gives a simultaneous update, so the order of the
                     // assignments does not matter.
-                    shiftRegister[0] = newShiftRegister[7] ^ LSB;
-                    shiftRegister[1] = newShiftRegister[0] ^ newShiftRegister[7] ^ LSB;
-                    shiftRegister[2] = newShiftRegister[1] ^ newShiftRegister[7] ^ LSB;
-                    shiftRegister[3] = newShiftRegister[2];
-                    shiftRegister[4] = newShiftRegister[3];
-                    shiftRegister[5] = newShiftRegister[4];
-                    shiftRegister[6] = newShiftRegister[5];
-                    shiftRegister[7] = newShiftRegister[6];
+                    nextShiftRegister[0] = shiftRegister[7] ^ LSB;
+                    nextShiftRegister[1] = shiftRegister[0] ^ shiftRegister[7] ^ LSB;
+                    nextShiftRegister[2] = shiftRegister[1] ^ shiftRegister[7] ^ LSB;
+                    nextShiftRegister[3] = shiftRegister[2];
+                    nextShiftRegister[4] = shiftRegister[3];
+                    nextShiftRegister[5] = shiftRegister[4];
+                    nextShiftRegister[6] = shiftRegister[5];
+                    nextShiftRegister[7] = shiftRegister[6];
 
                     for (int k = 7; k >= 0; k--)
                     {
-                        newShiftRegister[k] = shiftRegister[k];
+                        shiftRegister[k] = nextShiftRegister[k];
                     }
                 }
             }
 
             for (i = 0; i < 8; i++)
             {
-                result += newShiftRegister[i] * Convert.ToUInt16(Math.Pow(2, i));
+                result += shiftRegister[i] * Convert.ToUInt16(Math.Pow(2, i));
             }
 
             return result;

@@ -41,9 +41,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     // period. For example, OSR 4 at 400000 Hz gives 3 / 400000 + 0.725 us = 8.225
                     // us. An ExternalClockFrequency of 0 gives infinity.
                     if (input.PhaseDelayCalibration && input.PhaseDelayRegister != 0)
-                        output.ConversionTime = ((input.OversamplingRatio - 1) + input.PhaseDelayRegister) / input.ExternalClockFrequency + 7.25E-07;
+                        output.ConversionTime = ((input.OversamplingRatio - 1) + input.PhaseDelayRegister) / input.ExternalClockFrequency + ConstantsAd7606B.conversionTime;
                     else
-                        output.ConversionTime = (input.OversamplingRatio - 1) / input.ExternalClockFrequency + 7.25E-07;
+                        output.ConversionTime = (input.OversamplingRatio - 1) / input.ExternalClockFrequency + ConstantsAd7606B.conversionTime;
                 }
                 else
                 {
@@ -54,15 +54,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         (!input.PhaseDelayCalibration))
                     {
                         // With OSR 1 there is no padding term, so the result is exactly 0.725 us.
-                        if (input.OversamplingRatio == 1) output.ConversionTime = (input.OversamplingRatio - 1) * 1.25E-06 + 7.250E-07;
-                        else output.ConversionTime = (input.OversamplingRatio - 1) * 1.25E-06 + 7.250E-07 + (input.OsPadding * 7.812E-08 * input.OversamplingRatio);
+                        if (input.OversamplingRatio == 1) output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606B.oversamplingTime + ConstantsAd7606B.conversionTime;
+                        else output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606B.oversamplingTime + ConstantsAd7606B.conversionTime + (input.OsPadding * ConstantsAd7606B.oversamplingPaddingClockPeriod * input.OversamplingRatio);
                     }
                     else
-                        output.ConversionTime = 1.25E-06 * (input.OversamplingRatio - 1 + input.PhaseDelayRegister) + 7.25E-07;
+                        output.ConversionTime = ConstantsAd7606B.oversamplingTime * (input.OversamplingRatio - 1 + input.PhaseDelayRegister) + ConstantsAd7606B.conversionTime;
                 }
             }
             else
-                output.ConversionTime = (input.OversamplingRatio - 1) * 1.25E-06 + 7.25E-07;
+                output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606B.oversamplingTime + ConstantsAd7606B.conversionTime;
 
             // This result is always marked valid; inputs are not rechecked here.
             output.Valid = true;

@@ -38,12 +38,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
                     case 1:
                         analogValue = 150e-6;
-                        output.RegisterValue = Convert.ToInt32(Math.Round(input.ResistorR1 / 1024));
+                        output.RegisterValue = Convert.ToInt32(Math.Round(input.ResistorR1 / ConstantsAd7606B.gainErrorCalibrationStep));
                         break;
 
                     case 2:
                         analogValue = 150e-6;
-                        output.RegisterValue = Convert.ToInt32(Math.Round((input.ResistorR1 + input.ResistorR2) / 1024));
+                        output.RegisterValue = Convert.ToInt32(Math.Round((input.ResistorR1 + input.ResistorR2) / ConstantsAd7606B.gainErrorCalibrationStep));
                         break;
 
                     default:
@@ -63,12 +63,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     case 1:
                         // The input impedance of 4.75e6 ohms forms a divider with the series
                         // resistance. For example, R1 = 47500 gives about 0.0099 of full scale.
-                        analogValue = input.ResistorR1 / (input.ResistorR1 + 4.75e+6);
+                        analogValue = input.ResistorR1 / (input.ResistorR1 + ConstantsAd7606B.inputResistance);
                         output.RegisterValue = 0;
                         break;
 
                     case 2:
-                        analogValue = (input.ResistorR1 + input.ResistorR2) / (input.ResistorR1 + input.ResistorR2 + 4.75e+6);
+                        analogValue = (input.ResistorR1 + input.ResistorR2) / (input.ResistorR1 + input.ResistorR2 + ConstantsAd7606B.inputResistance);
                         output.RegisterValue = 0;
                         break;
 

@@ -109,16 +109,16 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         private void Setup()
         {
             if (input.InputRange == 10)
-                currentThroughInternalPulldown = 0.000000349;
+                currentThroughInternalPulldown = ConstantsAd7606B.pulldownCurrent10V;
             else if (input.InputRange == 10)
-                currentThroughInternalPulldown = 0.000000268;
+                currentThroughInternalPulldown = ConstantsAd7606B.pulldownCurrent5V;
             else
-                currentThroughInternalPulldown = 0.000000182;
+                currentThroughInternalPulldown = ConstantsAd7606B.pulldownCurrent2V5;
 
             // This maps the input range onto the 4.4 V internal half span. For example, a range of
             // 10 gives a gain of 0.44.
-            gain = 4.4 / input.InputRange;
-            offsetVoltage = 0;
+            gain = ConstantsAd7606B.adcVoltageReference / input.InputRange;
+            offsetVoltage = ConstantsAd7606B.offsetVoltage;
             // The 8.8 V full span is divided over 65536 codes, which gives about 134 µV per LSB.
             lsb = 8.8 / Math.Pow(2, 16);
             maxCode = (int)Math.Pow(2, 15);

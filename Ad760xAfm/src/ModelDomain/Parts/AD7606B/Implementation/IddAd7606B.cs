@@ -33,9 +33,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 samplingFrequency = input.SamplingFrequency;
             }
 
-            double idle;
             double cycleSubpartConvst, cycleSubpartAcquisition;
-            double percentageConversionTime;
+            double averageIdd;
 
             if (input.Mode == "Software" && input.AutostandbyMode)
             {
@@ -45,17 +44,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 // infinite.
                 cycleSubpartAcquisition = 1 / samplingFrequency - _conversionTime - ConstantsAd7606B.convstDefaultWidth;
 
-                percentageConversionTime = (0.07053 * _conversionTime + 0.0076 * cycleSubpartConvst + 0.0046 * cycleSubpartAcquisition) / (1 / samplingFrequency);
+                averageIdd = (ConstantsAd7606B.conversionIdd * _conversionTime + ConstantsAd7606B.standbyIdd * cycleSubpartConvst + ConstantsAd7606B.autoStandbyIdd * cycleSubpartAcquisition) / (1 / samplingFrequency);
             }
             else
             {
                 cycleSubpartAcquisition = 1 / samplingFrequency - _conversionTime;
-                percentageConversionTime = (0.07053 * _conversionTime + 0.0076 * cycleSubpartAcquisition) / (1 / samplingFrequency);
+                averageIdd = (ConstantsAd7606B.conversionIdd * _conversionTime + ConstantsAd7606B.standbyIdd * cycleSubpartAcquisition) / (1 / samplingFrequency);
             }
 
-            idle = percentageConversionTime;
-
-            output.Idd = idle;
+            output.Idd = averageIdd;
             output.Valid = true;
             input = null;
 

@@ -141,7 +141,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // sampling frequency is used as is.
             trueSamplingFrequency = input.ExternalClockMode ? input.ExternalClockFrequency / oversamplingRatio : input.SamplingFrequency;
 
-            internalSamplingFrequency = 800000;
+            internalSamplingFrequency = ConstantsAd7606B.internalSamplingFrequency;
             r1 = input.ResistorR1;
             r2 = input.ResistorR2;
             c1 = input.CapacitorC1;
@@ -154,7 +154,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             freqForTimeStep = oversamplingRatio != 1 ? internalSamplingFrequency : samplingFrequency;
 
             //Calculate LSB value
-            lsb = 4.4 / Math.Pow(2, 16);
+            lsb = ConstantsAd7606B.adcVoltageReference / Math.Pow(2, 16);
 
             //Get other required parameters
             time = 0;
@@ -197,10 +197,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             alpha = timeStep / (timeStep + timeConstantPga); 
 
             //First Order calculation
-            firstPartOutputThreshold = registerValueToVoltage(inputRange, 350); 
+            firstPartOutputThreshold = registerValueToVoltage(inputRange, ConstantsAd7606B.openDetectMaxResolution); 
             // Five codes become about 0.00067 V; this is the band used both to decide that the
             // output has settled and to decide that it has come back after the step.
-            outputSettledTolerance = registerValueToVoltage(inputRange, 5);
+            outputSettledTolerance = registerValueToVoltage(inputRange, ConstantsAd7606B.openDetectAdcTolerance);
 
             //Second Order calculation
             substitutionOne = (r1 + pulldownResistor) * (c1 + c2);
@@ -251,7 +251,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         {
             // This counter is incremented on each rising convst edge after detection, but nothing
             // reads it.
-            int kk = 0; 
+            int convstEdgesAfterDetection = 0; 
             //Calculate all output data points
             for (int i = 0; i < 10000; i++)
             {
@@ -268,7 +268,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                             gainStageInputPartOne = voltageWhenOpen * Math.Exp(-1 * time / timeConstantPga);
                             // Besides the exponential decay of the open voltage, a fraction of the
                             // VCM-driven step builds up with the same time constant.
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (1 - Math.Exp(-1 * time / timeConstantPga));
                             gainStageInput = gainStageInputPartOne + gainStageInputPartTwo;
                             gainStageOutput = dcGain * gainStageInput; 
@@ -279,7 +279,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         else if (settledOutputSaved && !(secondPartOutputIsOver))
                         {
                             gainStageInputPartOne = voltageWhenOpen * Math.Exp(-1 * time / timeConstantPga);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (1 - Math.Exp(-1 * time / timeConstantPga));
                             // The step-up term starts at timeWhenSettled and the step-down term
                             // starts at timeAfterSecondPart; each has the same size, so once both
@@ -294,7 +294,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         else
                         {
                             gainStageInputPartOne = voltageWhenOpen * Math.Exp(-1 * time / timeConstantPga);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (1 - Math.Exp(-1 * time / timeConstantPga));
                             gainStageInputCausedByVcmStepUp = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged * (1 - Math.Exp(-1 * (time - timeWhenSettled) / timeConstantPga));
                             gainStageInputCausedByVcmStepDown = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged * (1 - Math.Exp(-1 * (time - timeAfterSecondPart) / timeConstantPga));
@@ -309,7 +309,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         if (!settledOutputSaved)
                         {
                             gainStageInputPartOne = voltageWhenOpen * Math.Exp(-1 * time / timeConstantRC);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (1 - Math.Exp(-1 * time / timeConstantRC));
                             gainStageInput = gainStageInputPartOne + gainStageInputPartTwo;
                             gainStageOutput = gainStageInput * dcGain; 
@@ -332,7 +332,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         else if (settledOutputSaved && !(secondPartOutputIsOver))
                         {
                             gainStageInputPartOne = voltageWhenOpen * Math.Exp(-1 * time / timeConstantRC);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (1 - Math.Exp(-1 * time / timeConstantRC));
                             gainStageInputCausedByVcmStepUp = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                                (1 - Math.Exp(-1 * (time - timeWhenSettled) / timeConstantRC));
@@ -346,7 +346,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         else
                         {
                             gainStageInputPartOne = voltageWhenOpen * Math.Exp(-1 * time / timeConstantRC);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (1 - Math.Exp(-1 * time / timeConstantRC));
                             gainStageInputCausedByVcmStepUp = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged * (1 - Math.Exp(-1 * (time - timeWhenSettled) / timeConstantRC));
                             gainStageInputCausedByVcmStepDown = (1.0499999999999998 / dcGain)*pgaVoltageStepWhenVcmChanged*(1-Math.Exp(-1*(time- timeAfterSecondPart)/timeConstantRC));
@@ -363,7 +363,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         {
                             //Calculate input signal into the gan stage (one part without VCM change, one with VCM change)
                             gainStageInputPartOne = constantOne * Math.Exp(time * rootOne) + constantTwo * Math.Exp(time * rootTwo);
-                            gainStageInputPartTwo = (2.37/dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode/dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (chargConstantOne * Math.Exp(time*chargRootOne) + chargConstantTwo * Math.Exp(time*chargRootTwo) + chargConstantThree * Math.Exp(time * chargRootThree));
                             gainStageInput = gainStageInputPartOne + gainStageInputPartTwo;
 
@@ -385,7 +385,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         else if (settledOutputSaved && !(secondPartOutputIsOver))
                         {
                             gainStageInputPartOne = constantOne * Math.Exp(time * rootOne) + constantTwo * Math.Exp(time * rootTwo);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (chargConstantOne * Math.Exp(time * chargRootOne) + chargConstantTwo * Math.Exp(time * chargRootTwo) + chargConstantThree * Math.Exp(time * chargRootThree));
                             gainStageInputCausedByVcmStepUp = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged * ( 
                                                                chargConstantOne * Math.Exp((time - timeWhenSettled) * chargRootOne) + chargConstantTwo * Math.Exp((time - timeWhenSettled) * chargRootTwo) + chargConstantThree * Math.Exp((time - timeWhenSettled)*chargRootThree));
@@ -399,7 +399,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         else
                         {
                             gainStageInputPartOne = constantOne * Math.Exp(time * rootOne) + constantTwo * Math.Exp(time * rootTwo);
-                            gainStageInputPartTwo = (2.37 / dcGain) * pgaVoltageStepWhenVcmChanged *
+                            gainStageInputPartTwo = (ConstantsAd7606B.openDetectNormalCommonMode / dcGain) * pgaVoltageStepWhenVcmChanged *
                                                     (chargConstantOne * Math.Exp(time * chargRootOne) + chargConstantTwo * Math.Exp(time * chargRootTwo) + chargConstantThree * Math.Exp(time * chargRootThree));
                             gainStageInputCausedByVcmStepUp = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged * (chargConstantOne * Math.Exp((time - timeWhenSettled) * chargRootOne) + chargConstantTwo * Math.Exp((time - timeWhenSettled) * chargRootTwo) + chargConstantThree * Math.Exp((time - timeWhenSettled) * chargRootThree));
                             gainStageInputCausedByVcmStepDown = (1.0499999999999998 / dcGain) * pgaVoltageStepWhenVcmChanged * (chargConstantOne * Math.Exp((time - timeAfterSecondPart) * chargRootOne) + chargConstantTwo * Math.Exp((time - timeAfterSecondPart) * chargRootTwo) + chargConstantThree * Math.Exp((time - timeAfterSecondPart) * chargRootThree));
@@ -485,7 +485,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                             // The step is recognised only when the input-referred output rises
                             // more than 20 LSB above the settled value, and it must do so on two
                             // samples so that noise alone cannot trigger it.
-                            if ((output/dcGain) > (outputWhenSettled/dcGain + 20 * lsb)) 
+                            if ((output/dcGain) > (outputWhenSettled/dcGain + ConstantsAd7606B.openDetectCommonModeStepMin * lsb)) 
                             {
                                 //Make sure that noise does not trigger this condition
                                 secondPartOutputCounter++;
@@ -536,7 +536,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         //In case the conversion is the one where the open detect flag is set, count the conversion 
                         //Last condition ensures that output is counted only once
                         if (openDetectFlag == true && convst == 1.5)
-                            kk++; 
+                            convstEdgesAfterDetection++; 
                     }
                 }
                 else
@@ -751,7 +751,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             double result;
             // The input range is not used here; the scale is always 4.4 V over 2^15, so five codes
             // come to about 0.00067 V.
-            result = registerValue/Math.Pow(2,15)*4.4; 
+            result = registerValue/Math.Pow(2,15)*ConstantsAd7606B.adcVoltageReference; 
             return result; 
         }
 
@@ -789,39 +789,39 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // The time simulated is three settling times plus a number of conversion periods that
             // grows with the register value and falls with the oversampling ratio.
             double tr = settlingTime * 3;
-            double temp;
-            double totalConvLength;
+            double conversionsDuration;
+            double conversionRate;
 
-            totalConvLength = input.ExternalClockMode ? input.ExternalClockFrequency / oversamplingRatio : input.SamplingFrequency;
+            conversionRate = input.ExternalClockMode ? input.ExternalClockFrequency / oversamplingRatio : input.SamplingFrequency;
             
             if (oversamplingRatio == 1)
             {
                 // With no oversampling and register 10 at 200 kHz this is 5/200000 + 20/200000 =
                 // 125 µs on top of the settling time.
-                temp = 5 / totalConvLength + 2 * openDetectRegister / totalConvLength;
+                conversionsDuration = 5 / conversionRate + 2 * openDetectRegister / conversionRate;
             }
             //Empirically determined formula for OSR between 1 and 16 samples
             else if (oversamplingRatio < 16)
             {
-                temp = 5 / totalConvLength + 1.7 * openDetectRegister * (1 / totalConvLength) * (1.0 / oversamplingRatio);
+                conversionsDuration = 5 / conversionRate + 1.7 * openDetectRegister * (1 / conversionRate) * (1.0 / oversamplingRatio);
             }
             //Empirically determined formula for OSR between 16 and 64 samples
             else if (oversamplingRatio < 64)
             {
-                temp = 5 / totalConvLength + 1.5 * openDetectRegister * (1 / totalConvLength) * (1.0 / oversamplingRatio);
+                conversionsDuration = 5 / conversionRate + 1.5 * openDetectRegister * (1 / conversionRate) * (1.0 / oversamplingRatio);
             }
             //Empirically determined formula for OSR between 64 and 128 samples
             else if (oversamplingRatio < 128)
             {
-                temp = 5 / totalConvLength + 1.2 * openDetectRegister * (1 / totalConvLength) * (1.0 / oversamplingRatio);
+                conversionsDuration = 5 / conversionRate + 1.2 * openDetectRegister * (1 / conversionRate) * (1.0 / oversamplingRatio);
             }
             //Empirical formula for oversampling ratio for anything higher
             else
             {
-                temp = 3 / totalConvLength + 0.9 * openDetectRegister * (1 / totalConvLength) * (1.0 / oversamplingRatio);
+                conversionsDuration = 3 / conversionRate + 0.9 * openDetectRegister * (1 / conversionRate) * (1.0 / oversamplingRatio);
             }
 
-            double totalSimulationTime = tr + temp;
+            double totalSimulationTime = tr + conversionsDuration;
 
             //The total simulation is to be divided into 10,000 data points
             double totalDataPoints = 10000;

@@ -143,23 +143,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // the first frame starts 0.5 µs before t = 0.
             double zeroTime = output.InputStep[stepIndex].Item1;
             zeroTime -= 1.0 / (2.0 * samplingFrequency);
-            int _op1;
+            int frameStep;
             // Decimation keeps the plotted points bounded. With 1000 frames, only every 5th frame
             // gets a digital point (1000 / 200 = 5). With 100 frames at an oversampling ratio of
             // 8, every 2nd conversion is sampled (800 / 500 = 1).
             if (numberOfFrames > 200)
-                _op1 = numberOfFrames / 200;
+                frameStep = numberOfFrames / 200;
             else
-                _op1 = 1;
+                frameStep = 1;
 
-            int _op2;
+            int oversampleStep;
             if (numberOfFrames * input.OversamplingRatio > 500)
-                _op2 = numberOfFrames * input.OversamplingRatio / 500;
+                oversampleStep = numberOfFrames * input.OversamplingRatio / 500;
             else
-                _op2 = 1;
+                oversampleStep = 1;
 
             int _zeroCountedAvgValues = 0;
-            for (int i = 0; i < numberOfFrames / _op1; i++)                      // frame number
+            for (int i = 0; i < numberOfFrames / frameStep; i++)                      // frame number
             {
                 pgaSum = 0;
                 // Individual oversampling conversions are drawn and averaged only below 200
@@ -167,15 +167,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 if (numberOfFrames < 200)
                 {
                     _zeroCountedAvgValues = 0;
-                    for (int j = 0; j < (input.OversamplingRatio + phaseDelayValue) / _op2; j++)    // oversampling/conversion number
+                    for (int j = 0; j < (input.OversamplingRatio + phaseDelayValue) / oversampleStep; j++)    // oversampling/conversion number
                     {
                         currentTimeCopy = zeroTime + (i * samplingPeriod);
-                        currentTimeCopy += _op2 * j * (oversamplingTime + oversamplingPaddingTime);
+                        currentTimeCopy += oversampleStep * j * (oversamplingTime + oversamplingPaddingTime);
                         if (currentTimeCopy >= output.AnalogOutput.First().Item1 && currentTimeCopy < output.AnalogOutput.Last().Item1)
                         {
                             // The first phaseDelayValue conversions of a frame are skipped, so
                             // they are not drawn and not averaged.
-                            if (_op2 * j > phaseDelayValue - 1)
+                            if (oversampleStep * j > phaseDelayValue - 1)
                             {
                                 valueAtTime = GetApproxValueAtTime(output.AnalogOutput, currentTimeCopy);
                                 output.SamplingPoints.Add(new Tuple<double, double>(currentTimeCopy, valueAtTime));
@@ -185,7 +185,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         }
                     }
                 }
-                currentTimeCopy = zeroTime + (_op1 * i * samplingPeriod) + conversionTime;
+                currentTimeCopy = zeroTime + (frameStep * i * samplingPeriod) + conversionTime;
 
                 if (currentTimeCopy >= output.AnalogOutput.First().Item1 && currentTimeCopy < output.AnalogOutput.Last().Item1)
                 {
@@ -221,13 +221,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 }
                 else
                 {
-                    oversamplingTime = 1.25e-6;
+                    oversamplingTime = ConstantsAd7606B.oversamplingTime;
                     samplingFrequency = input.SamplingFrequency;
                 }
             }
             else
             {
-                oversamplingTime = 1.25e-6;
+                oversamplingTime = ConstantsAd7606B.oversamplingTime;
                 samplingFrequency = input.SamplingFrequency;
             }
 
@@ -266,7 +266,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             samplingPeriod = 1 / samplingFrequency;
             // The padding is counted in units of 78.12 ns. For example, OsPadding = 4 adds about
             // 312 ns per conversion.
-            oversamplingPaddingTime = input.OsPadding * 7.812e-08;
+            oversamplingPaddingTime = input.OsPadding * ConstantsAd7606B.oversamplingPaddingClockPeriod;
 
             output.InputStep = new List<Tuple<double, double>>();
             output.AnalogOutput = new List<Tuple<double, double>>();
@@ -319,18 +319,18 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // negative one, gets the third set of constants.
             if (input.InputRange == 10.0)
             {
-                a0 = 145117.0;
-                K = 145120;
+                a0 = ConstantsAd7606B.pgaCoeffA010V;
+                K = ConstantsAd7606B.pgaCoeffK10V;
             }
             else if (input.InputRange == 5.0)
             {
-                a0 = 94760.8;
-                K = 94627.5;
+                a0 = ConstantsAd7606B.pgaCoeffA05V;
+                K = ConstantsAd7606B.pgaCoeffK5V;
             }
             else
             {
-                a0 = 73287.5;
-                K = 74346.1;
+                a0 = ConstantsAd7606B.pgaCoeffA02V5;
+                K = ConstantsAd7606B.pgaCoeffK2V5;
             }
 
             pgaAlpha = (timeStep) / ((1.0 / a0) + timeStep);
@@ -438,12 +438,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double result;
             // This is a linear nearest-point search over the whole list on every call. On a tie
             // the later point wins.
-            Tuple<double, double> lastPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            result = lastPoint.Item2;
-            return result;
+            Tuple<double, double> nearestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
+            return nearestPoint.Item2;
         }
 
         #endregion

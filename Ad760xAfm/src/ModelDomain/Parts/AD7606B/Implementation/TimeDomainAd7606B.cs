@@ -69,13 +69,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 }
                 else
                 {
-                    oversamplingTime = 1.25e-6;
+                    oversamplingTime = ConstantsAd7606B.oversamplingTime;
                     samplingFrequency = input.SamplingFrequency;
                 }
             }
             else
             {
-                oversamplingTime = 1.25e-6;
+                oversamplingTime = ConstantsAd7606B.oversamplingTime;
                 samplingFrequency = input.SamplingFrequency;
             }
 
@@ -95,7 +95,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             maxTimeOnScale = numberOfFrames / samplingFrequency;
             timeStep = maxTimeOnScale / 4095.0;
             samplingPeriod = 1.0 / samplingFrequency;
-            oversamplingPadding = input.OsPadding * 7.812e-08;
+            oversamplingPadding = input.OsPadding * ConstantsAd7606B.oversamplingPaddingClockPeriod;
 
             output.InputSinewave = new List<Tuple<double, double>>();
             output.AnalogOutput = new List<Tuple<double, double>>();
@@ -111,19 +111,19 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             double analog_gain_response = transferFunction.CalculateAnalogGainResponseAtFrequency(input, input.InputFrequency);
             double analog_phase_response = transferFunction.CalculateAnalogPhaseResponseAtFrequency(input, input.InputFrequency);
 
-            double time = 0.0, comp = 0.0, sum = 0.0;
+            double time = 0.0, inputValue = 0.0, outputValue = 0.0;
 
 
             for (int i = 0; i < 4096; i++)
             {
                 time = i * timeStep;
-                comp = input.InputDifferentialAcAmplitude / 2.0 * Math.Sin(2.0 * Math.PI * input.InputFrequency * time) + input.InputSignalDcCommonMode;
+                inputValue = input.InputDifferentialAcAmplitude / 2.0 * Math.Sin(2.0 * Math.PI * input.InputFrequency * time) + input.InputSignalDcCommonMode;
                 // The analog gain response is in dB and is converted to a linear factor with
                 // 10^(dB/20). The phase is in radians and added to the sine argument.
-                sum = gainVoltage * (input.InputDifferentialAcAmplitude / 2) * (Math.Pow(10, analog_gain_response / 20.0)) * Math.Sin(2.0 * Math.PI * input.InputFrequency * time + analog_phase_response) + input.InputSignalDcCommonMode;
+                outputValue = gainVoltage * (input.InputDifferentialAcAmplitude / 2) * (Math.Pow(10, analog_gain_response / 20.0)) * Math.Sin(2.0 * Math.PI * input.InputFrequency * time + analog_phase_response) + input.InputSignalDcCommonMode;
 
-                output.InputSinewave.Add(new Tuple<double, double>(time, comp));
-                output.AnalogOutput.Add(new Tuple<double, double>(time, sum));
+                output.InputSinewave.Add(new Tuple<double, double>(time, inputValue));
+                output.AnalogOutput.Add(new Tuple<double, double>(time, outputValue));
             }
         }
 
@@ -135,33 +135,33 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // One LSB is 2·range / 65536. For example, a 10 V range gives about 305 µV.
             double lsb = 2 * input.InputRange / Math.Pow(2, 16), currentTimeCopy, rawValue;
             int codeValue;
-            int _op1;
+            int frameStep;
             if (numberOfFrames > 200)
-                _op1 = numberOfFrames / 200;
+                frameStep = numberOfFrames / 200;
             else
-                _op1 = 1;
+                frameStep = 1;
 
-            int _op2;
+            int oversampleStep;
             if (numberOfFrames * input.OversamplingRatio > 500)
-                _op2 = numberOfFrames * input.OversamplingRatio / 500;
+                oversampleStep = numberOfFrames * input.OversamplingRatio / 500;
             else
-                _op2 = 1;
+                oversampleStep = 1;
 
             int _zeroCountedAvgValues = 0;
-            for (int i = 0; i < numberOfFrames / _op1; i++)                      // frame number
+            for (int i = 0; i < numberOfFrames / frameStep; i++)                      // frame number
             {
 
                 double sum = 0;
                 if (numberOfFrames < 200)
                 {
                     _zeroCountedAvgValues = 0;
-                    for (int j = 0; j < (input.OversamplingRatio + phaseDelayValue) / _op2; j++)    // oversampling/conversion number
+                    for (int j = 0; j < (input.OversamplingRatio + phaseDelayValue) / oversampleStep; j++)    // oversampling/conversion number
                     {
-                        currentTimeCopy = i * samplingPeriod + _op2 * j * (oversamplingTime + oversamplingPadding);
+                        currentTimeCopy = i * samplingPeriod + oversampleStep * j * (oversamplingTime + oversamplingPadding);
                         if (currentTimeCopy >= output.AnalogOutput.First().Item1 &&
                             currentTimeCopy < output.AnalogOutput.Last().Item1)
                         {
-                            if (_op2 * j > phaseDelayValue - 1)
+                            if (oversampleStep * j > phaseDelayValue - 1)
                             {
                                 double valueAtTime = GetApproxValueAtTime(output.AnalogOutput, currentTimeCopy);
 
@@ -181,7 +181,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 // Digital outputs appear one conversion time after each frame start. They are
                 // added even past the analog window, where the nearest analog value is the last
                 // point.
-                currentTimeCopy = _op1 * i * samplingPeriod + conversionTime;
+                currentTimeCopy = frameStep * i * samplingPeriod + conversionTime;
                 double value;
                 if (numberOfFrames < 200 && _zeroCountedAvgValues > 0) 
                     value = offsetValue + lsb * (int)(sum / _zeroCountedAvgValues);
@@ -194,10 +194,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double result;
-            Tuple<double, double> lastPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            result = lastPoint.Item2;
-            return result;
+            Tuple<double, double> nearestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
+            return nearestPoint.Item2;
         }
 
         #endregion

@@ -84,9 +84,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
             // The fixed oversampling and conversion times apply to every mode in this diagram.
             // Only the external-clock path replaces the pulse width and frame length.
-            oversamplingTime = 1.25e-6;
+            oversamplingTime = ConstantsAd7606B.oversamplingTime;
             convstPulseWidth = ConstantsAd7606B.convstDefaultWidth;
-            conversionTime = 7.25e-7;
+            conversionTime = ConstantsAd7606B.conversionTime;
             samplingPeriod = 1.0 / input.SamplingFrequency;
             edgeTime = 1e-9;
 
@@ -183,7 +183,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         {
             intConvst.Add(new Tuple<double, double>(startTime, 5));
             intConvst.Add(new Tuple<double, double>(startTime / 2, 5));
-            double osPeriod = oversamplingTime + osPadding * 7.812e-08;
+            double osPeriod = oversamplingTime + osPadding * ConstantsAd7606B.oversamplingPaddingClockPeriod;
 
             foreach (double element in convstStartTimes)
             {

@@ -211,10 +211,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             }
             else
             {
-                latencyOffset = this.input.PhaseDelayRegister * 1.25E-6;
+                latencyOffset = this.input.PhaseDelayRegister * ConstantsAd7606B.phaseDelayCalibrationResolution;
                 totalLatency = latencyOffset +
-                    (1.25E-6 * (this.input.OversamplingRatio - 1) +
-                    ((this.input.OversamplingRatio - 1) * (this.input.OsPadding * 0.078_12E-6)));
+                    (ConstantsAd7606B.oversamplingTime * (this.input.OversamplingRatio - 1) +
+                    ((this.input.OversamplingRatio - 1) * (this.input.OsPadding * ConstantsAd7606B.oversamplingPaddingClockPeriod)));
             }
 
             this.CalculateCoefficients();
@@ -289,18 +289,18 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // including ones that do not exist, takes the third coefficient set.
             if (this.input.InputRange == 2.5)
             {
-                this.pgaCoeffA0 = 73287.5;
-                this.pgaCoeffK = 74346.1;
+                this.pgaCoeffA0 = ConstantsAd7606B.pgaCoeffA02V5;
+                this.pgaCoeffK = ConstantsAd7606B.pgaCoeffK2V5;
             }
             else if (this.input.InputRange == 5.0)
             {
-                this.pgaCoeffA0 = 94760.8;
-                this.pgaCoeffK = 94627.5;
+                this.pgaCoeffA0 = ConstantsAd7606B.pgaCoeffA05V;
+                this.pgaCoeffK = ConstantsAd7606B.pgaCoeffK5V;
             }
             else
             {
-                this.pgaCoeffA0 = 145117;
-                this.pgaCoeffK = 145120;
+                this.pgaCoeffA0 = ConstantsAd7606B.pgaCoeffA010V;
+                this.pgaCoeffK = ConstantsAd7606B.pgaCoeffK10V;
             }
         }
 
@@ -349,8 +349,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // A sinc ratio, sin(πf·OSR/fs) / (OSR·sin(πf/fs)), with fs = 800 kHz. At f = 0 it
             // gives 0/0, which is NaN, but the sweep starts at 10 Hz. For OSR = 1 the ratio is
             // exactly 1.
-            var numerator = Math.Sin(_frequency * Math.PI * this.input.OversamplingRatio / 800000);
-            var denominator = this.input.OversamplingRatio * Math.Sin(_frequency * Math.PI / 800000);
+            var numerator = Math.Sin(_frequency * Math.PI * this.input.OversamplingRatio / ConstantsAd7606B.internalSamplingFrequency);
+            var denominator = this.input.OversamplingRatio * Math.Sin(_frequency * Math.PI / ConstantsAd7606B.internalSamplingFrequency);
 
             dspGain = numerator / denominator;
 
@@ -404,7 +404,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             // The desired delay in seconds is rounded to a whole number of 1.25 µs steps, or of
             // external clock periods. No limit to a register range is applied here.
             if (this.input.Mode == "Software" && this.input.PhaseDelayCalibration)
-                phaseDelayRegister = (int)Math.Round(this.input.PhaseDelayValue / (this.input.ExternalClockMode ? 1 / this.input.ExternalClockFrequency : 1.25E-6));
+                phaseDelayRegister = (int)Math.Round(this.input.PhaseDelayValue / (this.input.ExternalClockMode ? 1 / this.input.ExternalClockFrequency : ConstantsAd7606B.phaseDelayCalibrationResolution));
 
             return phaseDelayRegister;
         }
