@@ -34,11 +34,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             // The internal rate is computed first because the aliasing frequency is derived from
             // it.
             output.InternalSamplingFrequency = GetInternalSamplingFrequency();
-            double _Fa = GetAliasingFrequency(output.InternalSamplingFrequency);
+            double aliasingFrequency = GetAliasingFrequency(output.InternalSamplingFrequency);
             // The gain is evaluated at the aliasing frequency, so the pair in InputSignalAliasing
             // describes one point of the front-end response.
-            double _Aa = _transferFunction.CalculateGainResponseAtFrequency(input, _Fa);
-            output.InputSignalAliasing = new Tuple<double, double>(_Fa, _Aa);
+            double aliasingGain = _transferFunction.CalculateGainResponseAtFrequency(input, aliasingFrequency);
+            output.InputSignalAliasing = new Tuple<double, double>(aliasingFrequency, aliasingGain);
 
             output.OversamplingEfficiency = GetOversamplingEfficiency();
 

@@ -34,31 +34,31 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             }
 
 
-            double currentThroughSuspend;
-            double currentThroughStandby;
-            Double dutyCycle;
+            double suspendTime;
+            double standbyTime;
+            Double averageIdd;
 
             if (input.Mode == "Software" && input.AutostandbyMode)
             {
-                currentThroughSuspend = ConstantsAd7606C_16.convstDefaultWidth;
+                suspendTime = ConstantsAd7606C_16.convstDefaultWidth;
 
                 // Standby time is whatever remains of the period after the conversion and the
                 // CONVST pulse; it goes negative if the period is too short.
-                currentThroughStandby = (1 / sampleFrequency) - _conversionTime - ConstantsAd7606C_16.convstDefaultWidth;
+                standbyTime = (1 / sampleFrequency) - _conversionTime - ConstantsAd7606C_16.convstDefaultWidth;
 
                 // Each phase's current is weighted by its duration and divided by the period; e.g.
                 // a conversion taking the whole period gives 0.07888.
-                dutyCycle = (0.07888*_conversionTime + 0.0076*currentThroughSuspend + 0.0046*currentThroughStandby)/
+                averageIdd = (0.07888*_conversionTime + 0.0076*suspendTime + 0.0046*standbyTime)/
                             (1/sampleFrequency);
             }
             else
             {
-                currentThroughSuspend = (1/sampleFrequency) - _conversionTime;
+                suspendTime = (1/sampleFrequency) - _conversionTime;
 
-                dutyCycle = (0.07888*_conversionTime + 0.0076*currentThroughSuspend)/(1/sampleFrequency);
+                averageIdd = (0.07888*_conversionTime + 0.0076*suspendTime)/(1/sampleFrequency);
             }
 
-            output.Idd = dutyCycle;
+            output.Idd = averageIdd;
             output.Valid = true;
             input = null;
 

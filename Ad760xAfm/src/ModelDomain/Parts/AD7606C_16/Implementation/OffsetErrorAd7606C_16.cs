@@ -24,23 +24,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             var midScaleCode = (int)Math.Pow(2, ConstantsAd7606C_16.offsetRegisterBits) / 2;
 
             //Determine registerValue for Control Register
-            var tempOffset = (int)Math.Round(input.OffsetErrorValue * -1.0 / step);
+            var offsetInCodes = (int)Math.Round(input.OffsetErrorValue * -1.0 / step);
 
             // Limits the register to 0..255, an 8-bit register with the offset added around
             // midscale.
-            if (tempOffset + midScaleCode > 255)
+            if (offsetInCodes + midScaleCode > 255)
             {
                 output.RegisterValue = 255;
             }
 
-            else if (tempOffset + midScaleCode < 0)
+            else if (offsetInCodes + midScaleCode < 0)
             {
                 output.RegisterValue = 0;
             }
 
             else
             {
-                output.RegisterValue = tempOffset + midScaleCode;
+                output.RegisterValue = offsetInCodes + midScaleCode;
             }
 
             // Reports the offset actually applied after rounding and clamping, not the requested

@@ -57,7 +57,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             else
                 trueSamplingFrequency = input.SamplingFrequency;
 
-            internalSamplingFrequency = 1e6;
+            internalSamplingFrequency = ConstantsAd7606C_16.internalSamplingFrequency;
 
             r1 = input.ResistorR1;
 

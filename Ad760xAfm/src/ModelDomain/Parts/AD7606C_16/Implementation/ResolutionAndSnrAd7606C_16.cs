@@ -45,7 +45,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             #region Output
             output.Snr = SNR;
 
-            output.NumberOfBits = 16;
+            output.NumberOfBits = ConstantsAd7606C_16.numberOfBits;
 
             // The standard ideal-ADC relation: for example, 86.04 dB gives 14 bits.
             output.Enob = (SNR - 1.76) / 6.02;

@@ -125,25 +125,25 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             // first conversion starts at step time minus 0.5 us.
             double conversionStartTime = output.InputStep[stepIndex].Item1 - 1 / (2 * samplingFrequency);
 
-            int frameSelection;
-            int OSloopSelection;
+            int oversampleStep;
+            int frameStep;
 
-            // Decimation keeps the chart readable. Above 200 frames only every OSloopSelection-th
+            // Decimation keeps the chart readable. Above 200 frames only every frameStep-th
             // frame is plotted; for example, 1000 frames gives a step of 5. Above 500 oversampling
-            // points only every frameSelection-th point is plotted.
+            // points only every oversampleStep-th point is plotted.
             if (numberOfFrames <= 200)
-                OSloopSelection = 1;
+                frameStep = 1;
             else
-                OSloopSelection = numberOfFrames / 200;
+                frameStep = numberOfFrames / 200;
 
             if (numberOfFrames * input.OversamplingRatio <= 500)
-                frameSelection = 1;
+                oversampleStep = 1;
             else
-                frameSelection = numberOfFrames * input.OversamplingRatio / 500;
+                oversampleStep = numberOfFrames * input.OversamplingRatio / 500;
 
             int count = 0;
 
-            for (int frameNumber = 0; frameNumber < numberOfFrames / OSloopSelection; frameNumber++)
+            for (int frameNumber = 0; frameNumber < numberOfFrames / frameStep; frameNumber++)
             {
                 outputCode = 0;
 
@@ -156,15 +156,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     // The loop runs phaseDelayValue extra slots. The first phaseDelayValue slots
                     // are skipped, so the samples are shifted later in time but their number stays
                     // the same.
-                    for (int OSnumber = 0; OSnumber < (input.OversamplingRatio + phaseDelayValue) / frameSelection; OSnumber++)
+                    for (int OSnumber = 0; OSnumber < (input.OversamplingRatio + phaseDelayValue) / oversampleStep; OSnumber++)
                     {
-                        double time = conversionStartTime + frameNumber * samplingPeriod + frameSelection * OSnumber * (oversamplingTime + oversamplingPaddingTime);
+                        double time = conversionStartTime + frameNumber * samplingPeriod + oversampleStep * OSnumber * (oversamplingTime + oversamplingPaddingTime);
 
                         // Sample times outside the computed curve are dropped and not included in
                         // the average.
                         if (time >= output.AnalogOutput[0].Item1 && time < output.AnalogOutput.Last().Item1)
                         {
-                            if (frameSelection * OSnumber > phaseDelayValue - 1)
+                            if (oversampleStep * OSnumber > phaseDelayValue - 1)
                             {
                                 analogValue = GetApproxValueAtTime(output.AnalogOutput, time);
                                 output.SamplingPoints.Add(new Tuple<double, double>(time, analogValue));
@@ -175,7 +175,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     }
                 }
 
-                double conversionTimeOnScale = conversionStartTime + OSloopSelection * frameNumber * samplingPeriod + conversionTime;
+                double conversionTimeOnScale = conversionStartTime + frameStep * frameNumber * samplingPeriod + conversionTime;
 
                 if (conversionTimeOnScale >= output.AnalogOutput[0].Item1 && conversionTimeOnScale < output.AnalogOutput.Last().Item1)
                 {
@@ -202,7 +202,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             }
             else
             {
-                oversamplingTime = 1e-6;
+                oversamplingTime = ConstantsAd7606C_16.oversamplingTime;
                 samplingFrequency = input.SamplingFrequency;
             }
 
@@ -411,13 +411,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double point;
-
             // This is a nearest-point lookup. Each call is a linear scan over all 4096 points.
             var nearestValue = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            point = nearestValue.Item2;
 
-            return point;
+            return nearestValue.Item2;
         }
     }
 }

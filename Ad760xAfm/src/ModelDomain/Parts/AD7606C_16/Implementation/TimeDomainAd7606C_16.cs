@@ -59,7 +59,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             }
             else
             {
-                oversamplingTime = 1e-6;
+                oversamplingTime = ConstantsAd7606C_16.oversamplingTime;
                 samplingFrequency = input.SamplingFrequency;
             }
 
@@ -94,8 +94,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             double filterGain = transferFunction.CalculateAnalogGainResponseAtFrequency(input, input.InputFrequency);
             double filterPhaseShift = transferFunction.CalculateAnalogPhaseResponseAtFrequency(input, input.InputFrequency);
 
-            double inputValue = 0;
-            double input2Value = 0;
+            double time = 0;
+            double inputSignalValue = 0;
             double outputValue = 0;
             double outputOffsetValue = 0;
 
@@ -108,15 +108,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             for (int CurrentTimeInPoints = 0; CurrentTimeInPoints < 4096; CurrentTimeInPoints++)
             {
-                inputValue = CurrentTimeInPoints * timeStep;
+                time = CurrentTimeInPoints * timeStep;
 
-                input2Value = input.InputDifferentialAcAmplitude / 2 * Math.Sin(2 * Math.PI * input.InputFrequency * inputValue) + outputOffsetValue;
+                inputSignalValue = input.InputDifferentialAcAmplitude / 2 * Math.Sin(2 * Math.PI * input.InputFrequency * time) + outputOffsetValue;
                 // filterGain is in dB and is converted to linear using 10^(dB/20). The phase shift
                 // is added to the sine argument in radians.
-                outputValue = gain * (input.InputDifferentialAcAmplitude / 2) * Math.Pow(10, filterGain / 20) * Math.Sin(2 * Math.PI * input.InputFrequency * inputValue + filterPhaseShift) + outputOffsetValue;
+                outputValue = gain * (input.InputDifferentialAcAmplitude / 2) * Math.Pow(10, filterGain / 20) * Math.Sin(2 * Math.PI * input.InputFrequency * time + filterPhaseShift) + outputOffsetValue;
 
-                output.InputSinewave.Add(new Tuple<double, double>(inputValue, input2Value));
-                output.AnalogOutput.Add(new Tuple<double, double>(inputValue, outputValue));
+                output.InputSinewave.Add(new Tuple<double, double>(time, inputSignalValue));
+                output.AnalogOutput.Add(new Tuple<double, double>(time, outputValue));
             }
         }
 
@@ -131,23 +131,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             int sampled;
             double sampledValue;
-            int loopSelection;
-            int frameSelection;
+            int frameStep;
+            int oversampleStep;
 
             if (numberOfFrames <= 200)
-                loopSelection = 1;
+                frameStep = 1;
             else
-                loopSelection = numberOfFrames / 200;
+                frameStep = numberOfFrames / 200;
 
             if (numberOfFrames * input.OversamplingRatio <= 500)
-                frameSelection = 1;
+                oversampleStep = 1;
             else
-                frameSelection = numberOfFrames * input.OversamplingRatio / 500;
+                oversampleStep = numberOfFrames * input.OversamplingRatio / 500;
 
             double offsetTransfer;
             int count = 0;
 
-            for (int frameNumber = 0; frameNumber < numberOfFrames / loopSelection; frameNumber++)
+            for (int frameNumber = 0; frameNumber < numberOfFrames / frameStep; frameNumber++)
             {
                 outputCode = 0;
 
@@ -155,13 +155,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 {
                     count = 0;
 
-                    for (int OSnumber = 0; OSnumber < (input.OversamplingRatio + phaseDelayValue) / frameSelection; OSnumber++)
+                    for (int OSnumber = 0; OSnumber < (input.OversamplingRatio + phaseDelayValue) / oversampleStep; OSnumber++)
                     {
-                        double time = frameNumber * samplingPeriod + frameSelection * OSnumber * (oversamplingTime + oversamplingPadding);
+                        double time = frameNumber * samplingPeriod + oversampleStep * OSnumber * (oversamplingTime + oversamplingPadding);
 
                         if (time >= output.AnalogOutput[0].Item1 && time < output.AnalogOutput.Last().Item1)
                         {
-                            if (frameSelection * OSnumber > phaseDelayValue - 1)
+                            if (oversampleStep * OSnumber > phaseDelayValue - 1)
                             {
                                 analogValue = GetApproxValueAtTime(output.AnalogOutput, time);
                                 // Each oversample is rounded to the nearest code. The average of
@@ -178,7 +178,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
                 // No conversion time is dropped here, so the last points can lie past the end of
                 // the analog curve, where the nearest-point lookup returns the end value.
-                double conversionTimeOnScale = loopSelection * frameNumber * samplingPeriod + conversionTime;
+                double conversionTimeOnScale = frameStep * frameNumber * samplingPeriod + conversionTime;
 
                 if (numberOfFrames < 200 && count > 0)
                     offsetTransfer = offsetValue + LSB * (int)(outputCode / count);
@@ -191,12 +191,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double point;
-
             var nearestValue = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            point = nearestValue.Item2;
 
-            return point;
+            return nearestValue.Item2;
         }
     }
 }

@@ -73,9 +73,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         {
             numberOfFrames = input.TimingDiagramNumberOfFrames;
 
-            oversamplingTime = 1e-6;
+            oversamplingTime = ConstantsAd7606C_16.oversamplingTime;
             convstPulseWidth = ConstantsAd7606C_16.convstDefaultWidth;
-            conversionTime = 0.55e-6;
+            conversionTime = ConstantsAd7606C_16.conversionTime;
 
             samplingPeriod = 1 / input.SamplingFrequency;
             edgeTime = 1e-9;
@@ -154,12 +154,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             // segment.
             convst.Add(new Tuple<double, double>(startTime / 2, 7));
 
-            foreach (double firstPulseStartTime in convstStartTimes)
+            foreach (double frameStartTime in convstStartTimes)
             {
-                convst.Add(new Tuple<double, double>(firstPulseStartTime, 7));
-                convst.Add(new Tuple<double, double>(firstPulseStartTime + edgeTime, 8));
-                convst.Add(new Tuple<double, double>(firstPulseStartTime + convstPulseWidth, 8));
-                convst.Add(new Tuple<double, double>(firstPulseStartTime + convstPulseWidth + edgeTime, 7));
+                convst.Add(new Tuple<double, double>(frameStartTime, 7));
+                convst.Add(new Tuple<double, double>(frameStartTime + edgeTime, 8));
+                convst.Add(new Tuple<double, double>(frameStartTime + convstPulseWidth, 8));
+                convst.Add(new Tuple<double, double>(frameStartTime + convstPulseWidth + edgeTime, 7));
             }
 
             convst.Add(new Tuple<double, double>(endTime, 7));
@@ -172,7 +172,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             double osTime = oversamplingTime + osPadding * 0.07812e-6;
 
-            foreach (double firstStartTime in convstStartTimes)
+            foreach (double frameStartTime in convstStartTimes)
             {
                 // Phase-delay slots take time but produce no internal conversion pulse, so the
                 // first shown pulse is offset by phaseDelayValue oversampling intervals.
@@ -180,10 +180,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 {
                     if (i >= phaseDelayValue)
                     {
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + i * osTime, 5));
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + i * osTime + edgeTime, 6));
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + i * osTime + conversionTime, 6));
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + i * osTime + conversionTime + edgeTime, 5));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + i * osTime, 5));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + i * osTime + edgeTime, 6));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + i * osTime + conversionTime, 6));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + i * osTime + conversionTime + edgeTime, 5));
                     }
                 }
             }
@@ -196,12 +196,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             busy.Add(new Tuple<double, double>(startTime, 3));
             busy.Add(new Tuple<double, double>(startTime / 2, 3));
 
-            foreach (double firstStartTime in convstStartTimes)
+            foreach (double frameStartTime in convstStartTimes)
             {
-                busy.Add(new Tuple<double, double>(firstStartTime, 3));
-                busy.Add(new Tuple<double, double>(firstStartTime + edgeTime, 4));
-                busy.Add(new Tuple<double, double>(firstStartTime + busyTime, 4));
-                busy.Add(new Tuple<double, double>(firstStartTime + busyTime + edgeTime, 3));
+                busy.Add(new Tuple<double, double>(frameStartTime, 3));
+                busy.Add(new Tuple<double, double>(frameStartTime + edgeTime, 4));
+                busy.Add(new Tuple<double, double>(frameStartTime + busyTime, 4));
+                busy.Add(new Tuple<double, double>(frameStartTime + busyTime + edgeTime, 3));
             }
 
             busy.Add(new Tuple<double, double>(endTime, 3));
@@ -214,23 +214,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             data1.Add(new Tuple<double, double>(startTime / 2, 1));
             data2.Add(new Tuple<double, double>(startTime / 2, 2));
 
-            foreach (double firstStartTime in convstStartTimes)
+            foreach (double frameStartTime in convstStartTimes)
             {
                 // The two data lines swap levels at the end of each busy period, which draws the
                 // crossover that marks a new data word.
                 if (data1.Last().Item2 == 1)
                 {
-                    data1.Add(new Tuple<double, double>(firstStartTime + busyTime, 1));
-                    data1.Add(new Tuple<double, double>(firstStartTime + busyTime + edgeTime, 2));
-                    data2.Add(new Tuple<double, double>(firstStartTime + busyTime, 2));
-                    data2.Add(new Tuple<double, double>(firstStartTime + busyTime + edgeTime, 1));
+                    data1.Add(new Tuple<double, double>(frameStartTime + busyTime, 1));
+                    data1.Add(new Tuple<double, double>(frameStartTime + busyTime + edgeTime, 2));
+                    data2.Add(new Tuple<double, double>(frameStartTime + busyTime, 2));
+                    data2.Add(new Tuple<double, double>(frameStartTime + busyTime + edgeTime, 1));
                 }
                 else
                 {
-                    data1.Add(new Tuple<double, double>(firstStartTime + busyTime, 2));
-                    data1.Add(new Tuple<double, double>(firstStartTime + busyTime + edgeTime, 1));
-                    data2.Add(new Tuple<double, double>(firstStartTime + busyTime, 1));
-                    data2.Add(new Tuple<double, double>(firstStartTime + busyTime + edgeTime, 2));
+                    data1.Add(new Tuple<double, double>(frameStartTime + busyTime, 2));
+                    data1.Add(new Tuple<double, double>(frameStartTime + busyTime + edgeTime, 1));
+                    data2.Add(new Tuple<double, double>(frameStartTime + busyTime, 1));
+                    data2.Add(new Tuple<double, double>(frameStartTime + busyTime + edgeTime, 2));
                 }
             }
 
@@ -246,24 +246,24 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             intConvst.Add(new Tuple<double, double>(startTime, 5));
             intConvst.Add(new Tuple<double, double>(startTime / 2, 5));
 
-            foreach (double firstStartTime in convstStartTimes)
+            foreach (double frameStartTime in convstStartTimes)
             {
                 for (int i = 0; i < phaseDelayValue + input.OversamplingRatio; i++)
                 {
                     // With the external clock, every clock period gives a CONVST pulse of
                     // half-period width, including the phase-delay slots. Internal pulses follow
                     // only the slots after the phase delay.
-                    convst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2), 7));
-                    convst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2) + edgeTime, 8));
-                    convst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2, 8));
-                    convst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2 + edgeTime, 7));
+                    convst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2), 7));
+                    convst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2) + edgeTime, 8));
+                    convst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2, 8));
+                    convst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2 + edgeTime, 7));
 
                     if (i >= phaseDelayValue)
                     {
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2), 5));
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2) + edgeTime, 6));
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2, 6));
-                        intConvst.Add(new Tuple<double, double>(firstStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2 + edgeTime, 5));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2), 5));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2) + edgeTime, 6));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2, 6));
+                        intConvst.Add(new Tuple<double, double>(frameStartTime + 2 * i * (externalClockPeriod / 2) + externalClockPeriod / 2 + edgeTime, 5));
                     }
                 }
             }

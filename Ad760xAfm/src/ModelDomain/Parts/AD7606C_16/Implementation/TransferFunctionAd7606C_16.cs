@@ -315,16 +315,16 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 case 1:
                     // A first-order low-pass with a corner at ω = firstOrderRcConstant. At that
                     // corner the gain is 1/√2, which is -3 dB.
-                    double tmp1 = Math.Pow(2 * Math.PI * _frequency / firstOrderRcConstant, 2);
-                    output = 1 / (Math.Sqrt(1 + tmp1));
+                    double normalizedOmegaSquared = Math.Pow(2 * Math.PI * _frequency / firstOrderRcConstant, 2);
+                    output = 1 / (Math.Sqrt(1 + normalizedOmegaSquared));
                     break;
                 case 2:
-                    double tmp2 = Math.Pow(2 * Math.PI * _frequency, 2);
+                    double omegaSquared = Math.Pow(2 * Math.PI * _frequency, 2);
                     // Uses the magnitude of 1/(1 - ω²a + jωb), with a and b set in
                     // CalculateCoefficients.
-                    double tmp3 = Math.Pow(1 - tmp2 * secondOrderRcConstantLinear, 2);
-                    double tmp4 = Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2);
-                    output = 1 / (Math.Sqrt(tmp3 + tmp4));
+                    double realPartSquared = Math.Pow(1 - omegaSquared * secondOrderRcConstantLinear, 2);
+                    double imaginaryPartSquared = Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2);
+                    output = 1 / (Math.Sqrt(realPartSquared + imaginaryPartSquared));
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("FilterOrder");
@@ -380,9 +380,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     output = Math.Atan(-2 * input.ResistorR1 * input.CapacitorC1 * 2 * _frequency * Math.PI);
                     break;
                 case 2:
-                    double numeratorTmp1 = Math.Pow(2 * Math.PI * _frequency, 2);
+                    double omegaSquared = Math.Pow(2 * Math.PI * _frequency, 2);
                     double numerator = -2 * Math.PI * _frequency * secondOrderRcConstantQuadratic;
-                    double denominator = 1 - numeratorTmp1 * secondOrderRcConstantLinear;
+                    double denominator = 1 - omegaSquared * secondOrderRcConstantLinear;
 
                     output = Math.Atan(numerator / denominator);
 
