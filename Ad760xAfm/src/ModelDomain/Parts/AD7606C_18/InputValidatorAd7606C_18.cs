@@ -121,19 +121,19 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
 
         private void ValidateInputRange()
         {
-            double temp = 0;
+            double inputRange = 0;
             bool success = false;
 
             if (input.Mode == "Hardware")
-                success = DictionariesAd7606C_18.inputRangeHardware.TryGetValue(input.InputRangeKey, out temp);
+                success = DictionariesAd7606C_18.inputRangeHardware.TryGetValue(input.InputRangeKey, out inputRange);
             else
-                success = DictionariesAd7606C_18.inputRangeSoftware.TryGetValue(input.InputRangeKey, out temp);
+                success = DictionariesAd7606C_18.inputRangeSoftware.TryGetValue(input.InputRangeKey, out inputRange);
 
             if (!success) throw new ArgumentOutOfRangeException("InputRangeKey");
 
             // This writes the looked-up voltage back into the inputs. Later checks in this run
             // compare against it.
-            input.InputRange = temp;
+            input.InputRange = inputRange;
 
             // Substring throws ArgumentOutOfRangeException when the key is shorter than 4 or 6
             // characters. A key matching none of the prefixes leaves InputRangeType unchanged from
@@ -149,39 +149,39 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
         private void ValidateOversamplingRatio()
         {
             outputValidation.OversamplingRatio.Checked = true;
-            double temp = 0;
+            double oversamplingRatio = 0;
             bool success = false;
             if (input.Mode == "Software")
-                success = DictionariesAd7606C_18.oversamplingRatioSoftware.TryGetValue(input.OversamplingRatioKey, out temp);
+                success = DictionariesAd7606C_18.oversamplingRatioSoftware.TryGetValue(input.OversamplingRatioKey, out oversamplingRatio);
             else
-                success = DictionariesAd7606C_18.oversamplingRatioHardware.TryGetValue(input.OversamplingRatioKey, out temp);
+                success = DictionariesAd7606C_18.oversamplingRatioHardware.TryGetValue(input.OversamplingRatioKey, out oversamplingRatio);
 
             // This is the largest ratio that fits one sample period, in microseconds. With
             // SamplingFrequency 200000 Hz it is 1000000 / 200000 = 5, so an oversampling ratio of
             // 8 is rejected and 4 is accepted.
-            double maxOumux = 1000000 / input.SamplingFrequency;
+            double maxOversamplingRatio = 1000000 / input.SamplingFrequency;
             // With an external clock, the limit comes from the clock divided by the chosen ratio
             // instead. A 1000000 Hz clock with a ratio of 4 gives 1000000 / 250000 = 4. If the key
-            // lookup failed, temp is still 0 here, but the throw below happens before the result
+            // lookup failed, oversamplingRatio is still 0 here, but the throw below happens before the result
             // is used.
-            if (input.ExternalClockMode) maxOumux = 1000000 / (input.ExternalClockFrequency / temp);
+            if (input.ExternalClockMode) maxOversamplingRatio = 1000000 / (input.ExternalClockFrequency / oversamplingRatio);
 
             if (!success) throw new ArgumentOutOfRangeException("OversamplingRatioKey");
 
             try
             {
-                // The checked cast throws only when temp lies outside the int range. A fractional
+                // The checked cast throws only when oversamplingRatio lies outside the int range. A fractional
                 // dictionary value is truncated, not rejected.
-                input.OversamplingRatio = checked((int)temp);
+                input.OversamplingRatio = checked((int)oversamplingRatio);
             }
             catch (OverflowException)
             {
                 throw new ArgumentOutOfRangeException("OversamplingRatioKey is not integer!");
             }
-            if (input.OversamplingRatio > maxOumux)
+            if (input.OversamplingRatio > maxOversamplingRatio)
             {
                 errors++;
-                outputValidation.OversamplingRatio.ErrorMessage = "Oversampling Ratio is too high." + Environment.NewLine + "For the given sampling frequency, choose Oversampling Ratio lower or equal to " + maxOumux.ToString() + "," + Environment.NewLine + "or lower the value of sampling frequency.";
+                outputValidation.OversamplingRatio.ErrorMessage = "Oversampling Ratio is too high." + Environment.NewLine + "For the given sampling frequency, choose Oversampling Ratio lower or equal to " + maxOversamplingRatio.ToString() + "," + Environment.NewLine + "or lower the value of sampling frequency.";
             }
             else
             {
@@ -221,69 +221,69 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             {
                 if (input.InputRange == 12.5)
                 {
-                    upperBound = 1.6;
-                    lowerBound = -1;
+                    upperBound = ConstantsAd7606C_18.commonModeMax12p5V_SEB;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin12p5V_SEB;
                 }
                 else if (input.InputRange == 10.0)
                 {
-                    upperBound = 1.9;
-                    lowerBound = -0.6;
+                    upperBound = ConstantsAd7606C_18.commonModeMax10V_SEB;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin10V_SEB;
                 }
                 else if (input.InputRange == 6.25)
                 {
-                    upperBound = 2.5;
-                    lowerBound = -0.4;
+                    upperBound = ConstantsAd7606C_18.commonModeMax6p25V_SEB;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin6p25V_SEB;
                 }
                 else if (input.InputRange == 5.0)
                 {
-                    upperBound = 2.7;
-                    lowerBound = -0.1;
+                    upperBound = ConstantsAd7606C_18.commonModeMax5V_SEB;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin5V_SEB;
                 }
                 else if (input.InputRange == 2.5)
                 {
-                    upperBound = 3.0;
-                    lowerBound = -0.05;
+                    upperBound = ConstantsAd7606C_18.commonModeMax2p5V_SEB;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin2p5V_SEB;
                 }
             }
             else if (input.InputRangeType == RangeType.SEU)
             {
                 if (input.InputRange == 12.5)
                 {
-                    upperBound = 1.2;
-                    lowerBound = -6.5;
+                    upperBound = ConstantsAd7606C_18.commonModeMax12p5V_SEU;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin12p5V_SEU;
                 }
                 else if (input.InputRange == 10.0)
                 {
-                    upperBound = 1.7;
-                    lowerBound = -4.9;
+                    upperBound = ConstantsAd7606C_18.commonModeMax10V_SEU;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin10V_SEU;
                 }
                 else if (input.InputRange == 5.0)
                 {
-                    upperBound = 4.0;
-                    lowerBound = -2.3;
+                    upperBound = ConstantsAd7606C_18.commonModeMax5V_SEU;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin5V_SEU;
                 }
             }
             else if (input.InputRangeType == RangeType.DIFF)
             {
                 if (input.InputRange == 20.0)
                 {
-                    upperBound = 10;
-                    lowerBound = -10;
+                    upperBound = ConstantsAd7606C_18.commonModeMax20V_DIFF;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin20V_DIFF;
                 }
                 else if (input.InputRange == 12.5)
                 {
-                    upperBound = 7.8;
-                    lowerBound = -7.8;
+                    upperBound = ConstantsAd7606C_18.commonModeMax12p5V_DIFF;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin12p5V_DIFF;
                 }
                 else if (input.InputRange == 10.0)
                 {
-                    upperBound = 7;
-                    lowerBound = -6;
+                    upperBound = ConstantsAd7606C_18.commonModeMax10V_DIFF;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin10V_DIFF;
                 }
                 else if (input.InputRange == 5.0)
                 {
-                    upperBound = 5;
-                    lowerBound = -3;
+                    upperBound = ConstantsAd7606C_18.commonModeMax5V_DIFF;
+                    lowerBound = ConstantsAd7606C_18.commonModeMin5V_DIFF;
                 }
             }
             if (input.InputSignalDcCommonMode < lowerBound || input.InputSignalDcCommonMode > upperBound)
@@ -341,7 +341,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
                 // Each phase-delay register step and each extra oversample adds 1 µs. With
                 // PhaseDelayRegister 10 and a ratio of 4: 1 µs * (10 + 3) + 1 µs = 14 µs. Adding
                 // 0.5 µs gives 14.5 µs, so the limit is about 68966 Hz.
-                double totalDelayTime = .000001 * ((double)input.PhaseDelayRegister + ((double)input.OversamplingRatio - 1)) + .000001;
+                double totalDelayTime = .000001 * (input.PhaseDelayRegister + ((double)input.OversamplingRatio - 1)) + .000001;
                 double maxThroughput = 1 / (totalDelayTime + .0000005);
                 if (input.SamplingFrequency > maxThroughput)
                 {
@@ -359,7 +359,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
                 // and padding 2: 3 µs + 0.55 µs + 2 * 0.07812 µs * 4 ≈ 4.175 µs. Adding 0.5 µs
                 // gives 4.675 µs, so the limit is about 213900 Hz. OsPadding is read here before
                 // ValidateOsPadding has range-checked it.
-                double totalDelayTime = .000001 * ((double)input.OversamplingRatio - 1) + .00000055 + (double)input.OsPadding * .00000007812 * (double)input.OversamplingRatio;
+                double totalDelayTime = .000001 * ((double)input.OversamplingRatio - 1) + .00000055 + input.OsPadding * .00000007812 * input.OversamplingRatio;
                 double maxThroughput = 1 / (totalDelayTime + .0000005);
                 if (input.SamplingFrequency > maxThroughput)
                 {
@@ -375,7 +375,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             {
                 // In this branch maxThroughput is the reciprocal of totalDelayTime alone, with no
                 // extra 0.5 µs term as in the two branches above.
-                double totalDelayTime = .000001 * ((double)input.PhaseDelayRegister + ((double)input.OversamplingRatio - 1)) + .00000055;
+                double totalDelayTime = .000001 * (input.PhaseDelayRegister + ((double)input.OversamplingRatio - 1)) + .00000055;
                 double maxThroughput = 1 / (totalDelayTime);
                 if (input.SamplingFrequency > maxThroughput)
                 {
@@ -834,10 +834,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             }
 
             // The open-detect register accepts 5 to 255.
-            if (input.OpenDetectRegister < 5 || input.OpenDetectRegister > 255)
+            if (input.OpenDetectRegister < ConstantsAd7606C_18.openDetectRegisterMinimum || input.OpenDetectRegister > ConstantsAd7606C_18.openDetectRegisterMaximum)
             {
                 errors++;
-                outputValidation.OpenDetectRegister.ErrorMessage = "Input value between " + 5.ToString() + " and " + 255.ToString() + ".";
+                outputValidation.OpenDetectRegister.ErrorMessage = "Input value between " + ConstantsAd7606C_18.openDetectRegisterMinimum.ToString() + " and " + ConstantsAd7606C_18.openDetectRegisterMaximum.ToString() + ".";
             }
             else
             {
@@ -846,7 +846,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
 
             // This only sets a warning. It neither counts an error nor clears Valid on the
             // pull-down resistor.
-            if (input.PulldownResistor != 20000)
+            if (input.PulldownResistor != ConstantsAd7606C_18.recommendedPulldownResistance)
             {
                 outputValidation.PulldownResistor.WarningMessage = "For proper Open Detect functionality, 50 kOhm RPD resistance is recommended.";
             }

@@ -60,7 +60,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     {
                         // Each unit of OsPadding adds 78.12 ns to a 1 us base period, e.g. padding
                         // 4 gives 1 / 1.3125 us, about 761.9 kHz.
-                        internalSamplingFrequency = 1.0 / (7.812e-08 * input.OsPadding + 1.0e-06);
+                        internalSamplingFrequency = 1.0 / (ConstantsAd7606C_18.oversamplingPaddingClockPeriod * input.OsPadding + ConstantsAd7606C_18.oversamplingTime);
                     }
                     else
                     {
@@ -72,7 +72,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         {
                             // With oversampling on and no padding the converter runs at a fixed 1
                             // MHz, whatever the requested sampling frequency.
-                            internalSamplingFrequency = 1000000;
+                            internalSamplingFrequency = ConstantsAd7606C_18.internalSamplingFrequency;
                         }
                     }
                 }
@@ -85,7 +85,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 }
                 else
                 {
-                    internalSamplingFrequency = 1000000;
+                    internalSamplingFrequency = ConstantsAd7606C_18.internalSamplingFrequency;
                 }
             }
 
@@ -124,13 +124,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         {
                             // Oversampling ratio times a 1 us conversion period times the output
                             // rate, e.g. ratio 4 at 200 kHz gives 0.8.
-                            oversamplingEfficiency = input.OversamplingRatio * 1e-06 * input.SamplingFrequency;
+                            oversamplingEfficiency = input.OversamplingRatio * ConstantsAd7606C_18.oversamplingTime * input.SamplingFrequency;
                         }
                         else
                         {
                             // Same as the calibrated case but each conversion period is stretched
                             // by 78.12 ns per unit of OsPadding.
-                            oversamplingEfficiency = input.OversamplingRatio * (1e-06 + 7.812e-08 * input.OsPadding) * input.SamplingFrequency;
+                            oversamplingEfficiency = input.OversamplingRatio * (ConstantsAd7606C_18.oversamplingTime + ConstantsAd7606C_18.oversamplingPaddingClockPeriod * input.OsPadding) * input.SamplingFrequency;
                         }
                     }
                 }
@@ -143,7 +143,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 }
                 else
                 {
-                    oversamplingEfficiency = input.OversamplingRatio * 1e-06 * input.SamplingFrequency;
+                    oversamplingEfficiency = input.OversamplingRatio * ConstantsAd7606C_18.oversamplingTime * input.SamplingFrequency;
                 }
             }
             return oversamplingEfficiency;

@@ -26,11 +26,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     {
                         // Phase delay register adds whole clock periods, e.g. ratio 4, delay 2 at
                         // 1 MHz gives 5 us plus 550 ns.
-                        output.ConversionTime = (input.OversamplingRatio - 1 + input.PhaseDelayRegister) / input.ExternalClockFrequency + 550e-09;
+                        output.ConversionTime = (input.OversamplingRatio - 1 + input.PhaseDelayRegister) / input.ExternalClockFrequency + ConstantsAd7606C_18.conversionTime;
                     }
                     else
                     {
-                        output.ConversionTime = (input.OversamplingRatio - 1) / input.ExternalClockFrequency + 550e-09;
+                        output.ConversionTime = (input.OversamplingRatio - 1) / input.ExternalClockFrequency + ConstantsAd7606C_18.conversionTime;
                     }
                 }
                 else
@@ -41,25 +41,25 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         if (input.OversamplingRatio == 1)
                         {
                             // Ratio 1 reduces to the bare 550 ns, and padding is left out.
-                            output.ConversionTime = (input.OversamplingRatio - 1) * 1e-06 + 550e-09;
+                            output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606C_18.oversamplingTime + ConstantsAd7606C_18.conversionTime;
                         }
                         else
                         {
                             // Padding is paid once per sample, so it scales with the whole ratio
                             // rather than ratio minus 1.
-                            output.ConversionTime = (input.OversamplingRatio - 1) * 1e-06 + 550e-09 + input.OsPadding * 7.812e-08 * input.OversamplingRatio;
+                            output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606C_18.oversamplingTime + ConstantsAd7606C_18.conversionTime + input.OsPadding * ConstantsAd7606C_18.oversamplingPaddingClockPeriod * input.OversamplingRatio;
                         }
                     }
                     else
                     {
                         // With an internal clock the phase delay is counted in 1 us periods.
-                        output.ConversionTime = 1e-06 * (input.OversamplingRatio - 1 + input.PhaseDelayRegister) + 550e-09;
+                        output.ConversionTime = 1e-06 * (input.OversamplingRatio - 1 + input.PhaseDelayRegister) + ConstantsAd7606C_18.conversionTime;
                     }
                 }
             }
             else
             {
-                output.ConversionTime = (input.OversamplingRatio - 1) * 1e-06 + 550e-09;
+                output.ConversionTime = (input.OversamplingRatio - 1) * ConstantsAd7606C_18.oversamplingTime + ConstantsAd7606C_18.conversionTime;
             }
 
             output.Valid = true;

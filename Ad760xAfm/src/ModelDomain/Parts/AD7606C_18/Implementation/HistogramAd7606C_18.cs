@@ -124,8 +124,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation {
             // Box-Muller transform: a standard normal sample, then scaled by sigma and shifted to
             // the mean.
             var value = Math.Sqrt(-2.0 * Math.Log(u1)) * Math.Sin(2.0 * Math.PI * u2);
-            var noise = value * _sigma + _mean;
-            return noise;
+            return value * _sigma + _mean;
         }
     }
 }

@@ -160,7 +160,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
             // Oversampled runs use the fixed 1 MHz internal rate for time stepping instead of the
             // requested sampling frequency.
-            this.internalSamplingFrequency = 1e6;
+            this.internalSamplingFrequency = ConstantsAd7606C_18.internalSamplingFrequency;
 
             this.r1 = this.input.ResistorR1;
             this.r2 = this.input.ResistorR2;
@@ -715,8 +715,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         {
             // Uses 4.4 V full scale over 2^15 codes, e.g. 10 codes ≈ 1.34 mV; inputRange is not
             // used.
-            double voltageValue = (registerValue / Math.Pow(2, 15)) * (4.4);
-            return voltageValue;
+            return (registerValue / Math.Pow(2, 15)) * (4.4);
         }
 
         // This function calculates DC gain of PGA feebback loop amplifier.

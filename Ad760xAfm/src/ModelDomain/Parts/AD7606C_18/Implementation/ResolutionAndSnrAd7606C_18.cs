@@ -31,7 +31,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
             // ADC noise scales with the square root of bandwidth, e.g. 125 kHz gives 88 nV·√125000
             // ≈ 31 µV.
-            double adcNoiseContribution = 88e-9 * Math.Sqrt(convstFreq * 1);
+            double adcNoiseContribution = ConstantsAd7606C_18.adcNoise * Math.Sqrt(convstFreq * 1);
             double pgaAndResistorsNoiseContribution = this.CalculatePgaAndResistorsNoiseContribution(pgaAndDspBandwidth);
             double settledOversamplingNoiseContribution = 9.69063e-6;
 
@@ -56,7 +56,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             #endregion
 
             this.output.Snr = dbRms;
-            this.output.NumberOfBits = 18;
+            this.output.NumberOfBits = ConstantsAd7606C_18.numberOfBits;
             // Standard ENOB relation; 89.9 dB gives about 14.6 bits.
             this.output.Enob = (dbRms - 1.76) / 6.02;
             this.output.OverallNoise = totalNoise;

@@ -154,7 +154,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         {
             double digitalSummary, sampleTime;
             // The sampling grid starts half a sampling period before the step edge.
-            double step = this.output.InputStep[this.stepIndex].Item1 - 1 / (2 * this.samplingFrequency);
+            double gridStartTime = this.output.InputStep[this.stepIndex].Item1 - 1 / (2 * this.samplingFrequency);
 
             int frameStep;
             // At most about 200 frames are plotted; above that, every frameStep-th frame is used.
@@ -192,7 +192,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     osNumber = 0;
                     for (int j = 0; j < (this.input.OversamplingRatio + this.phaseDelayValue) / ospStep; j++)
                     {
-                        sampleTime = step + i * this.samplingPeriod + ospStep * j * (this.oversamplingTime + this.oversamplingPaddingTime);
+                        sampleTime = gridStartTime + i * this.samplingPeriod + ospStep * j * (this.oversamplingTime + this.oversamplingPaddingTime);
 
                         if (sampleTime >= this.output.AnalogOutput.First().Item1 && sampleTime < this.output.AnalogOutput.Last().Item1)
                         {
@@ -209,7 +209,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     }
                 }
 
-                sampleTime = step + frameStep * i * this.samplingPeriod + this.conversionTime;
+                sampleTime = gridStartTime + frameStep * i * this.samplingPeriod + this.conversionTime;
 
                 if (sampleTime >= this.output.AnalogOutput.First().Item1 && sampleTime < this.output.AnalogOutput.Last().Item1)
                 {
@@ -245,7 +245,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             }
             else
             {
-                this.oversamplingTime = 1e-06;
+                this.oversamplingTime = ConstantsAd7606C_18.oversamplingTime;
                 this.samplingFrequency = this.input.SamplingFrequency;
             }
 
@@ -292,7 +292,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             // Using 4095 intervals gives 4096 points, which matches the fixed array size.
             this.timeStep = this.timeAxisSize / 4095;
             this.samplingPeriod = 1 / this.samplingFrequency;
-            this.oversamplingPaddingTime = this.input.OsPadding * 7.812e-08;
+            this.oversamplingPaddingTime = this.input.OsPadding * ConstantsAd7606C_18.oversamplingPaddingClockPeriod;
             this.output.InputStep = new List<Tuple<double, double>>();
             this.output.AnalogOutput = new List<Tuple<double, double>>();
             this.output.SamplingPoints = new List<Tuple<double, double>>();

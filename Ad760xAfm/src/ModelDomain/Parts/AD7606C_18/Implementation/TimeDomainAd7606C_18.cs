@@ -80,7 +80,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             }
             else
             {
-                this.oversamplingTime = 1e-06;
+                this.oversamplingTime = ConstantsAd7606C_18.oversamplingTime;
                 this.samplingFrequency = this.input.SamplingFrequency;
             }
 
@@ -109,7 +109,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             this.maxTimeOnScale = this.numberOfFrames / this.samplingFrequency;
             this.timeStep = this.maxTimeOnScale / 4095;
             this.samplingPeriod = 1 / this.samplingFrequency;
-            this.oversamplingPadding = this.input.OsPadding * 7.812e-08;
+            this.oversamplingPadding = this.input.OsPadding * ConstantsAd7606C_18.oversamplingPaddingClockPeriod;
             this.output.InputSinewave = new List<Tuple<double, double>>();
             this.output.AnalogOutput = new List<Tuple<double, double>>();
             this.output.SamplingPoints = new List<Tuple<double, double>>();
@@ -171,7 +171,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             // gives 20/262144 ≈ 76.3 µV per code.
             double LSB = 2 * this.input.InputRange / Math.Pow(2, 18);
 
-            int magicValue;
+            int outputCode;
             double decodedValue;
 
             int frameStep;
@@ -214,10 +214,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                                 double sampleValue = this.GetApproxValueAtTime(this.output.AnalogOutput, sampleTime);
                                 // Samples are rounded to whole codes, and the averaging below
                                 // works on codes.
-                                magicValue = (int)Math.Round(sampleValue / LSB);
-                                decodedValue = LSB * magicValue;
+                                outputCode = (int)Math.Round(sampleValue / LSB);
+                                decodedValue = LSB * outputCode;
                                 this.output.SamplingPoints.Add(new Tuple<double, double>(sampleTime, decodedValue));
-                                digitalSummary += magicValue;
+                                digitalSummary += outputCode;
                                 osNumber++;
                             }
                         }

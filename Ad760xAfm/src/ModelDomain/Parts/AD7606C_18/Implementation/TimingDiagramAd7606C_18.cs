@@ -87,9 +87,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         private void Setup()
         {
             this.numberOfFrames = this.input.TimingDiagramNumberOfFrames;
-            this.oversamplingTime = 1e-06;
+            this.oversamplingTime = ConstantsAd7606C_18.oversamplingTime;
             this.convstPulseWidth = ConstantsAd7606C_18.convstDefaultWidth;
-            this.conversionTime = 5.5e-07;
+            this.conversionTime = ConstantsAd7606C_18.conversionTime;
             this.samplingPeriod = 1 / this.input.SamplingFrequency;
             this.edgeTime = 1e-09;
 
@@ -210,19 +210,19 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             this.intConvst.Add(new Tuple<double, double>(this.startTime, 5));
             this.intConvst.Add(new Tuple<double, double>(this.startTime / 2, 5));
 
-            double ospPeriod = this.oversamplingTime + (this.osPadding * 7.812e-08);
+            double ospPeriod = this.oversamplingTime + (this.osPadding * ConstantsAd7606C_18.oversamplingPaddingClockPeriod);
 
             foreach (double convstPoint in this.convstStartTimes)
             {
                 // Phase delay slots are skipped but still shift every later pulse.
-                for (int timePoint = 0; timePoint < this.phaseDelayValue + this.input.OversamplingRatio; timePoint++)
+                for (int ospCount = 0; ospCount < this.phaseDelayValue + this.input.OversamplingRatio; ospCount++)
                 {
-                    if (timePoint >= this.phaseDelayValue)
+                    if (ospCount >= this.phaseDelayValue)
                     {
-                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (timePoint * ospPeriod), 5));
-                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (timePoint * ospPeriod) + this.edgeTime, 6));
-                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (timePoint * ospPeriod) + this.conversionTime, 6));
-                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (timePoint * ospPeriod) + this.conversionTime + this.edgeTime, 5));
+                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (ospCount * ospPeriod), 5));
+                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (ospCount * ospPeriod) + this.edgeTime, 6));
+                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (ospCount * ospPeriod) + this.conversionTime, 6));
+                        this.intConvst.Add(new Tuple<double, double>(convstPoint + (ospCount * ospPeriod) + this.conversionTime + this.edgeTime, 5));
                     }
                 }
             }
