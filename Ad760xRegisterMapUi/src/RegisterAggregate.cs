@@ -112,12 +112,12 @@ namespace Ad760x.RegisterMapUi
         {
             // UpdateValue returns 0 for a valid field, 1 for a value that is not hex and 2 for one
             // out of range; the first nonzero result stops the loop.
-            int n = 0;
+            int updateResult = 0;
             BigInteger value = 0;
             foreach (BitFieldAggregate bitFieldAggregate in BitFields)
             {
-                n = bitFieldAggregate.UpdateValue();
-                if (n != 0)
+                updateResult = bitFieldAggregate.UpdateValue();
+                if (updateResult != 0)
                 {
                     break;
                 }
@@ -125,7 +125,7 @@ namespace Ad760x.RegisterMapUi
                 // weight 1 with value 5 gives 0x35.
                 value += (bitFieldAggregate.BinaryWeight * bitFieldAggregate.Value);
             }
-            if (n == 1)
+            if (updateResult == 1)
             {
                 ValueLabel.Text = RegisterMapTooltips.notAHex;
                 ValueLabel.Font = errorFont;
@@ -135,7 +135,7 @@ namespace Ad760x.RegisterMapUi
                 Value = -1;
                 Valid = false;
             }
-            else if (n == 2)
+            else if (updateResult == 2)
             {
                 ValueLabel.Text = RegisterMapTooltips.outOfRange;
                 ValueLabel.Font = errorFont;

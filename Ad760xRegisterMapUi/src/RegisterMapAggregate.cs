@@ -87,28 +87,28 @@ namespace Ad760x.RegisterMapUi
         /// </summary>
         public void Recalculate()
         {
-            bool match = true;
+            bool allValid = true;
             foreach (RegisterAggregate registerAggregate in Registers)
             {
                 registerAggregate.Recalculate();
                 if (!registerAggregate.Valid)
-                    match = false;
+                    allValid = false;
             }
-            Valid = match;
+            Valid = allValid;
         }
         /// <summary>
         /// Check all register aggregates in the register map.
         /// </summary>
         public void Refresh()
         {
-            bool match = true;
+            bool allValid = true;
             foreach (RegisterAggregate registerAggregate in Registers)
             {
                 registerAggregate.Refresh();
                 if (!registerAggregate.Valid)
-                    match = false;
+                    allValid = false;
             }
-            Valid = match;
+            Valid = allValid;
         }
         /// <summary>
         /// Fill the register map with the values defined in _data list.

@@ -531,35 +531,35 @@ namespace Ad760x.RegisterMapUi
                     if (description.Length > 150)
                     {
                         int numberOfSpaces = description.Count(f => f == ' ');
-                        int spaceIndex = GetNthIndex(description, ' ', (int)numberOfSpaces / 3);
+                        int spaceIndex = GetNthIndex(description, ' ', numberOfSpaces / 3);
                         if (spaceIndex > description.Length / 3)
                             description = description.Substring(0, spaceIndex) + Environment.NewLine + description.Substring(spaceIndex + 1);
                         else
                         {
-                            spaceIndex = GetNthIndex(description, ' ', (int)(2 * numberOfSpaces / 5));
+                            spaceIndex = GetNthIndex(description, ' ', 2 * numberOfSpaces / 5);
                             description = description.Substring(0, spaceIndex) + Environment.NewLine + description.Substring(spaceIndex + 1);
                         }
                         // This search runs on the text after the first break was inserted. The
                         // newline replaced a space, so the space count here is one lower than
                         // numberOfSpaces.
-                        spaceIndex = GetNthIndex(description, ' ', 2 * (int)numberOfSpaces / 3);
+                        spaceIndex = GetNthIndex(description, ' ', 2 * numberOfSpaces / 3);
                         if (spaceIndex > 2 * description.Length / 3)
                             description = description.Substring(0, spaceIndex) + Environment.NewLine + description.Substring(spaceIndex + 1);
                         else
                         {
-                            spaceIndex = GetNthIndex(description, ' ', (int)(3 * numberOfSpaces / 4));
+                            spaceIndex = GetNthIndex(description, ' ', 3 * numberOfSpaces / 4);
                             description = description.Substring(0, spaceIndex) + Environment.NewLine + description.Substring(spaceIndex + 1);
                         }
                     }
                     else if (description.Length > 50)
                     {
                         int numberOfSpaces = description.Count(f => f == ' ');
-                        int spaceIndex = GetNthIndex(description, ' ', (int)numberOfSpaces / 2);
+                        int spaceIndex = GetNthIndex(description, ' ', numberOfSpaces / 2);
                         if (spaceIndex > description.Length / 2)
                             description = description.Substring(0, spaceIndex) + Environment.NewLine + description.Substring(spaceIndex + 1);
                         else
                         {
-                            spaceIndex = GetNthIndex(description, ' ', (int)(2 * numberOfSpaces / 3));
+                            spaceIndex = GetNthIndex(description, ' ', 2 * numberOfSpaces / 3);
                             description = description.Substring(0, spaceIndex) + Environment.NewLine + description.Substring(spaceIndex + 1);
                         }
                     }
@@ -615,7 +615,7 @@ namespace Ad760x.RegisterMapUi
                             bitfieldControlPanel.Controls.Add(comboBox);
                             // The panel is placed in the grid before DataSource is set, so the
                             // combo box is already inside a parented control when binding happens.
-                            // Line 546 adds it again at the same cell.
+                            // It is added again at the same cell after the editor is built.
                             container.Controls.Add(bitfieldControlPanel, i, 1);
                             comboBox.CreateControl();
                             comboBox.DisplayMember = "Key";

@@ -19,19 +19,19 @@ namespace Ad760x.Afm.ModelDomain.Parts
             validation = _configInputValidation;
             input = _configInputs;
             // All fields are checked even after a failure so every error is reported at once.
-            bool data = true;
+            bool allValid = true;
 
             validation.PulldownResistor.Checked = true;
             // Zero is allowed here and means the pulldown resistor is disconnected; R1, R2, C1 and
             // C2 must instead be strictly positive.
             if (input.PulldownResistor < 0)
             {
-                data = false;
+                allValid = false;
                 validation.PulldownResistor.ErrorMessage = "Pulldown resistance cannot be negative. Set this to 0 to disconnect the resistor.";
             }
             else if (input.PulldownResistor > CommonTypes.CommonConstants.maximumResistance)
             {
-                data = false;
+                allValid = false;
                 validation.PulldownResistor.ErrorMessage = "Resistance cannot be larger than " + CommonTypes.CommonConstants.maximumResistance.ToString("E1") + " Ohm." + Environment.NewLine + 
                   "To disconnect the pulldown resistor, insert 0 Ohms instead.";
             }
@@ -51,12 +51,12 @@ namespace Ad760x.Afm.ModelDomain.Parts
             validation.ResistorR1.Checked = true;
             if (input.ResistorR1 <= 0)
             {
-                data = false;
+                allValid = false;
                 validation.ResistorR1.ErrorMessage = "Resistance must be positive.";
             }
             else if (input.ResistorR1 > CommonTypes.CommonConstants.maximumResistance + 1)
             {
-                data = false;
+                allValid = false;
                 validation.ResistorR1.ErrorMessage = "Resistance cannot be larger than " + CommonTypes.CommonConstants.maximumResistance.ToString("E1") + " Ohm.";
             }
             else
@@ -65,12 +65,12 @@ namespace Ad760x.Afm.ModelDomain.Parts
             validation.CapacitorC1.Checked = true;
             if (input.CapacitorC1 <= 0)
             {
-                data = false;
+                allValid = false;
                 validation.CapacitorC1.ErrorMessage = "Capacitance must be positive.";
             }
             else if (input.CapacitorC1 > CommonTypes.CommonConstants.maximumCapacitance + 1e-9)
             {
-                data = false;
+                allValid = false;
                 validation.CapacitorC1.ErrorMessage = "Capacitance cannot be larger than " + CommonTypes.CommonConstants.maximumCapacitance.ToString("E1") + " Farad.";
             }
             else
@@ -79,12 +79,12 @@ namespace Ad760x.Afm.ModelDomain.Parts
             validation.ResistorR2.Checked = true;
             if (input.ResistorR2 <= 0)
             {
-                data = false;
+                allValid = false;
                 validation.ResistorR2.ErrorMessage = "Resistance must be positive.";
             }
             else if (input.ResistorR2 > CommonTypes.CommonConstants.maximumResistance + 1)
             {
-                data = false;
+                allValid = false;
                 validation.ResistorR2.ErrorMessage = "Resistance cannot be larger than " + CommonTypes.CommonConstants.maximumResistance.ToString("E1") + " Ohm.";
             }
             else
@@ -93,12 +93,12 @@ namespace Ad760x.Afm.ModelDomain.Parts
             validation.CapacitorC2.Checked = true;
             if (input.CapacitorC2 <= 0)
             {
-                data = false;
+                allValid = false;
                 validation.CapacitorC2.ErrorMessage = "Capacitance must be positive.";
             }
             else if (input.CapacitorC2 > CommonTypes.CommonConstants.maximumCapacitance + 1e-9)
             {
-                data = false;
+                allValid = false;
                 validation.CapacitorC2.ErrorMessage = "Capacitance cannot be larger than " + CommonTypes.CommonConstants.maximumCapacitance.ToString("E1") + " Farad.";
             }
             else
@@ -111,7 +111,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                 double timeConstant = input.ResistorR1 * input.CapacitorC1;
                 if (timeConstant > CommonTypes.CommonConstants.maximumTimeConstant1stOrder + 1e-7)
                 {
-                    data = false;
+                    allValid = false;
                     validation.ResistorR1.ErrorMessage = "Time constant (R1 * C1 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant1stOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1 and/or C1.";
                     validation.CapacitorC1.ErrorMessage = "Time constant (R1 * C1 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant1stOrder.ToString() +
@@ -125,16 +125,16 @@ namespace Ad760x.Afm.ModelDomain.Parts
                 // For second order, the product R1·C1·R2·C2 is tested, e.g. 1 kΩ·1 nF·1 kΩ·1 nF =
                 // 1e-12 against the 1e-5 limit with a 1e-7 tolerance.
                 double timeConstant = input.ResistorR1 * input.CapacitorC1 * input.ResistorR2 * input.CapacitorC2;
-                if (timeConstant > 1e-5 + 1e-7)
+                if (timeConstant > CommonTypes.CommonConstants.maximumTimeConstant2ndOrder + 1e-7)
                 {
-                    data = false;
-                    validation.ResistorR1.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + (1e-5).ToString() +
+                    allValid = false;
+                    validation.ResistorR1.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant2ndOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1, C1, R2 and/or C2.";
-                    validation.CapacitorC1.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + (1e-5).ToString() +
+                    validation.CapacitorC1.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant2ndOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1, C1, R2 and/or C2.";
-                    validation.ResistorR2.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + (1e-5).ToString() +
+                    validation.ResistorR2.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant2ndOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1, C1, R2 and/or C2.";
-                    validation.CapacitorC2.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + (1e-5).ToString() +
+                    validation.CapacitorC2.ErrorMessage = "Time constant (R1 * C1 * R2 * C2 = " + timeConstant.ToString() + " s) cannot be larger than " + CommonTypes.CommonConstants.maximumTimeConstant2ndOrder.ToString() +
                         " s." + Environment.NewLine + "Please input lower value of R1, C1, R2 and/or C2.";
                     validation.ResistorR1.Valid = false;
                     validation.CapacitorC1.Valid = false;
@@ -143,7 +143,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                 }
             }
 
-            return data;
+            return allValid;
 
         }
     }

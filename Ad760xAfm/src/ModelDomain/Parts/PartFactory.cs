@@ -11,7 +11,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
     {
         public IPart CreatePart(string partName)
         {
-            IPart data;
+            IPart part;
 
             #region Create common validation objects to put in chosen part Input Validator
             // These two validators keep the last inputs in fields, so each part gets its own
@@ -59,7 +59,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                         histogramAd7606B,
                         timingDiagramAd7606B);
 
-                    data = new AD7606B.Ad7606B(inputValidatorAd7606B, commonFunctionsAd7606B, ad7606BOpenDetect, ad7606BOffsetError, ad7606BCrc);
+                    part = new AD7606B.Ad7606B(inputValidatorAd7606B, commonFunctionsAd7606B, ad7606BOpenDetect, ad7606BOffsetError, ad7606BCrc);
                     break;
 
                 case "AD7606C-18":
@@ -94,7 +94,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                         histogramAd7606C_18,
                         timingDiagramAd7606C_18);
 
-                    data = new AD7606C_18.Ad7606C_18(inputValidatorAd7606C_18, commonFunctionsAd7606C_18, ad7606C_18OpenDetect, ad7606C_18OffsetError, ad7606C_18Crc);
+                    part = new AD7606C_18.Ad7606C_18(inputValidatorAd7606C_18, commonFunctionsAd7606C_18, ad7606C_18OpenDetect, ad7606C_18OffsetError, ad7606C_18Crc);
                     break;
 
                 case "AD7606C-16":
@@ -128,7 +128,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                         histogramAd7606C_16,
                         timingDiagramAd7606C_16);
 
-                    data = new AD7606C_16.Ad7606C_16(inputValidatorAd7606C_16, commonFunctionsAd7606C_16, ad7606C_16OpenDetect, ad7606C_16OffsetError, ad7606C_16Crc);
+                    part = new AD7606C_16.Ad7606C_16(inputValidatorAd7606C_16, commonFunctionsAd7606C_16, ad7606C_16OpenDetect, ad7606C_16OffsetError, ad7606C_16Crc);
                     break;
 
 
@@ -161,13 +161,13 @@ namespace Ad760x.Afm.ModelDomain.Parts
                         histogramAd7606,
                         timingDiagramAd7606);
 
-                    data = new AD7606.Ad7606(inputValidatorAd7606, commonFunctionsAd7606);
+                    part = new AD7606.Ad7606(inputValidatorAd7606, commonFunctionsAd7606);
                     break;
 
               
                 case "AD7608":
 
-                    Ad760x.Afm.ModelDomain.Parts.AD7608.InputValidatorAd7608 inputValidatorAd760 =
+                    Ad760x.Afm.ModelDomain.Parts.AD7608.InputValidatorAd7608 inputValidatorAd7608 =
                         new AD7608.InputValidatorAd7608(externalRcComponentValidator, commonInputValidator);
 
                     FunctionInterfaces.Common.ITransferFunction ad7608TransferFunctionInterface = new AD7608.Implementation.TransferFunctionAd7608();
@@ -193,7 +193,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                         histogramAd7608,
                         timingDiagramAd7608);
 
-                    data = new AD7608.Ad7608(inputValidatorAd760, commonFunctionsAd7608);
+                    part = new AD7608.Ad7608(inputValidatorAd7608, commonFunctionsAd7608);
                     break;
 
 
@@ -225,7 +225,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                         histogramAd7609,
                         timingDiagramAd7609);
 
-                    data = new AD7609.Ad7609(inputValidatorAd7609, commonFunctionsAd7609);
+                    part = new AD7609.Ad7609(inputValidatorAd7609, commonFunctionsAd7609);
                     break;
 
                 // Any other name throws, which reaches the caller through ModelController when the
@@ -234,7 +234,7 @@ namespace Ad760x.Afm.ModelDomain.Parts
                     throw new ArgumentOutOfRangeException();
             }
             #endregion
-            return data;
+            return part;
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces
                                IConversionTime _conversionTime,
                                IIdd _idd,
                                IGainError _gainError,
-                               IAntiAliasing _internalSamplingFrequency,
+                               IAntiAliasing _antiAliasing,
                                ITimeDomain _timeDomain,
                                IStepResponse _stepResponse,
                                IHistogram _histogram,
@@ -43,7 +43,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces
             ConversionTime = _conversionTime;
             Idd = _idd;
             GainError = _gainError;
-            AntiAliasing = _internalSamplingFrequency; 
+            AntiAliasing = _antiAliasing; 
             TimeDomain = _timeDomain;
             StepResponse = _stepResponse;
             Histogram = _histogram;
