@@ -683,7 +683,7 @@ namespace Ad760x.Afm.UI
         {
             int x;
 
-            if (this.TextBoxTryParseHex((TextBox)sender, 4, out x))
+            if (this.TextBoxTryParseHex((TextBox)sender, CommonConstants.crcMaxRegisterDataCharacters, out x))
             {
                 this.input.ConfigA.Crc.RegisterData = x;
                 this.input.ConfigB.Crc.RegisterData = x;

@@ -211,7 +211,7 @@ namespace Ad760x.Afm.UI
                 // written, so their change handlers run for these values even when the caller had
                 // suppressed events. The caller's flag is saved here and put back once the last
                 // CRC value is written.
-                bool tmp_supress = this.suppressEvents;
+                bool callerSuppressEvents = this.suppressEvents;
                 this.suppressEvents = false;
                 // The serial values use the serial format and length, and the parallel values
                 // further down use their own. Mixing them would cut values to the wrong width.
@@ -299,7 +299,7 @@ namespace Ad760x.Afm.UI
                 // The register value is padded to at least four uppercase hex digits and is not
                 // cut. For example, 0x1A is shown as "001A".
                 this.crcRegisterDataTextBox.Text = crc.RegisterData.ToString("X4");
-                this.suppressEvents = tmp_supress;
+                this.suppressEvents = callerSuppressEvents;
 
                 // With the interface check on, the per-line CRC values cannot be edited. With it
                 // off, they can be typed in.
@@ -464,8 +464,7 @@ namespace Ad760x.Afm.UI
             {
                 foreach (Control control in _container.Controls)
                 {
-                    bool found_control = FindControlInControl(control, _target);
-                    if (found_control == true)
+                    if (FindControlInControl(control, _target) == true)
                         return true;
                 }
                 return false;
@@ -542,8 +541,7 @@ namespace Ad760x.Afm.UI
         {
             if (_input.Length > _maxLength)
             {
-                string output = _input.Substring(_input.Length - _maxLength, _maxLength);
-                return output;
+                return _input.Substring(_input.Length - _maxLength, _maxLength);
             }
             else
                 return _input;

@@ -21,7 +21,7 @@ namespace Ad760x.Afm.UI
         /// </summary>
         private void PrintOpenDetectCharts()
         {
-            int num = 0;
+            int stride = 0;
             foreach (Series series in this.openDetectAChart.Series)
             {
                 // Only the points are cleared. The series themselves stay, because the lookups
@@ -47,17 +47,17 @@ namespace Ad760x.Afm.UI
                     // never divides by zero. With 2500 samples the stride is 2 and 1250 points are
                     // plotted. With 1999 samples the stride is 1 and all 1999 are plotted, so the
                     // plotted count can reach 1999, not exactly 1000.
-                    num = this.output.ConfigA.Data.OpenDetect.InputSignal.Count / 0x3e8;
-                    if (num == 0)
+                    stride = this.output.ConfigA.Data.OpenDetect.InputSignal.Count / 0x3e8;
+                    if (stride == 0)
                     {
-                        num = 1;
+                        stride = 1;
                     }
-                    // The bound Count / num keeps i * num at or below Count - num, so the index
+                    // The bound Count / stride keeps i * stride at or below Count - stride, so the index
                     // stays inside the list. Samples past the last whole stride are dropped, e.g.
                     // index 2499 of 2500.
-                    for (int i = 0; i < (this.output.ConfigA.Data.OpenDetect.InputSignal.Count / num); i++)
+                    for (int i = 0; i < (this.output.ConfigA.Data.OpenDetect.InputSignal.Count / stride); i++)
                     {
-                        Tuple<double, double> tuple = this.output.ConfigA.Data.OpenDetect.InputSignal[i * num];
+                        Tuple<double, double> tuple = this.output.ConfigA.Data.OpenDetect.InputSignal[i * stride];
                         // X values are scaled by 1,000,000, and the axis limits below apply the
                         // same factor so points and limits share units.
                         this.openDetectAChart.Series["Input Voltage"].Points.AddXY((1000000.0 * tuple.Item1), tuple.Item2);
@@ -76,10 +76,10 @@ namespace Ad760x.Afm.UI
                     // First and Last throw InvalidOperationException on an empty list, so a Valid
                     // result must hold at least one InputSignal sample and one Convst sample.
                     // Limits are rounded to whole scaled units.
-                    this.openDetectAChart.ChartAreas["ChartAreaAnalog"].AxisX.Minimum = Math.Round((double)(1000000.0 * this.output.ConfigA.Data.OpenDetect.InputSignal.First<Tuple<double, double>>().Item1));
-                    this.openDetectAChart.ChartAreas["ChartAreaAnalog"].AxisX.Maximum = Math.Round((double)(1000000.0 * this.output.ConfigA.Data.OpenDetect.InputSignal.Last<Tuple<double, double>>().Item1));
-                    this.openDetectAChart.ChartAreas["ChartAreaDigital"].AxisX.Minimum = Math.Round((double)(1000000.0 * this.output.ConfigA.Data.OpenDetect.Convst.First<Tuple<double, double>>().Item1));
-                    this.openDetectAChart.ChartAreas["ChartAreaDigital"].AxisX.Maximum = Math.Round((double)(1000000.0 * this.output.ConfigA.Data.OpenDetect.Convst.Last<Tuple<double, double>>().Item1));
+                    this.openDetectAChart.ChartAreas["ChartAreaAnalog"].AxisX.Minimum = Math.Round(1000000.0 * this.output.ConfigA.Data.OpenDetect.InputSignal.First<Tuple<double, double>>().Item1);
+                    this.openDetectAChart.ChartAreas["ChartAreaAnalog"].AxisX.Maximum = Math.Round(1000000.0 * this.output.ConfigA.Data.OpenDetect.InputSignal.Last<Tuple<double, double>>().Item1);
+                    this.openDetectAChart.ChartAreas["ChartAreaDigital"].AxisX.Minimum = Math.Round(1000000.0 * this.output.ConfigA.Data.OpenDetect.Convst.First<Tuple<double, double>>().Item1);
+                    this.openDetectAChart.ChartAreas["ChartAreaDigital"].AxisX.Maximum = Math.Round(1000000.0 * this.output.ConfigA.Data.OpenDetect.Convst.Last<Tuple<double, double>>().Item1);
                     // Aligns the digital area with the analog area so the two time axes line up.
                     this.openDetectAChart.ChartAreas["ChartAreaDigital"].AlignWithChartArea = "ChartAreaAnalog";
                     // The Y range is chosen in priority order. Zoom with a positive
@@ -163,20 +163,20 @@ namespace Ad760x.Afm.UI
                 }
             }
             // Same steps as the ConfigA block, against openDetectBChart and ConfigB, so an edit to
-            // one block must be repeated in the other. num is reassigned here, so nothing carries
+            // one block must be repeated in the other. stride is reassigned here, so nothing carries
             // over from ConfigA.
             if ((((this.input.ConfigB.Part == "AD7606B") && (this.input.ConfigB.Mode == "Software")) || ((this.input.ConfigB.Part == "AD7606C-16") && (this.input.ConfigB.Mode == "Software") && (this.input.ConfigB.InputRangeType == RangeType.SEB))) || ((this.input.ConfigB.Part == "AD7606C-18") && (this.input.ConfigB.Mode == "Software") && (this.input.ConfigB.InputRangeType == RangeType.SEB)))
             {
                 if (this.output.ConfigB.Data.OpenDetect.Valid)
                 {
-                    num = this.output.ConfigB.Data.OpenDetect.InputSignal.Count / 0x3e8;
-                    if (num == 0)
+                    stride = this.output.ConfigB.Data.OpenDetect.InputSignal.Count / 0x3e8;
+                    if (stride == 0)
                     {
-                        num = 1;
+                        stride = 1;
                     }
-                    for (int j = 0; j < (this.output.ConfigB.Data.OpenDetect.InputSignal.Count / num); j++)
+                    for (int j = 0; j < (this.output.ConfigB.Data.OpenDetect.InputSignal.Count / stride); j++)
                     {
-                        Tuple<double, double> tuple8 = this.output.ConfigB.Data.OpenDetect.InputSignal[j * num];
+                        Tuple<double, double> tuple8 = this.output.ConfigB.Data.OpenDetect.InputSignal[j * stride];
                        this.openDetectBChart.Series["Input Voltage"].Points.AddXY((1000000.0 * tuple8.Item1), tuple8.Item2);
                     }
                     foreach (Tuple<double, double> tuple9 in this.output.ConfigB.Data.OpenDetect.DetectSignal)
@@ -187,10 +187,10 @@ namespace Ad760x.Afm.UI
                     {
                         this.openDetectBChart.Series["Convst"].Points.AddXY((1000000.0 * tuple10.Item1), tuple10.Item2);
                     }
-                    this.openDetectBChart.ChartAreas["ChartAreaAnalog"].AxisX.Minimum = Math.Round((double)(1000000.0 * this.output.ConfigB.Data.OpenDetect.InputSignal.First<Tuple<double, double>>().Item1));
-                    this.openDetectBChart.ChartAreas["ChartAreaAnalog"].AxisX.Maximum = Math.Round((double)(1000000.0 * this.output.ConfigB.Data.OpenDetect.InputSignal.Last<Tuple<double, double>>().Item1));
-                    this.openDetectBChart.ChartAreas["ChartAreaDigital"].AxisX.Minimum = Math.Round((double)(1000000.0 * this.output.ConfigB.Data.OpenDetect.Convst.First<Tuple<double, double>>().Item1));
-                    this.openDetectBChart.ChartAreas["ChartAreaDigital"].AxisX.Maximum = Math.Round((double)(1000000.0 * this.output.ConfigB.Data.OpenDetect.Convst.Last<Tuple<double, double>>().Item1));
+                    this.openDetectBChart.ChartAreas["ChartAreaAnalog"].AxisX.Minimum = Math.Round(1000000.0 * this.output.ConfigB.Data.OpenDetect.InputSignal.First<Tuple<double, double>>().Item1);
+                    this.openDetectBChart.ChartAreas["ChartAreaAnalog"].AxisX.Maximum = Math.Round(1000000.0 * this.output.ConfigB.Data.OpenDetect.InputSignal.Last<Tuple<double, double>>().Item1);
+                    this.openDetectBChart.ChartAreas["ChartAreaDigital"].AxisX.Minimum = Math.Round(1000000.0 * this.output.ConfigB.Data.OpenDetect.Convst.First<Tuple<double, double>>().Item1);
+                    this.openDetectBChart.ChartAreas["ChartAreaDigital"].AxisX.Maximum = Math.Round(1000000.0 * this.output.ConfigB.Data.OpenDetect.Convst.Last<Tuple<double, double>>().Item1);
                     this.openDetectBChart.ChartAreas["ChartAreaDigital"].AlignWithChartArea = "ChartAreaAnalog";
                     if (this.openDetectZoomCheckBox.Checked && (this.output.ConfigB.Data.OpenDetect.CommonModeStepMaximum > 0.0))
                     {
@@ -249,8 +249,8 @@ namespace Ad760x.Afm.UI
                         Text = this.openDetectBChart.Series["Input Voltage"].Name,
                         ForeColor = this.openDetectBChart.Series["Input Voltage"].Color
                     };
-                    int num6 = (this.openDetectBChart.Series["Input Voltage"].Points.Count * 0x55) / 100;
-                    annotation6.AnchorDataPoint = this.openDetectBChart.Series["Input Voltage"].Points[num6];
+                    int index = (this.openDetectBChart.Series["Input Voltage"].Points.Count * 0x55) / 100;
+                    annotation6.AnchorDataPoint = this.openDetectBChart.Series["Input Voltage"].Points[index];
                     annotation6.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold);
                     this.openDetectBChart.Annotations.Add(annotation6);
                 }

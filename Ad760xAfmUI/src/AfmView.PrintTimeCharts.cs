@@ -312,17 +312,17 @@ namespace Ad760x.Afm.UI
             this.timingDiagramAChart.Annotations.Clear();
             this.timingDiagramBChart.Annotations.Clear();
             // Reused for both channels and reassigned at the start of each block.
-            TimingDiagramOutputs temp;
+            TimingDiagramOutputs timingDiagram;
 
             // Channel A
             if (output.ConfigA.Data.TimingDiagram.Valid)
             {
-                temp = output.ConfigA.Data.TimingDiagram;
+                timingDiagram = output.ConfigA.Data.TimingDiagram;
                 double Scale;
                 // Picks the time unit from the first Convst time. A first edge at -2e-6 s is 2 in
                 // microseconds, so the axis uses µs. One at 5e-7 s is 0.5, so the axis switches to
                 // ns and shows 500. The chosen Scale applies to every series of this chart.
-                if (Math.Abs(1e6 * temp.Convst.First().Item1) > 1)
+                if (Math.Abs(1e6 * timingDiagram.Convst.First().Item1) > 1)
                 {
                     Scale = 1e6;
                     this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Title = "Time [us]";
@@ -332,25 +332,25 @@ namespace Ad760x.Afm.UI
                     Scale = 1e9;
                     this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Title = "Time [ns]";
                 }
-                foreach (var point in temp.Convst)
+                foreach (var point in timingDiagram.Convst)
                     timingDiagramAChart.Series["Convst"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.InternalConvst)
+                foreach (var point in timingDiagram.InternalConvst)
                     timingDiagramAChart.Series["IntConvst"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.Busy)
+                foreach (var point in timingDiagram.Busy)
                     timingDiagramAChart.Series["Busy"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.Data1)
+                foreach (var point in timingDiagram.Data1)
                     timingDiagramAChart.Series["Data1"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.Data2)
+                foreach (var point in timingDiagram.Data2)
                     timingDiagramAChart.Series["Data2"].Points.AddXY(Scale * point.Item1, point.Item2);
                 this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(
-                    Scale * temp.Convst.First().Item1);
+                    Scale * timingDiagram.Convst.First().Item1);
                 this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(
-                    Scale * temp.Convst.Last().Item1);
+                    Scale * timingDiagram.Convst.Last().Item1);
                 // Aims for about ten gridline steps across the Convst span, so a span of 50 µs
                 // gives an interval of 5. Minimum, maximum and interval all come from Convst, so
                 // the other series are shown only within its time range.
-                this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Interval = Math.Round((Scale * temp.Convst.Last().Item1 -
-                    Scale * temp.Convst.First().Item1) / 10);
+                this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Interval = Math.Round((Scale * timingDiagram.Convst.Last().Item1 -
+                    Scale * timingDiagram.Convst.First().Item1) / 10);
                 // Fixed top of the Y range, independent of the plotted values.
                 this.timingDiagramAChart.ChartAreas["ChartArea"].AxisY.Maximum = 9;
 
@@ -390,11 +390,11 @@ namespace Ad760x.Afm.UI
             // Channel B
             if (output.ConfigB.Data.TimingDiagram.Valid)
             {
-                temp = output.ConfigB.Data.TimingDiagram;
+                timingDiagram = output.ConfigB.Data.TimingDiagram;
                 double Scale;
                 // Same unit choice as channel A, made independently, so the two charts can show
                 // different units.
-                if (Math.Abs(1e6 * temp.Convst.First().Item1) > 1)
+                if (Math.Abs(1e6 * timingDiagram.Convst.First().Item1) > 1)
                 {
                     Scale = 1e6;
                     this.timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Title = "Time [us]";
@@ -404,22 +404,22 @@ namespace Ad760x.Afm.UI
                     Scale = 1e9;
                     this.timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Title = "Time [ns]";
                 }
-                foreach (var point in temp.Convst)
+                foreach (var point in timingDiagram.Convst)
                     timingDiagramBChart.Series["Convst"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.InternalConvst)
+                foreach (var point in timingDiagram.InternalConvst)
                     timingDiagramBChart.Series["IntConvst"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.Busy)
+                foreach (var point in timingDiagram.Busy)
                     timingDiagramBChart.Series["Busy"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.Data1)
+                foreach (var point in timingDiagram.Data1)
                     timingDiagramBChart.Series["Data1"].Points.AddXY(Scale * point.Item1, point.Item2);
-                foreach (var point in temp.Data2)
+                foreach (var point in timingDiagram.Data2)
                     timingDiagramBChart.Series["Data2"].Points.AddXY(Scale * point.Item1, point.Item2);
                 this.timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(
-                    Scale * temp.Convst.First().Item1);
+                    Scale * timingDiagram.Convst.First().Item1);
                 this.timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(
-                    Scale * temp.Convst.Last().Item1);
-                this.timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Interval = Math.Round((Scale * temp.Convst.Last().Item1 -
-                    Scale * temp.Convst.First().Item1) / 10);
+                    Scale * timingDiagram.Convst.Last().Item1);
+                this.timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Interval = Math.Round((Scale * timingDiagram.Convst.Last().Item1 -
+                    Scale * timingDiagram.Convst.First().Item1) / 10);
                 this.timingDiagramBChart.ChartAreas["ChartArea"].AxisY.Maximum = 9;
 
                 // Set the names

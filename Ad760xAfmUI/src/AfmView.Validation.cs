@@ -435,7 +435,7 @@ namespace Ad760x.Afm.UI
 		private int GetCrcSerialMaxCharacters()
 		{
 			//note part C always has CRC off so logic is simpler
-			int i;
+			int maxCharacters;
 			// Any crcActiveConfig other than ConfigA reads configuration B. The part name is
 			// compared as an exact, case-sensitive string.
 			if (this.crcActiveConfig == Config.ConfigA)
@@ -444,55 +444,55 @@ namespace Ad760x.Afm.UI
 				{
 					// The limit is 6 characters when status is appended and 4 when it is not. For
 					// "AD7606C-18", the limits are 7 and 5.
-					i = this.input.ConfigA.Crc.StatusAppend ? 6 : 4; //for P this is CRC8/CRC4, no need for CRC1 map here
+					maxCharacters = this.input.ConfigA.Crc.StatusAppend ? CommonConstants.crcMaxSerialStatusOnCharacters16b : CommonConstants.crcMaxSerialStatusOffCharacters16b; //for P this is CRC8/CRC4, no need for CRC1 map here
 				}
 				else
 				{
-					i = this.input.ConfigA.Crc.StatusAppend ? 7 : 5; //for C-18 you only have CRC1 map and no DC_ERR bit
+					maxCharacters = this.input.ConfigA.Crc.StatusAppend ? CommonConstants.crcMaxSerialStatusOnCharacters18b : CommonConstants.crcMaxSerialStatusOffCharacters18b; //for C-18 you only have CRC1 map and no DC_ERR bit
 				}
 			}
 			else
 			{
 				if (this.input.ConfigB.Part != "AD7606C-18")
 				{
-					i = this.input.ConfigB.Crc.StatusAppend ? 6 : 4; //for P this is CRC8/CRC4, no need for CRC1 map here
+					maxCharacters = this.input.ConfigB.Crc.StatusAppend ? CommonConstants.crcMaxSerialStatusOnCharacters16b : CommonConstants.crcMaxSerialStatusOffCharacters16b; //for P this is CRC8/CRC4, no need for CRC1 map here
 				}
 				else
 				{
-					i = this.input.ConfigB.Crc.StatusAppend ? 7 : 5; //for C-18 you only have CRC1 map and no DC_ERR bit
+					maxCharacters = this.input.ConfigB.Crc.StatusAppend ? CommonConstants.crcMaxSerialStatusOnCharacters18b : CommonConstants.crcMaxSerialStatusOffCharacters18b; //for C-18 you only have CRC1 map and no DC_ERR bit
 				}
 			}
-			return i;
+			return maxCharacters;
 		}
 		private int GetCrcParallelMaxCharacters()
 		{
 			//note part C always has CRC off so logic is simpler
-			int i;
+			int maxCharacters;
 			if (this.crcActiveConfig == Config.ConfigA)
 			{
 				if (this.input.ConfigA.Part != "AD7606C-18")
 				{
 					// The limit is 8 characters when status is appended and 4 when it is not. For
 					// "AD7606C-18", both branches give 8, so StatusAppend has no effect there.
-					i = this.input.ConfigA.Crc.StatusAppend ? 8 : 4; //for P this is CRC8/CRC4, no need for CRC1 map here
+					maxCharacters = this.input.ConfigA.Crc.StatusAppend ? CommonConstants.crcMaxParallelStatusOnCharacters16b : CommonConstants.crcMaxParallelStatusOffCharacters16b; //for P this is CRC8/CRC4, no need for CRC1 map here
 				}
 				else
 				{
-					i = this.input.ConfigA.Crc.StatusAppend ? 8 : 8; //for C-18 similar to above but an additional 0/1 bit occupies the "empty" slot in the CRC#Dout7bit[7:0] with [1]=CRC1len=1
+					maxCharacters = this.input.ConfigA.Crc.StatusAppend ? CommonConstants.crcMaxParallelStatusOnCharacters18b : CommonConstants.crcMaxParallelStatusOffCharacters18b; //for C-18 similar to above but an additional 0/1 bit occupies the "empty" slot in the CRC#Dout7bit[7:0] with [1]=CRC1len=1
 				}
 			}
 			else
 			{
 				if (this.input.ConfigB.Part != "AD7606C-18")
 				{
-					i = this.input.ConfigB.Crc.StatusAppend ? 8 : 4; //for P this is CRC8/CRC4, no need for CRC1 map here
+					maxCharacters = this.input.ConfigB.Crc.StatusAppend ? CommonConstants.crcMaxParallelStatusOnCharacters16b : CommonConstants.crcMaxParallelStatusOffCharacters16b; //for P this is CRC8/CRC4, no need for CRC1 map here
 				}
 				else
 				{
-					i = this.input.ConfigB.Crc.StatusAppend ? 8 : 8; //for C-18 similar to above but an additional 0/1 bit occupies the "empty" slot in the CRC#Dout7bit[7:0] with [1]=CRC1len=1
+					maxCharacters = this.input.ConfigB.Crc.StatusAppend ? CommonConstants.crcMaxParallelStatusOnCharacters18b : CommonConstants.crcMaxParallelStatusOffCharacters18b; //for C-18 similar to above but an additional 0/1 bit occupies the "empty" slot in the CRC#Dout7bit[7:0] with [1]=CRC1len=1
 				}
 			}
-			return i;
+			return maxCharacters;
 		}
 		//Need to clear the warning messages for the invalid controls at the beginning of SetupGui... all disabled controls don't trigger the set warning 
 		//messages action, only the clearing of the referenced warning tooltip member.

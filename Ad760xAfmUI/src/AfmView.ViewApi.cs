@@ -232,14 +232,14 @@ namespace Ad760x.Afm.UI
         private void GetUserInputs()
         {
 
-            input.ConfigA.Part = (string)( (KeyValuePair<string,double>)partAComboBox.SelectedItem ).Key;
-            input.ConfigB.Part = (string)( (KeyValuePair<string, double>)partBComboBox.SelectedItem ).Key;          
+            input.ConfigA.Part = ( (KeyValuePair<string,double>)partAComboBox.SelectedItem ).Key;
+            input.ConfigB.Part = ( (KeyValuePair<string, double>)partBComboBox.SelectedItem ).Key;          
 
-            input.ConfigA.Mode = (string)( (KeyValuePair<string, double>)modeAComboBox.SelectedItem ).Key;                              
-            input.ConfigB.Mode = (string)( (KeyValuePair<string, double>)modeBComboBox.SelectedItem ).Key;                                 
+            input.ConfigA.Mode = ( (KeyValuePair<string, double>)modeAComboBox.SelectedItem ).Key;                              
+            input.ConfigB.Mode = ( (KeyValuePair<string, double>)modeBComboBox.SelectedItem ).Key;                                 
 
-            input.ConfigA.InputRangeKey =  (string)( (KeyValuePair<string, double>)inputRangeAComboBox.SelectedItem ).Key;
-            input.ConfigB.InputRangeKey = (string)( (KeyValuePair<string, double>)inputRangeBComboBox.SelectedItem ).Key;         
+            input.ConfigA.InputRangeKey =  ( (KeyValuePair<string, double>)inputRangeAComboBox.SelectedItem ).Key;
+            input.ConfigB.InputRangeKey = ( (KeyValuePair<string, double>)inputRangeBComboBox.SelectedItem ).Key;         
 
             Double parseDouble;
 
@@ -258,15 +258,15 @@ namespace Ad760x.Afm.UI
             if ( TextBoxTryParseDouble( inputFreqATextBox, out parseDouble ) ) input.ConfigA.InputFrequency = parseDouble;
             if ( TextBoxTryParseDouble( inputFreqBTextBox, out parseDouble ) ) input.ConfigB.InputFrequency = parseDouble;
 
-            input.ConfigA.OversamplingRatioKey = (string)( (KeyValuePair<string, double>)oversamplingRatioAComboBox.SelectedItem ).Key;
-            input.ConfigB.OversamplingRatioKey = (string)( (KeyValuePair<string, double>)oversamplingRatioBComboBox.SelectedItem ).Key;
+            input.ConfigA.OversamplingRatioKey = ( (KeyValuePair<string, double>)oversamplingRatioAComboBox.SelectedItem ).Key;
+            input.ConfigB.OversamplingRatioKey = ( (KeyValuePair<string, double>)oversamplingRatioBComboBox.SelectedItem ).Key;
 
             // The text box is in kilohms and the model takes ohms, so "10" becomes 10000.0.
             if ( TextBoxTryParseDouble( pulldownResistorATextBox, out parseDouble ) ) input.ConfigA.PulldownResistor = 1000.0 * parseDouble;
             if ( TextBoxTryParseDouble( pulldownResistorBTextBox, out parseDouble ) ) input.ConfigB.PulldownResistor = 1000.0 * parseDouble;
 
-            input.ConfigA.FilterOrderKey = (string)( (KeyValuePair<string, double>)rcFilterOrderAComboBox.SelectedItem ).Key;
-            input.ConfigB.FilterOrderKey = (string)( (KeyValuePair<string, double>)rcFilterOrderBComboBox.SelectedItem ).Key;
+            input.ConfigA.FilterOrderKey = ( (KeyValuePair<string, double>)rcFilterOrderAComboBox.SelectedItem ).Key;
+            input.ConfigB.FilterOrderKey = ( (KeyValuePair<string, double>)rcFilterOrderBComboBox.SelectedItem ).Key;
 
             // Only filter order keys "1" and "2" read the R and C boxes. Any other key leaves the
             // stored R and C values unchanged, and order "1" never touches R2 or C2.
@@ -304,8 +304,8 @@ namespace Ad760x.Afm.UI
             // values.
             if (input.ConfigA.Mode == "Software")
             {
-                input.ConfigA.BandwidthModeKey = (string)( (KeyValuePair<string, double>)bandwidthModeAComboBox.SelectedItem ).Key;
-                input.ConfigA.GainErrorCalibrationKey = (string)( (KeyValuePair<string, double>)gainErrorCalAComboBox.SelectedItem ).Key;
+                input.ConfigA.BandwidthModeKey = ( (KeyValuePair<string, double>)bandwidthModeAComboBox.SelectedItem ).Key;
+                input.ConfigA.GainErrorCalibrationKey = ( (KeyValuePair<string, double>)gainErrorCalAComboBox.SelectedItem ).Key;
 
                 // One checkbox drives the phase delay flag of both configs, and the offset
                 // checkbox below does the same.
@@ -324,7 +324,7 @@ namespace Ad760x.Afm.UI
 
                 if ( TextBoxTryParseInt( osPaddingATextBox, out parseInt ) ) input.ConfigA.OsPadding = parseInt;
 
-                input.ConfigA.AutostandbyModeKey = (string)( (KeyValuePair<string, double>)autostandbyModeAComboBox.SelectedItem ).Key;
+                input.ConfigA.AutostandbyModeKey = ( (KeyValuePair<string, double>)autostandbyModeAComboBox.SelectedItem ).Key;
 
                 input.ConfigA.ExternalClockMode = externalClockCheckBox.Checked;
 
@@ -335,8 +335,8 @@ namespace Ad760x.Afm.UI
 
             if ( input.ConfigB.Mode == "Software" )
             {
-                input.ConfigB.BandwidthModeKey = (string)( (KeyValuePair<string, double>)bandwidthModeBComboBox.SelectedItem ).Key;
-                input.ConfigB.GainErrorCalibrationKey = (string)( (KeyValuePair<string, double>)gainErrorCalBComboBox.SelectedItem ).Key;
+                input.ConfigB.BandwidthModeKey = ( (KeyValuePair<string, double>)bandwidthModeBComboBox.SelectedItem ).Key;
+                input.ConfigB.GainErrorCalibrationKey = ( (KeyValuePair<string, double>)gainErrorCalBComboBox.SelectedItem ).Key;
 
                 input.ConfigB.PhaseDelayCalibration = phaseDelayValueCheckBox.Checked;
 
@@ -350,7 +350,7 @@ namespace Ad760x.Afm.UI
 
                 if ( TextBoxTryParseInt( osPaddingBTextBox, out parseInt ) ) input.ConfigB.OsPadding = parseInt;
 
-                input.ConfigB.AutostandbyModeKey = (string)( (KeyValuePair<string, double>)autostandbyModeBComboBox.SelectedItem ).Key;
+                input.ConfigB.AutostandbyModeKey = ( (KeyValuePair<string, double>)autostandbyModeBComboBox.SelectedItem ).Key;
 
                 input.ConfigB.ExternalClockMode = externalClockCheckBox.Checked;
 
@@ -360,14 +360,14 @@ namespace Ad760x.Afm.UI
 
             // One shared combo box feeds both configs, as do the step response and timing diagram
             // frame counts below.
-            input.ConfigA.TimeDomainNumberOfFramesKey = (string)( (KeyValuePair<string, double>)numberOfFramesTimeDomainComboBox.SelectedItem ).Key;
-            input.ConfigB.TimeDomainNumberOfFramesKey = (string)( (KeyValuePair<string, double>)numberOfFramesTimeDomainComboBox.SelectedItem ).Key;
+            input.ConfigA.TimeDomainNumberOfFramesKey = ( (KeyValuePair<string, double>)numberOfFramesTimeDomainComboBox.SelectedItem ).Key;
+            input.ConfigB.TimeDomainNumberOfFramesKey = ( (KeyValuePair<string, double>)numberOfFramesTimeDomainComboBox.SelectedItem ).Key;
 
-            input.ConfigA.StepResponseNumberOfFramesKey = (string)( (KeyValuePair<string, double>)numberOfFramesStepResponseComboBox.SelectedItem ).Key;
-            input.ConfigB.StepResponseNumberOfFramesKey = (string)( (KeyValuePair<string, double>)numberOfFramesStepResponseComboBox.SelectedItem ).Key;
+            input.ConfigA.StepResponseNumberOfFramesKey = ( (KeyValuePair<string, double>)numberOfFramesStepResponseComboBox.SelectedItem ).Key;
+            input.ConfigB.StepResponseNumberOfFramesKey = ( (KeyValuePair<string, double>)numberOfFramesStepResponseComboBox.SelectedItem ).Key;
 
-            input.ConfigA.TimingDiagramNumberOfFramesKey = (string)( (KeyValuePair<string, double>)numberOfFramesTimingDiagramComboBox.SelectedItem ).Key;
-            input.ConfigB.TimingDiagramNumberOfFramesKey = (string)( (KeyValuePair<string, double>)numberOfFramesTimingDiagramComboBox.SelectedItem ).Key;
+            input.ConfigA.TimingDiagramNumberOfFramesKey = ( (KeyValuePair<string, double>)numberOfFramesTimingDiagramComboBox.SelectedItem ).Key;
+            input.ConfigB.TimingDiagramNumberOfFramesKey = ( (KeyValuePair<string, double>)numberOfFramesTimingDiagramComboBox.SelectedItem ).Key;
 
 
             // CRC settings are shared, so every value read below is written identically into
@@ -565,7 +565,7 @@ namespace Ad760x.Afm.UI
                         }
                     }
 
-                    if ( TextBoxTryParseHex( crcRegisterDataTextBox, 4, out parseInt ) )
+                    if ( TextBoxTryParseHex( crcRegisterDataTextBox, CommonConstants.crcMaxRegisterDataCharacters, out parseInt ) )
                     {
                         input.ConfigA.Crc.RegisterData = parseInt;
                         input.ConfigB.Crc.RegisterData = parseInt;

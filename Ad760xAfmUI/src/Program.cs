@@ -33,9 +33,9 @@ namespace Ad760x.Afm.UI
             var modelOutputs = new ModelOutputs();
             var partFactory = new PartFactory();
             IModelController modelController = new ModelController(partFactory, modelOutputs);
-            var visualisationOutputs = new InputSignalVisualisationCalculator();
+            var inputSignalVisualisationCalculator = new InputSignalVisualisationCalculator();
             // The view resets both configs again and fills its controls from them.
-            var afmView = new AfmView(userInputs, visualisationOutputs);
+            var afmView = new AfmView(userInputs, inputSignalVisualisationCalculator);
             IAfmView afmViewInterface = afmView;
             var afmPresenter = new AfmPresenter(afmViewInterface, modelController);
             afmViewInterface.SetToDefault();

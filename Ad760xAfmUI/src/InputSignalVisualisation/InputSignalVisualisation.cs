@@ -24,8 +24,8 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
             output.SineWaveDiffA = new List<double>();
             output.SineWaveDiffB = new List<double>();
 
-            double temporaryDiffA;
-            double temporaryDiffB;
+            double legSwingA;
+            double legSwingB;
             // sin(pi * i / 235) repeats every 470 samples, so 1000 samples show about 2.13 cycles.
             for (int i = 0; i < 1000; i++)
             {
@@ -33,16 +33,16 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                 {
                     // SEB swings by plus or minus amplitude / 2 around zero. For
                     // example, amplitude 10 gives -5 to 5.
-                    temporaryDiffA = input.ConfigA.InputDifferentialAcAmplitude/2*Math.Sin(Math.PI*i/235);
-                    output.SineWaveDiffA.Add(temporaryDiffA);
+                    legSwingA = input.ConfigA.InputDifferentialAcAmplitude/2*Math.Sin(Math.PI*i/235);
+                    output.SineWaveDiffA.Add(legSwingA);
 
                 }
                 else if (input.ConfigA.InputRangeType == RangeType.SEU)
                 {
                     // SEU is lifted by amplitude / 2, so the wave spans 0 to amplitude.
                     // For example, amplitude 10 gives 0 to 10.
-                    temporaryDiffA = input.ConfigA.InputDifferentialAcAmplitude/2*(1)*Math.Sin(Math.PI*i/235) + input.ConfigA.InputDifferentialAcAmplitude/2;
-                    output.SineWaveDiffA.Add(temporaryDiffA);
+                    legSwingA = input.ConfigA.InputDifferentialAcAmplitude/2*(1)*Math.Sin(Math.PI*i/235) + input.ConfigA.InputDifferentialAcAmplitude/2;
+                    output.SineWaveDiffA.Add(legSwingA);
 
                 }
                 else
@@ -50,32 +50,32 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     // Each differential leg swings by plus or minus amplitude / 4, and the stored
                     // difference is twice that. For example, amplitude 10 gives legs of ±2.5 and a
                     // difference of ±5.
-                    temporaryDiffA = input.ConfigA.InputDifferentialAcAmplitude/4*Math.Sin(Math.PI*i/235);
-                    output.SineWaveDiffA.Add(2 * temporaryDiffA);
+                    legSwingA = input.ConfigA.InputDifferentialAcAmplitude/4*Math.Sin(Math.PI*i/235);
+                    output.SineWaveDiffA.Add(2 * legSwingA);
                 }
 
                 // The two legs mirror each other around the DC common mode.
-                output.SineWaveA.Add(temporaryDiffA + input.ConfigA.InputSignalDcCommonMode);
-                output.SineWaveAInv.Add(-1 * temporaryDiffA + input.ConfigA.InputSignalDcCommonMode);
+                output.SineWaveA.Add(legSwingA + input.ConfigA.InputSignalDcCommonMode);
+                output.SineWaveAInv.Add(-1 * legSwingA + input.ConfigA.InputSignalDcCommonMode);
 
                 if (input.ConfigB.InputRangeType == RangeType.SEB)
                 {
-                    temporaryDiffB = input.ConfigB.InputDifferentialAcAmplitude / 2 * Math.Sin(Math.PI * i / 235);
-                    output.SineWaveDiffB.Add(temporaryDiffB);
+                    legSwingB = input.ConfigB.InputDifferentialAcAmplitude / 2 * Math.Sin(Math.PI * i / 235);
+                    output.SineWaveDiffB.Add(legSwingB);
                 }
                 else if (input.ConfigB.InputRangeType == RangeType.SEU)
                 {
-                    temporaryDiffB = input.ConfigB.InputDifferentialAcAmplitude / 2 * (1) * Math.Sin(Math.PI * i / 235) + input.ConfigB.InputDifferentialAcAmplitude / 2;
-                    output.SineWaveDiffB.Add(temporaryDiffB);
+                    legSwingB = input.ConfigB.InputDifferentialAcAmplitude / 2 * (1) * Math.Sin(Math.PI * i / 235) + input.ConfigB.InputDifferentialAcAmplitude / 2;
+                    output.SineWaveDiffB.Add(legSwingB);
                 }
                 else
                 {
-                    temporaryDiffB = input.ConfigB.InputDifferentialAcAmplitude / 4 * Math.Sin(Math.PI * i / 235);
-                    output.SineWaveDiffB.Add(2 * temporaryDiffB);
+                    legSwingB = input.ConfigB.InputDifferentialAcAmplitude / 4 * Math.Sin(Math.PI * i / 235);
+                    output.SineWaveDiffB.Add(2 * legSwingB);
                 }
 
-                output.SineWaveB.Add(temporaryDiffB + input.ConfigB.InputSignalDcCommonMode);
-                output.SineWaveBInv.Add(-1 * temporaryDiffB + input.ConfigB.InputSignalDcCommonMode);
+                output.SineWaveB.Add(legSwingB + input.ConfigB.InputSignalDcCommonMode);
+                output.SineWaveBInv.Add(-1 * legSwingB + input.ConfigB.InputSignalDcCommonMode);
             }
 
             // Valid is set only after all six lists are filled.
