@@ -90,6 +90,15 @@ namespace Ad760x.Afm.Tests
             Assert.Equal(-Math.Atan(A.InputFrequency / Fc), tf.PhaseDelayAtInputFrequency, 2);
         }
 
+        [Fact]
+        public void AFreshConfigRunsInTheBandwidthItsKeyNames()
+        {
+            view.Input.ConfigA = new ConfigInputs { Part = "AD7606C-16" };
+            var fresh = RunValid().TransferFunction.BandwidthPoint.Item1;
+            A.BandwidthModeLow = A.BandwidthModeKey == "Low";
+            Assert.Equal(RunValid().TransferFunction.BandwidthPoint.Item1, fresh);
+        }
+
         [Theory, MemberData(nameof(Parts))]
         public void ResolutionAndSnrFollowBitsAndAmplitude(string part)
         {

@@ -134,6 +134,7 @@ namespace Ad760x.Afm.DataTransferObjects
             ResistorR2 = 10e3;
             CapacitorC2 = 1e-9;
             BandwidthModeKey = "Low";
+            BandwidthModeLow = true;
             GainErrorCalibrationKey = "Off";
             PhaseDelayCalibration = false;
             PhaseDelayValue = 0;
