@@ -452,9 +452,8 @@ namespace Ad760x.Afm.UI
                         input.ConfigB.Crc.OneSdoA7 = intValue;
                     }
                 }
-                // The register data is parsed as hex with up to 4 characters and is read from
-                // resistorR1ATextBox.
-                if (TextBoxTryParseHex(resistorR1ATextBox, 4, out intValue)) 
+                // The register data is parsed as hex with up to 4 characters.
+                if (TextBoxTryParseHex(crcRegisterDataTextBox, 4, out intValue)) 
                 {
                     input.ConfigA.Crc.RegisterData = intValue;
                     input.ConfigB.Crc.RegisterData = intValue;
@@ -464,44 +463,42 @@ namespace Ad760x.Afm.UI
             {
                 input.ConfigA.Crc.Interface = CrcInterface.Parallel;
                 input.ConfigB.Crc.Interface = CrcInterface.Parallel;
-                // The parallel fields also take their hex character limit from
-                // GetCrcSerialMaxCharacters().
-                if (TextBoxTryParseHex(crcParallelSdo0TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo0TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel0 = intValue;
                     input.ConfigB.Crc.Parallel0 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo1TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo1TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel1 = intValue;
                     input.ConfigB.Crc.Parallel1 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo2TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo2TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel2 = intValue;
                     input.ConfigB.Crc.Parallel2 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo3TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo3TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel3 = intValue;
                     input.ConfigB.Crc.Parallel3 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo4TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo4TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel4 = intValue;
                     input.ConfigB.Crc.Parallel4 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo5TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo5TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel5 = intValue;
                     input.ConfigB.Crc.Parallel5 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo6TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo6TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel6 = intValue;
                     input.ConfigB.Crc.Parallel6 = intValue;
                 }
-                if (TextBoxTryParseHex(crcParallelSdo7TextBox, GetCrcSerialMaxCharacters(), out intValue)) 
+                if (TextBoxTryParseHex(crcParallelSdo7TextBox, GetCrcParallelMaxCharacters(), out intValue)) 
                 {
                     input.ConfigA.Crc.Parallel7 = intValue;
                     input.ConfigB.Crc.Parallel7 = intValue;
