@@ -65,10 +65,10 @@ namespace Ad760x.Afm.UI.Tests
             Window.Run(w =>
             {
                 ComboBox part = w.Get<ComboBox>("partAComboBox"), range = w.Get<ComboBox>("inputRangeAComboBox");
-                TextBox fin = w.Get<TextBox>("inputFreqATextBox");
+                TextBox fin = w.Get<TextBox>("inputFreqATextBox"), register = w.Get<TextBox>("crcRegisterDataTextBox");
                 part.Text = "AD7606";
                 fin.Text = "123";
-                w.Get<TextBox>("crcRegisterDataTextBox").Text = "1234";
+                register.Text = "1234";
                 var ranges = range.Items.Cast<object>().Select(range.GetItemText).ToList();
                 Assert.Empty(Dialogs.Answering(() => Click(w, "saveEvaluationModelStateToolStripMenuItem"), Dialogs.Pick(file)).Skip(1));
                 w.Get<Button>("defaultSettingsButton").PerformClick();
@@ -78,7 +78,7 @@ namespace Ad760x.Afm.UI.Tests
                 var captions = Dialogs.Answering(() => Click(w, "loadEvaluationModelStateFromFileToolStripMenuItem"), Dialogs.Pick(file), Dialogs.Click("OK"));
 
                 Assert.Equal("Load Configuration", captions[1]);
-                Assert.Equal(new[] { "AD7606", "123", "1234" }, new[] { part.Text, fin.Text, w.Get<TextBox>("crcRegisterDataTextBox").Text });
+                Assert.Equal(new[] { "AD7606", "123", "1234" }, new[] { part.Text, fin.Text, register.Text });
                 Assert.Equal(ranges, range.Items.Cast<object>().Select(range.GetItemText));
                 Assert.Equal("16", w.Get<TextBox>("resolutionATextBox").Text);
             });
